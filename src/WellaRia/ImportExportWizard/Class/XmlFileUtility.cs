@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Data;
+using ImportExportUtility.Class;
+using WellaRia.ImportExportWizard.Properties;
+
+namespace WellaRia.ImportExportWizard.Class
+{
+    #region XML_FILE_UTILITY
+    /// <summary>
+    /// Saves the wizard's connection, import and server settings into the shared user-configuration
+    /// dataset, rewriting the whole configuration file after each change.
+    /// </summary>
+    static class XmlFileUtility
+    {
+        #region XML_FILE_UTILITY_METHODS
+
+        /// <summary>
+        /// Keeps at most one source row and one target row: the existing row for the same IsSource
+        /// value is replaced, not updated.
+        /// </summary>
+        internal static void addConnectionInfo(structConnectionInfo connectionInfo,bool IsSource)
+        {
+            if (globalClass.tableUserConfigInfo != null)                
+            {
+                // A bool formats as True or False, which the DataTable filter reads as a boolean
+                // literal.
+                userConfigurationInfo.tblConnectionInfoRow rowToDelete = (userConfigurationInfo.tblConnectionInfoRow)globalClass.tableUserConfigInfo.tblConnectionInfo.Select("IsSource = " + IsSource).FirstOrDefault();
+
+                if (rowToDelete != null)                
+                {
+                    globalClass.tableUserConfigInfo.tblConnectionInfo.Rows.Remove(rowToDelete);
+                }
+
+                rowToDelete = globalClass.tableUserConfigInfo.tblConnectionInfo.NewtblConnectionInfoRow();
+                rowToDelete.DataSourceTypeId = (int)connectionInfo.dataSourceType;
+
+                // With no connection object, ConnectionString is left unset on the new row.
+                if (connectionInfo.connectionObject != null)
+                {
+                    rowToDelete.ConnectionString = connectionInfo.connectionObject.ConnectionString;
+                }
+
+                rowToDelete.DsnEnabled = connectionInfo.IsDsnEnabled;
+
+                rowToDelete.CustomConnectionStringEnable = connectionInfo.IsCustomConnectionString;
+
+                rowToDelete.FilePath = connectionInfo.FilePath;
+
+                rowToDelete.FileType = (int)connectionInfo.fileType;
+
+                rowToDelete.RowSeperator = (int)connectionInfo.RowSeperator;
+
+                rowToDelete.ColSeperator = (int)connectionInfo.ColumnSeperator;
+
+                rowToDelete.FirstRowColumnName = connectionInfo.IsFirstRowColumnName;
+
+                rowToDelete.RowsToSkip = connectionInfo.RowsToSkip;
+
+                rowToDelete.ExcelVersion = (int)connectionInfo.excelVersion;
+                rowToDelete.IsSource = IsSource;
+
+                globalClass.tableUserConfigInfo.tblConnectionInfo.AddtblConnectionInfoRow(rowToDelete);
+
+                // A failed write is ignored, so the in-memory table keeps the new row while the
+                // file on disk stays as it was.
+                try                
+                {
+                    globalClass.tableUserConfigInfo.WriteXml(Settings.Default.configurationFilePath);
+                }
+                catch
+                { }
+            }
+        }
+
+        internal static void addImportDataConfigInfo(string folderLocation, int numberOfError,bool IsErrorSkip)
+        {
+            if (globalClass.tableUserLoginInfo != null)
+            {
+                globalClass.tableUserLoginInfo.Clear();
+
+                userConfigurationInfo.tblImportDataSettingRow rowToDelete = globalClass.tableUserConfigInfo.tblImportDataSetting.NewtblImportDataSettingRow();
+
+                rowToDelete.LogFileLocation = folderLocation;
+
+                rowToDelete.NumberOfError = numberOfError;
+
+                rowToDelete.IsIgnoreError = IsErrorSkip;
+
+                globalClass.tableUserConfigInfo.tblImportDataSetting.AddtblImportDataSettingRow(rowToDelete);
+
+                try
+                {
+                    globalClass.tableUserConfigInfo.WriteXml(Settings.Default.configurationFilePath);
+                }
+                catch
+                { }
+            }
+        }
+
+
+        internal static void addServerInfo(string serverName)
+        {
+            if (globalClass.tableUserConfigInfo != null)
+            {
+                // Single quotes are doubled so a name like O'Brien stays inside the quoted filter
+                // literal and matches as O''Brien.
+                string escapedServerName = serverName == null ? null : serverName.Replace("'", "''");
+
+                userConfigurationInfo.tblServerInformationRow ServerInformation = (userConfigurationInfo.tblServerInformationRow)globalClass.tableUserConfigInfo.tblServerInformation.Select(string.Format("ServerName = '{0}'", escapedServerName)).FirstOrDefault();
+
+                // Names already stored are neither added again nor rewritten to the file.
+                if (ServerInformation == null)
+                {
+                    ServerInformation = globalClass.tableUserConfigInfo.tblServerInformation.NewtblServerInformationRow();
+
+                    ServerInformation.ServerName = serverName;
+
+                    globalClass.tableUserConfigInfo.tblServerInformation.AddtblServerInformationRow(ServerInformation);
+
+                    try
+                    {
+                        globalClass.tableUserConfigInfo.WriteXml(Settings.Default.configurationFilePath);
+                    }
+                    catch
+                    { }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns the stored servers, then "(local)" if no stored name equals it, then "&lt;Browse
+        /// For More&gt;", which is always last.
+        /// </summary>
+        internal static List<string> getServerList()
+        {
+            List<string> strChunks = new List<string>();
+
+            // Select() with no filter returns every row.
+            List<DataRow> selectedRows = globalClass.tableUserConfigInfo.tblServerInformation.Select().ToList();
+
+            foreach (userConfigurationInfo.tblServerInformationRow ServerInformation in selectedRows)
+                strChunks.Add(ServerInformation.ServerName);
+
+            if (!strChunks.Contains("(local)"))
+                strChunks.Add("(local)");
+
+            strChunks.Add("<Browse For More>");
+
+            return strChunks;
+        }
+        #endregion
+
+    }
+    #endregion
+}
