@@ -385,7 +385,7 @@ namespace ImportExportUtility.Class
             /////if source is flat file
             DataTable dtFlatFile = null;
             //// if flat file is text file
-            if (globalClass.sourceConnectionInfo.fileType == enumFileType.TextFile)
+            if (globalClass.sourceConnectionInfo.fileType == enumFileType.Text)
             {
                 dtFlatFile = ReadCSVFile(currentMappedTable);
             }
@@ -1070,7 +1070,7 @@ namespace ImportExportUtility.Class
             {
                 return false;
             }
-            if (currentConnectionInfo.dataSourceType == enumDataSource.FlatFileSource && currentConnectionInfo.fileType == enumFileType.TextFile)
+            if (currentConnectionInfo.dataSourceType == enumDataSource.FlatFileSource && currentConnectionInfo.fileType == enumFileType.Text)
             {
                 if (File.Exists(filePath))
                 {

@@ -598,11 +598,11 @@ namespace WellaRia.ImportExportWizard
             UltraGridBand band = ultraGridMappedTableInfo.DisplayLayout.Bands[0];
             if (changeControl)
             {
-                band.Columns["DestinationColumnName"].Style = ColumnStyle.DropDown;
+                band.Columns["DestinationColumnName"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown;
             }
             else
             {
-                band.Columns["DestinationColumnName"].Style = ColumnStyle.DropDownList;
+                band.Columns["DestinationColumnName"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
             }
         }
 

@@ -54,9 +54,9 @@ namespace WellaRia.ImportExportWizard
 
         private void initilizeDataGridViewSetting()
         {
-            // Only recreate mode allows editing the separators and header flag. The other modes
+            // Only create mode (a new destination file) allows editing the separators and header flag. The other modes
             // lock them and offer append or delete instead.
-            if (currentMappedTable.mappedRadio == enumMappedRadio.ReCreateTable)
+            if (currentMappedTable.mappedRadio == enumMappedRadio.CreateTable)
             {
                 cmbColumnSeperator.Enabled = true;
                 cmbRowSeperator.Enabled = true;
@@ -144,7 +144,7 @@ namespace WellaRia.ImportExportWizard
             currentMappedTable.destinationColumnCollection = destinationColl;
             currentMappedTable.destinationTableName = txtDestinationTableName.Text.Trim();
 
-            // When neither radio is checked, as in recreate mode, mappedRadio keeps its earlier
+            // When neither radio is checked, as in create mode, mappedRadio keeps its earlier
             // value.
             if (rbDeleteRows.Checked)
             {
@@ -223,7 +223,7 @@ namespace WellaRia.ImportExportWizard
 
             // Puts the user's saved destination names back onto the freshly read destination
             // schema, matched through the source column at the same position.
-            if (currentMappedTable.mappedRadio == enumMappedRadio.ReCreateTable || currentMappedTable.ReCreateDestinationTableStatus)
+            if (currentMappedTable.mappedRadio == enumMappedRadio.CreateTable || currentMappedTable.ReCreateDestinationTableStatus)
             {
                 for (int i = 0; i < globalClass.lstSourceColumnCollection.Count; i++)
                 {
@@ -314,9 +314,9 @@ namespace WellaRia.ImportExportWizard
                 initilizeDataGridViewSetting();
                 setDefaultTableConfiguration();
                 loadDataGridView();
-                // In recreate mode the separators and header flag come from the destination
+                // In create mode the separators and header flag come from the destination
                 // connection. They replace the values just loaded from the mapping.
-                if (currentMappedTable.mappedRadio == enumMappedRadio.ReCreateTable)
+                if (currentMappedTable.mappedRadio == enumMappedRadio.CreateTable)
                 {
                     cmbRowSeperator.SelectedValue = globalClass.destinationConnectionInfo.RowSeperator;
                     cmbColumnSeperator.SelectedValue = globalClass.destinationConnectionInfo.ColumnSeperator;

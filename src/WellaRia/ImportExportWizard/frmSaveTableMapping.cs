@@ -11,7 +11,6 @@ using ADOX;
 using System.IO;
 using ImportExportUtility.Class;
 using WellaRia.ImportExportWizard.Class;
-using WellaRia.ImportExportWizard.Resources;
 
 namespace WellaRia.ImportExportWizard
 {

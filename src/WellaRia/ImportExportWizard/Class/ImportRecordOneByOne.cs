@@ -56,9 +56,9 @@ namespace WellaRia.ImportExportWizard.Class
 
             string sFailedMessage = string.Empty;
             // Recreating takes priority over the radio choice, so a table flagged for recreation
-            // is dropped even when DeleteRows was picked. Append also creates the destination
+            // is dropped even when DeleteRows was picked. CreateTable creates the destination
             // table when it does not exist yet.
-            if (currentMappedTable.mappedRadio == enumMappedRadio.Append || currentMappedTable.ReCreateDestinationTableStatus)
+            if (currentMappedTable.mappedRadio == enumMappedRadio.CreateTable || currentMappedTable.ReCreateDestinationTableStatus)
             {
                 if (currentMappedTable.ReCreateDestinationTableStatus)
                 {
@@ -173,7 +173,7 @@ namespace WellaRia.ImportExportWizard.Class
             }
 
             string sFailedMessage = string.Empty;
-            if (currentMappedTable.mappedRadio == enumMappedRadio.Append || currentMappedTable.ReCreateDestinationTableStatus)
+            if (currentMappedTable.mappedRadio == enumMappedRadio.CreateTable || currentMappedTable.ReCreateDestinationTableStatus)
             {
                 if (currentMappedTable.ReCreateDestinationTableStatus)
                 {
@@ -733,7 +733,7 @@ namespace WellaRia.ImportExportWizard.Class
                     dsCurDataSet.ReadXml(globalClass.destinationConnectionInfo.FilePath);
                 }
 
-                if (currentMappedTable.mappedRadio == enumMappedRadio.Append || currentMappedTable.ReCreateDestinationTableStatus)
+                if (currentMappedTable.mappedRadio == enumMappedRadio.CreateTable || currentMappedTable.ReCreateDestinationTableStatus)
                 {
                     if (currentMappedTable.ReCreateDestinationTableStatus)
                     {

@@ -4,7 +4,7 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using WellaRia.ImportExportWizard.ImportExportUtility.Class;
+using ImportExportUtility.Class;
 
 
 #endregion

@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using Infragistics.Win.UltraWinGrid;
 using System.IO;
 using System.Xml;
-using WellaRia.ImportExportWizard.View;
 using ImportExportUtility.Class;
 
 namespace WellaRia.ImportExportWizard.Control

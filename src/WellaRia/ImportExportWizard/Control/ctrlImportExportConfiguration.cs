@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using WellaRia.ImportExportWizard.ImportExportUtility.Class;
+using ImportExportUtility.Class;
 
 namespace WellaRia.ImportExportWizard.Control
 {

@@ -111,6 +111,10 @@ namespace WellaRia.ImportExportWizard.com.wellaria.www {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
+    public delegate void getProductInfoCompletedEventHandler(object sender, getProductInfoCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class getProductInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
