@@ -161,8 +161,9 @@ namespace ImportExportUtility.Class
                             tempRow["Table_Name"] = item.TableName.Trim();
                             tableSchema.Rows.Add(tempRow);
                         }
-                        //current xml in global object
-                        globalClass.globalXmlDataSet = ds;
+                        //current source xml in global object; the destination's never replaces it
+                        if (currentConnectionInfo.FilePath == globalClass.sourceConnectionInfo.FilePath)
+                            globalClass.globalXmlDataSet = ds;
                     }
                     catch (Exception ex)
                     {
@@ -607,8 +608,9 @@ namespace ImportExportUtility.Class
 
         /// <summary>
         /// Builds a schema table for a text file in which every column is a nullable string with
-        /// size, precision and scale all 255. Header names are used when the first row holds them;
-        /// otherwise the columns are named Column1, Column2 and so on.
+        /// size, precision and scale all 255. Header names are used when the first row holds them,
+        /// cleaned by RemoveSpecialCharacter as ReadCSVFile names the data's columns; otherwise the
+        /// columns are named Column1, Column2 and so on.
         /// </summary>
         private static DataTable GetColumnNameFromTextFile(string FilePath, structConnectionInfo currentConnectionInfo)
         {
@@ -637,7 +639,7 @@ namespace ImportExportUtility.Class
                             foreach (var item in columnNames)
                             {
                                 DataRow schemaRow = schemaTable.NewRow();
-                                schemaRow["ColumnName"] = item;
+                                schemaRow["ColumnName"] = globalClass.RemoveSpecialCharacter(item);
                                 schemaRow["AllowDBNull"] = true;
                                 schemaRow["DataType"] = "string";
                                 schemaRow["IsUnique"] = false;
@@ -771,12 +773,14 @@ namespace ImportExportUtility.Class
                     DataSet ds = new DataSet();
                     try
                     {
-                        // Reuses the XML already loaded for the table list, so both calls see the
-                        // same DataSet.
-                        if (globalClass.globalXmlDataSet == null)
+                        // Reuses the source XML already loaded for the table list, so both calls see
+                        // the same DataSet. Any other file is read from disk.
+                        bool IsSourceFile = currentConnectionInfo.FilePath == globalClass.sourceConnectionInfo.FilePath;
+                        if (globalClass.globalXmlDataSet == null || !IsSourceFile)
                         {
                             ReadXmlSafely(ds, currentConnectionInfo.FilePath);
-                            globalClass.globalXmlDataSet = ds;
+                            if (IsSourceFile)
+                                globalClass.globalXmlDataSet = ds;
                         }
                         else
                         {

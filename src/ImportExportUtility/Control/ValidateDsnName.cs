@@ -27,9 +27,11 @@ namespace ImportExportUtility.Control
             try
             {
                 RegistryKey key = null;
-                // Only the current user's ODBC data sources are read; a DSN registered for the
-                // whole machine is not found here and fails the check.
+                // The current user's ODBC data sources are read first, then the machine's, where
+                // FindDsnClass lists the System DSNs.
                 key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\ODBC\ODBC.INI\ODBC Data Sources", RegistryKeyPermissionCheck.ReadSubTree);
+                if (key == null || key.GetValue(dsnName) == null)
+                    key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\ODBC\ODBC.INI\ODBC Data Sources", RegistryKeyPermissionCheck.ReadSubTree);
                 if (key != null)
                 {
                     // The value stored under the DSN name is the driver name. A missing DSN makes

@@ -398,8 +398,8 @@ namespace ImportExportUtility.Control
                 providerName = "System.Data.Odbc";
                 // errorMessage from the DSN control is what the user sees when no string comes
                 // back.
-                connectionString = dsn.getConnectionString(out errorMessage);
                 dsn.getCredentials();//Get the credentials, if supplied
+                connectionString = dsn.getConnectionString(out errorMessage);
                 if (string.IsNullOrEmpty(connectionString))
                 {
                     if (IsSource)
@@ -560,9 +560,8 @@ namespace ImportExportUtility.Control
                  "Error in destination connection string.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            // The DSN compatibility check runs when either side has a DSN name, whatever Source
-            // is.
-            if (!string.IsNullOrEmpty(globalClass.dsnNameSource) || !string.IsNullOrEmpty(globalClass.dsnNameDestination))
+            // The DSN compatibility check runs when the side being validated has a DSN name.
+            if (!string.IsNullOrEmpty(Source ? globalClass.dsnNameSource : globalClass.dsnNameDestination))
             {
                 bool validateDsn = ValidateDsnName.validateDsn(connectionString, dataSource);
                 if (!validateDsn)
@@ -571,8 +570,9 @@ namespace ImportExportUtility.Control
                     return false;
                 }
             }
-            // The overload that takes Source is used whenever either side has a custom string.
-            if (!string.IsNullOrEmpty(globalClass.customConnectionStringSource) || !string.IsNullOrEmpty(globalClass.customConnectionStringDestination))
+            // The overload that takes Source is used when the side being validated has a custom
+            // string.
+            if (!string.IsNullOrEmpty(Source ? globalClass.customConnectionStringSource : globalClass.customConnectionStringDestination))
             {
                 adoConnection = ConnectionFactory.CreateConnectionObject(providerName, connectionString, out errorMessage,Source);
             }

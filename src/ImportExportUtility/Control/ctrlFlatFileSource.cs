@@ -410,7 +410,7 @@ namespace ImportExportUtility.Control
                     frmAdvance.ShowDialog();
                     cmbColumnSeperator.SelectedValue = frmAdvance.ColumnSeperator;
                     cmbRowSeperator.SelectedValue = frmAdvance.RowSeperator;
-                    // The same 0 to 100 range applies to the value returned by the dialog.
+                    // The box takes the dialog's 0 to 10,000,000 range.
                     numUpDownHeaderRowskip.Value = frmAdvance.RowsToSkip;
                     chkFirstRow.Checked = frmAdvance.FirstRowColumnName;
                 }
@@ -489,8 +489,7 @@ namespace ImportExportUtility.Control
                             cmbRowSeperator.SelectedValue = (enumTextFileSeperator)temprowConnectionInfo.RowSeperator;
                             cmbColumnSeperator.SelectedValue = (enumTextFileSeperator)temprowConnectionInfo.ColSeperator;
                             // NumericUpDown throws ArgumentOutOfRangeException outside its Minimum
-                            // and Maximum. These are left at the defaults of 0 and 100, so a
-                            // stored value of 150 would fail here.
+                            // and Maximum, 0 and 10,000,000 as in the Advance dialog.
                             numUpDownHeaderRowskip.Value = temprowConnectionInfo.RowsToSkip;
                             chkFirstRow.Checked = temprowConnectionInfo.FirstRowColumnName;
                         }
@@ -702,6 +701,11 @@ namespace ImportExportUtility.Control
             // numUpDownHeaderRowskip
             // 
             this.numUpDownHeaderRowskip.Location = new System.Drawing.Point(105, 101);
+            this.numUpDownHeaderRowskip.Maximum = new decimal(new int[] {
+            10000000,
+            0,
+            0,
+            0});
             this.numUpDownHeaderRowskip.Name = "numUpDownHeaderRowskip";
             this.numUpDownHeaderRowskip.Size = new System.Drawing.Size(226, 20);
             this.numUpDownHeaderRowskip.TabIndex = 2;

@@ -181,7 +181,7 @@ namespace WellaRia.ImportExportWizard
             else if (globalClass.sourceConnectionInfo.dataSourceType == globalClass.destinationConnectionInfo.dataSourceType)
             {
                 globalClass.lstDestinationColumnCollection = ConnectionFactory.GetSchemaCollection(globalClass.sourceConnectionInfo,
-                    currentMappedTable.sourceTableName, out errorMessage, null);
+                    currentMappedTable.sourceTableName, out errorMessage, FileName);
             }
             else
             {

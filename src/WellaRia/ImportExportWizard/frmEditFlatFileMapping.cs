@@ -206,7 +206,7 @@ namespace WellaRia.ImportExportWizard
             {
                 if (globalClass.sourceConnectionInfo.dataSourceType == globalClass.destinationConnectionInfo.dataSourceType)
                 {
-                    globalClass.lstDestinationColumnCollection = ConnectionFactory.GetSchemaCollection(globalClass.sourceConnectionInfo, currentMappedTable.sourceTableName, out ErrorMessage, currentMappedTable.FilePath);
+                    globalClass.lstDestinationColumnCollection = ConnectionFactory.GetSchemaCollection(globalClass.sourceConnectionInfo, currentMappedTable.sourceTableName, out ErrorMessage, SourceFilePath);
                 }
                 else
                 {

@@ -714,6 +714,10 @@ namespace WellaRia.ImportExportWizard
             {
                 if (ultraTabContainer.SelectedTab.TabPage.Name.Equals(tbcWelcomePage.Name))
                 {
+                    // Leaving the welcome page by opening a project loads the stored login and
+                    // configuration tables, as Next does.
+                    loadUserLoginInfo();
+
                     try
                     {
                         System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();

@@ -75,9 +75,9 @@ namespace WellaRia.ImportExportWizard.Class
 
         internal static void addImportDataConfigInfo(string folderLocation, int numberOfError,bool IsErrorSkip)
         {
-            if (globalClass.tableUserLoginInfo != null)
+            if (globalClass.tableUserConfigInfo != null)
             {
-                globalClass.tableUserLoginInfo.Clear();
+                globalClass.tableUserConfigInfo.tblImportDataSetting.Clear();
 
                 userConfigurationInfo.tblImportDataSettingRow rowToDelete = globalClass.tableUserConfigInfo.tblImportDataSetting.NewtblImportDataSettingRow();
 

@@ -122,9 +122,10 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
                             case "varchar":
                             case "nvarchar":
                                 // 255 is used as the largest varchar length here. For example,
-                                // nvarchar(300) becomes longtext, while nvarchar(255) stays
-                                // varchar. The length is still copied below unchanged.
-                                if (sourceDataTypeInfo.length > 255)
+                                // nvarchar(300) and nvarchar(max) (length -1) become longtext,
+                                // while nvarchar(255) stays varchar. The length is still copied
+                                // below unchanged.
+                                if (sourceDataTypeInfo.length > 255 || sourceDataTypeInfo.length < 0)
                                 {
                                     destinationDataTypeInfo.dataTypeName = "longtext";
                                     break;

@@ -310,11 +310,11 @@ namespace WellaRia.ImportExportWizard.Control
                     if (dtData != null)
                     {
                         // Tables with an image-typed source column (the name is compared
-                        // case-insensitively) use the overload that does not take the loaded
-                        // DataTable. Their rows are not added to totalRows, so the bar is not set
-                        // from them.
+                        // case-insensitively) into SQL Server use the overload that does not take
+                        // the loaded DataTable, the only destination it copies to. Their rows are
+                        // not added to totalRows, so the bar is not set from them.
                         structDataTypeInfo strImageDataType = mappedTableInfo.sourceColumnCollection.Find(m => m.dataTypeName.ToLower() == "image");
-                        if (strImageDataType == null)
+                        if (strImageDataType == null || globalClass.destinationConnectionInfo.dataSourceType != ImportExportUtility.Class.enumDataSource.SqlServer)
                         {
                             totalRows += dtData.Rows.Count;
                             writeInitialTableInfo(mappedTableInfo.sourceTableName, mappedTableInfo.destinationTableName);
