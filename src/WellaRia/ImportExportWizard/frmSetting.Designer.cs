@@ -29,36 +29,51 @@ namespace WellaRia.ImportExportWizard
         private void InitializeComponent()
         {
             this.ctrlConfiguration = new WellaRia.ImportExportWizard.Control.ctrlImportExportConfiguration();
+            this.pnlButtons = new System.Windows.Forms.Panel();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
             // 
             // ctrlConfiguration
             // 
+            this.ctrlConfiguration.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlConfiguration.Location = new System.Drawing.Point(0, 0);
             this.ctrlConfiguration.Name = "ctrlConfiguration";
             this.ctrlConfiguration.Size = new System.Drawing.Size(577, 301);
             this.ctrlConfiguration.TabIndex = 0;
             // 
+            // pnlButtons
+            // 
+            this.pnlButtons.Controls.Add(this.btnOK);
+            this.pnlButtons.Controls.Add(this.btnCancel);
+            this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlButtons.Location = new System.Drawing.Point(0, 301);
+            this.pnlButtons.Name = "pnlButtons";
+            this.pnlButtons.Size = new System.Drawing.Size(577, 41);
+            this.pnlButtons.TabIndex = 1;
+            // 
             // btnOK
             // 
+            this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnOK.Location = new System.Drawing.Point(397, 307);
+            this.btnOK.Location = new System.Drawing.Point(397, 9);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
-            this.btnOK.TabIndex = 1;
+            this.btnOK.TabIndex = 0;
             this.btnOK.Text = "&OK";
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
             // 
+            this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCancel.Location = new System.Drawing.Point(478, 307);
+            this.btnCancel.Location = new System.Drawing.Point(478, 9);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
-            this.btnCancel.TabIndex = 2;
+            this.btnCancel.TabIndex = 1;
             this.btnCancel.Text = "&Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
@@ -70,9 +85,8 @@ namespace WellaRia.ImportExportWizard
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(577, 342);
-            this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnOK);
             this.Controls.Add(this.ctrlConfiguration);
+            this.Controls.Add(this.pnlButtons);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -81,6 +95,7 @@ namespace WellaRia.ImportExportWizard
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Settings";
+            this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -88,6 +103,7 @@ namespace WellaRia.ImportExportWizard
         #endregion
 
         private WellaRia.ImportExportWizard.Control.ctrlImportExportConfiguration ctrlConfiguration;
+        private System.Windows.Forms.Panel pnlButtons;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }
