@@ -533,6 +533,19 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 return IsEditorKey(keyData) || base.IsInputKey(keyData);
             }
+
+            /// <summary>
+            /// Mono raises no TextChanged when a pick changes a DropDownList's text, as .NET does,
+            /// so a pick would raise no CellChange.
+            /// </summary>
+            protected override void OnSelectedIndexChanged(EventArgs e)
+            {
+                base.OnSelectedIndexChanged(e);
+                if (DropDownStyle == ComboBoxStyle.DropDownList)
+                {
+                    OnTextChanged(EventArgs.Empty);
+                }
+            }
         }
 
         private static bool IsEditorKey(Keys keyData)
