@@ -44,6 +44,7 @@ namespace WellaRia.ImportExportWizard.Class
                         obj.compareSqlToSql(sourceDataType, destinationDataType, out message);
                         break;
                     case enumDataSource.Access:
+                    case enumDataSource.Excel:
                         obj.compareJetToJetDataType(sourceDataType, destinationDataType, out message);
                         break;
                 }
@@ -74,6 +75,10 @@ namespace WellaRia.ImportExportWizard.Class
                         {
                             case enumDataSource.SqlServer:
                                 obj.compareJetOleDbToSqlServer(sourceDataType, destinationDataType, out message);
+                                break;
+                            case enumDataSource.Access:
+                            case enumDataSource.Excel:
+                                obj.compareJetToJetDataType(sourceDataType, destinationDataType, out message);
                                 break;
                             case enumDataSource.Oracle:
                                 break;
