@@ -1,0 +1,250 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using ImportExportUtility.Class;
+using Infragistics.Win.UltraWinGrid;
+using WellaRia.ImportExportWizard;
+using WellaRia.ImportExportWizard.Class;
+using WellaRia.ImportExportWizard.CompareDataTypeInfo;
+using Xunit;
+
+namespace ImportExportWizard.Tests
+{
+    /// <summary>
+    /// Job 8: the edit column mapping dialog, and the data type rules it and the new-table
+    /// mapping rest on, for each destination kind.
+    /// </summary>
+    public class DataTypeRuleTests
+    {
+        [Fact]
+        public void EditColumnMappingSavesTheEditedTypeAndDropsIgnoredColumns()
+        {
+            using (var box = new Sandbox())
+            {
+                string csv = box.File("orders.csv", "Id,Name,Note\r\n1,Ann,x\r\n");
+                globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.FlatFileSource, fileType = enumFileType.Text, FilePath = csv, IsFirstRowColumnName = true, RowSeperator = enumTextFileSeperator.CRLF, ColumnSeperator = enumTextFileSeperator.Comma };
+                globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.SqlServer };
+                var mapped = new structMappedTableInfo { sourceTableName = "orders.csv", destinationTableName = "orders" };
+                Assert.True(ColumnMappingClassInfo.mappDefaultMapping(ref mapped, null));
+
+                var form = new frmEditTableMapping(mapped, globalClass.list);
+                form.Show();
+                Ui.Pump();
+                var grid = Ui.Get<UltraGrid>(form, "ultraGridMappedTableInfo");
+                Assert.Equal(new[] { "Id|Id|text", "Name|Name|text", "Note|Note|text" },
+                    grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["SourceColumnName"].Text + "|" + r.Cells["DestinationColumnName"].Text + "|" + r.Cells["DataType"].Text));
+                Assert.Equal("This column is successfully mapped", grid.Rows[0].Cells["Status"].ToolTipText);
+
+                EditCell(grid, grid.Rows[0].Cells["DataType"], "int");
+                EditCell(grid, grid.Rows[2].Cells["DestinationColumnName"], "Ignore");
+                Assert.Equal("You did not mapped this column.", grid.Rows[2].Cells["Status"].ToolTipText);
+
+                box.Answer = DialogResult.Yes;
+                Ui.Click(form, "btnDone");
+                var saved = globalClass.globalMappedTableCollection.Single();
+                Assert.Equal(new[] { "Id", "Name" }, saved.sourceColumnCollection.Select(c => c.columnName));
+                Assert.Equal(new[] { "Id int", "Name text" }, saved.destinationColumnCollection.Select(c => c.columnName + " " + c.dataTypeName));
+                Assert.True(form.IsDisposed || !form.Visible);
+            }
+        }
+
+        [Theory]
+        [InlineData("varchar(50)", "varchar(50)", enumMessageType.Success)]
+        [InlineData("varchar(50)", "varchar(20)", enumMessageType.Warning)]
+        [InlineData("decimal(10,2)", "decimal(18,4)", enumMessageType.Warning)]
+        [InlineData("decimal(10,2)", "numeric(12,2)", enumMessageType.Success)]
+        [InlineData("decimal(10,2)", "numeric(12,1)", enumMessageType.Warning)]
+        [InlineData("nvarchar(40)", "char(39)", enumMessageType.Warning)]
+        [InlineData("nvarchar(40)", "ntext", enumMessageType.Success)]
+        [InlineData("nvarchar(40)", "datetime", enumMessageType.Error)]
+        [InlineData("int", "varchar(11)", enumMessageType.Success)]
+        [InlineData("int", "varchar(10)", enumMessageType.Warning)]
+        [InlineData("bigint", "int", enumMessageType.Warning)]
+        [InlineData("bit", "int", enumMessageType.Success)]
+        [InlineData("datetime", "date", enumMessageType.Warning)]
+        [InlineData("uniqueidentifier", "nvarchar(40)", enumMessageType.Success)]
+        [InlineData("uniqueidentifier", "char(36)", enumMessageType.Warning)]
+        [InlineData("uniqueidentifier", "varchar(20)", enumMessageType.Error)]
+        public void SqlServerIntoSqlServerRules(string source, string destination, enumMessageType expected)
+        {
+            using (new Sandbox())
+            {
+                Assert.Equal(expected, Rate(enumDataSource.SqlServer, enumDataSource.SqlServer, source, destination));
+            }
+        }
+
+        [Theory]
+        [InlineData(enumDataSource.Access, enumDataSource.Access, "varchar(100)", "varchar(50)", enumMessageType.Warning)]
+        [InlineData(enumDataSource.Access, enumDataSource.Access, "varchar(50)", "VARCHAR(100)", enumMessageType.Success)]
+        [InlineData(enumDataSource.Access, enumDataSource.Access, "longtext", "byte", enumMessageType.Error)]
+        [InlineData(enumDataSource.Access, enumDataSource.Access, "long", "varchar(10)", enumMessageType.Warning)]
+        [InlineData(enumDataSource.Access, enumDataSource.Access, "long", "varchar(11)", enumMessageType.Success)]
+        [InlineData(enumDataSource.Access, enumDataSource.Access, "bit", "varchar(1)", enumMessageType.Error)]
+        [InlineData(enumDataSource.Access, enumDataSource.Access, "guid", "varchar(36)", enumMessageType.Warning)]
+        [InlineData(enumDataSource.Access, enumDataSource.Access, "bigbinary", "varbinary", enumMessageType.Warning)]
+        [InlineData(enumDataSource.Excel, enumDataSource.Excel, "longtext", "varchar(10)", enumMessageType.Warning)]
+        [InlineData(enumDataSource.Excel, enumDataSource.Access, "double", "currency", enumMessageType.Warning)]
+        [InlineData(enumDataSource.Access, enumDataSource.Excel, "varchar(100)", "varchar(50)", enumMessageType.Warning)]
+        public void AccessAndExcelIntoAccessAndExcelRules(enumDataSource from, enumDataSource to, string source, string destination, enumMessageType expected)
+        {
+            using (new Sandbox())
+            {
+                Assert.Equal(expected, Rate(from, to, source, destination));
+            }
+        }
+
+        [Theory]
+        [InlineData(enumDataSource.Access, "nvarchar(255)", "varchar(255)", enumMessageType.Success)]
+        [InlineData(enumDataSource.Access, "nvarchar(255)", "varchar(100)", enumMessageType.Warning)]
+        [InlineData(enumDataSource.Excel, "nvarchar(300)", "longtext", enumMessageType.Success)]
+        [InlineData(enumDataSource.Access, "text", "varchar(255)", enumMessageType.Warning)]
+        [InlineData(enumDataSource.Access, "decimal(10,2)", "long", enumMessageType.Error)]
+        [InlineData(enumDataSource.Access, "numeric(10,2)", "long", enumMessageType.Warning)]
+        [InlineData(enumDataSource.Excel, "datetime2", "datetime", enumMessageType.Success)]
+        [InlineData(enumDataSource.Excel, "time", "datetime", enumMessageType.Warning)]
+        [InlineData(enumDataSource.Access, "timestamp", "longtext", enumMessageType.Error)]
+        [InlineData(enumDataSource.Access, "bit", "varchar(1)", enumMessageType.Success)]
+        [InlineData(enumDataSource.Excel, "uniqueidentifier", "varchar(30)", enumMessageType.Warning)]
+        public void SqlServerIntoAccessAndExcelRules(enumDataSource to, string source, string destination, enumMessageType expected)
+        {
+            using (new Sandbox())
+            {
+                Assert.Equal(expected, Rate(enumDataSource.SqlServer, to, source, destination));
+            }
+        }
+
+        [Theory]
+        [InlineData(enumDataSource.Access, "varchar(50)", "nvarchar(50)", enumMessageType.Warning)]
+        [InlineData(enumDataSource.Access, "varchar(50)", "nvarchar(51)", enumMessageType.Success)]
+        [InlineData(enumDataSource.Excel, "long", "int", enumMessageType.Success)]
+        [InlineData(enumDataSource.Excel, "long", "smallint", enumMessageType.Warning)]
+        [InlineData(enumDataSource.Access, "datetime", "date", enumMessageType.Error)]
+        [InlineData(enumDataSource.Access, "bit", "image", enumMessageType.Success)]
+        [InlineData(enumDataSource.Access, "memo", "ntext", enumMessageType.Error)]
+        [InlineData(enumDataSource.Excel, "currency", "money", enumMessageType.Success)]
+        public void AccessAndExcelIntoSqlServerRules(enumDataSource from, string source, string destination, enumMessageType expected)
+        {
+            using (new Sandbox())
+            {
+                Assert.Equal(expected, Rate(from, enumDataSource.SqlServer, source, destination));
+            }
+        }
+
+        /// <summary>The column types a new Access or Excel table gets from SQL Server and flat file columns.</summary>
+        [Theory]
+        [InlineData(enumDataSource.SqlServer, enumDataSource.Access, "nvarchar(255)", "varchar", 255)]
+        [InlineData(enumDataSource.SqlServer, enumDataSource.Access, "nvarchar(256)", "longtext", 256)]
+        [InlineData(enumDataSource.SqlServer, enumDataSource.Access, "varchar(-1)", "longtext", -1)]
+        [InlineData(enumDataSource.SqlServer, enumDataSource.Excel, "nvarchar(-1)", "longtext", -1)]
+        [InlineData(enumDataSource.SqlServer, enumDataSource.Access, "bigint", "long", 0)]
+        [InlineData(enumDataSource.SqlServer, enumDataSource.Excel, "smallmoney", "currency", 0)]
+        [InlineData(enumDataSource.SqlServer, enumDataSource.Access, "datetimeoffset", "datetime", 0)]
+        [InlineData(enumDataSource.SqlServer, enumDataSource.Access, "timestamp", "longtext", 0)]
+        [InlineData(enumDataSource.SqlServer, enumDataSource.Excel, "uniqueidentifier", "guid", 0)]
+        [InlineData(enumDataSource.SqlServer, enumDataSource.Access, "varbinary(-1)", "longbinary", -1)]
+        [InlineData(enumDataSource.SqlServer, enumDataSource.Access, "xml", "longtext", 0)]
+        [InlineData(enumDataSource.FlatFileSource, enumDataSource.Excel, "string(255)", "longtext", 255)]
+        public void NewAccessAndExcelColumnTypes(enumDataSource from, enumDataSource to, string source, string expectedType, int expectedLength)
+        {
+            using (new Sandbox())
+            {
+                structDataTypeInfo column = NewTableColumn(from, to, source);
+                Assert.Equal(expectedType + " " + expectedLength, column.dataTypeName + " " + column.length);
+            }
+        }
+
+        /// <summary>The column types a new SQL Server table gets from Access, Excel and flat file columns.</summary>
+        [Theory]
+        [InlineData(enumDataSource.Access, "varchar(50)", "nvarchar")]
+        [InlineData(enumDataSource.Access, "longtext", "ntext")]
+        [InlineData(enumDataSource.Excel, "byte", "tinyint")]
+        [InlineData(enumDataSource.Access, "long", "int")]
+        [InlineData(enumDataSource.Excel, "currency", "money")]
+        [InlineData(enumDataSource.Access, "guid", "uniqueidentifier")]
+        [InlineData(enumDataSource.Access, "bigbinary", "binary")]
+        [InlineData(enumDataSource.Access, "longbinary", "image")]
+        [InlineData(enumDataSource.Excel, "object", "sql_variant")]
+        [InlineData(enumDataSource.FlatFileSource, "string(255)", "text")]
+        public void NewSqlServerColumnTypes(enumDataSource from, string source, string expectedType)
+        {
+            using (new Sandbox())
+            {
+                Assert.Equal(expectedType, NewTableColumn(from, enumDataSource.SqlServer, source).dataTypeName);
+            }
+        }
+
+        /// <summary>The Access and Excel type names read from an OLE DB schema's .NET types.</summary>
+        [Theory]
+        [InlineData("System.String", 256, "longtext")]
+        [InlineData("System.String", 255, "varchar")]
+        [InlineData("System.Int16", -1, "short")]
+        [InlineData("System.Int64", -1, "long")]
+        [InlineData("System.Decimal", -1, "currency")]
+        [InlineData("System.Boolean", -1, "bit")]
+        [InlineData("System.Byte[]", -1, "longbinary")]
+        [InlineData("System.Object", -1, "")]
+        public void AccessAndExcelSchemaTypes(string netType, int size, string expected)
+        {
+            using (new Sandbox())
+            {
+                Assert.Equal(expected, DataTypeCollectionUtility.ConvertADOToJetDataType(netType, size));
+            }
+        }
+
+        private static enumMessageType Rate(enumDataSource from, enumDataSource to, string source, string destination)
+        {
+            globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = from };
+            globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = to };
+            enumMessageType rating;
+            ColumnMappingClassInfo.ComapreDataType(Column(source), Column(destination), out rating);
+            return rating;
+        }
+
+        private static structDataTypeInfo NewTableColumn(enumDataSource from, enumDataSource to, string source)
+        {
+            globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = from };
+            string error;
+            var columns = ConnectionFactory.GetSchemaCollection_TableNotExists(new structConnectionInfo { dataSourceType = to }, "T", new List<structDataTypeInfo> { Column(source) }, out error);
+            Assert.Equal("C", columns.Single().columnName);
+            return columns[0];
+        }
+
+        /// <summary>A column from text such as "nvarchar(40)" (length) or "decimal(10,2)" (precision, scale).</summary>
+        internal static structDataTypeInfo Column(string text, string name = "C")
+        {
+            Match match = Regex.Match(text, @"^(\w+)(?:\((-?\d+)(?:,(\d+))?\))?$");
+            var column = new structDataTypeInfo { columnName = name, dataTypeName = match.Groups[1].Value, allowDBNull = true };
+            if (match.Groups[3].Success)
+            {
+                column.numericPrecesion = int.Parse(match.Groups[2].Value);
+                column.numericScale = int.Parse(match.Groups[3].Value);
+            }
+            else if (match.Groups[2].Success)
+            {
+                column.length = int.Parse(match.Groups[2].Value);
+            }
+            return column;
+        }
+
+        /// <summary>Clicks a grid cell, picks or types text in its editor and leaves it, as a user does.</summary>
+        private static void EditCell(UltraGrid grid, UltraGridCell cell, string text)
+        {
+            Ui.Call(grid, "Activate", cell.Row, cell, false);
+            Ui.Call(grid, "RaiseClickCell", cell);
+            Ui.Call(grid, "BeginEditMode", cell, null, false);
+            var editor = Ui.Get<Control>(grid, "editor");
+            var combo = editor as ComboBox;
+            if (combo != null && combo.DropDownStyle == ComboBoxStyle.DropDownList)
+            {
+                combo.SelectedIndex = combo.FindStringExact(text);
+            }
+            else
+            {
+                editor.Text = text;
+            }
+            Ui.Call(grid, "ExitEditMode", true);
+            Ui.Pump();
+        }
+    }
+}
