@@ -1,4 +1,8 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
+using ImportExportUtility.Class;
+using WellaRia.ImportExportWizard;
+using WellaRia.ImportExportWizard.Control;
 using Xunit;
 
 namespace ImportExportWizard.Tests
@@ -14,6 +18,138 @@ namespace ImportExportWizard.Tests
                 Assert.Equal("tbcWelcomePage", Ui.Page(form));
                 Assert.False(Ui.Get<Button>(form, "btnPrevious").Enabled);
                 Assert.True(Ui.Get<Button>(form, "btnNext").Enabled);
+            }
+        }
+
+        /// <summary>The page with its Previous, Next and Finish states, e.g. "tbcMappedTable P N -".</summary>
+        private static string State(frmMain form)
+        {
+            return string.Format("{0} {1} {2} {3}", Ui.Page(form),
+                Ui.Get<Button>(form, "btnPrevious").Enabled ? "P" : "-",
+                Ui.Get<Button>(form, "btnNext").Enabled ? "N" : "-",
+                Ui.Get<Button>(form, "btnFinish").Enabled ? "F" : "-");
+        }
+
+        private static void Move(frmMain form, string button, List<string> states)
+        {
+            Ui.Click(form, button);
+            states.Add(State(form));
+        }
+
+        [Fact]
+        public void NextAndPreviousWalkTheSixPagesWithEachPagesButtons()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = FlatFileWizard.Start(box);
+                var states = new List<string> { State(form) };
+                Move(form, "btnNext", states);
+                FlatFileWizard.ChooseFile(form, true, FlatFileWizard.People(box), enumFileType.Text);
+                FlatFileWizard.ChooseFile(form, false, box.File("people.xml"), enumFileType.XML);
+                box.Answer = DialogResult.Yes;
+                Move(form, "btnNext", states);
+                // Nothing ticked yet: Next stays on the mapping page.
+                Move(form, "btnNext", states);
+                Assert.Contains("You did not mapped any table.", box.Dialogs);
+                FlatFileWizard.TickFirstTable(form);
+                Move(form, "btnNext", states);
+                Move(form, "btnNext", states);
+                for (int i = 0; i < 4; i++)
+                {
+                    Move(form, "btnPrevious", states);
+                }
+                for (int i = 0; i < 4; i++)
+                {
+                    Move(form, "btnNext", states);
+                }
+                // The end of an import moves on to the finish page, which writes the log into the
+                // folder the import page saved.
+                globalClass.globalMappedConfiguration.LogFileLocation = box.Folder;
+                form.EnableFinishStep();
+                states.Add(State(form));
+                Ui.Pump(() => box.Dialogs.Contains("Process completed successfully."));
+
+                Assert.Equal(new[]
+                {
+                    "tbcWelcomePage - N -",
+                    "tbcConnectionInfo P N -",
+                    "tbcMappedTable P N -",
+                    "tbcMappedTable P N -",
+                    "tbcMappedSummaryTable P N -",
+                    "tbcImportRecord P - -",
+                    "tbcMappedSummaryTable P N -",
+                    "tbcMappedTable P N -",
+                    "tbcConnectionInfo P N -",
+                    "tbcWelcomePage - N -",
+                    "tbcConnectionInfo P N -",
+                    "tbcMappedTable P N -",
+                    "tbcMappedSummaryTable P N -",
+                    "tbcImportRecord P - -",
+                    "tbcFinishPage - - F",
+                }, states);
+            }
+        }
+
+        [Theory]
+        [InlineData(false, "Invalid Source Connection Information.")]
+        [InlineData(true, "Invalid Destination Connection Information.")]
+        public void NextOnTheConnectionPageStaysWhileASideHasNoDataSource(bool sourceChosen, string message)
+        {
+            using (var box = new Sandbox())
+            {
+                var form = FlatFileWizard.Start(box);
+                Ui.Click(form, "btnNext");
+                if (sourceChosen)
+                {
+                    FlatFileWizard.ChooseFile(form, true, FlatFileWizard.People(box), enumFileType.Text);
+                }
+                Ui.Click(form, "btnNext");
+                Assert.Equal("tbcConnectionInfo", Ui.Page(form));
+                Assert.Equal(new[] { message }, box.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void SettingsOkSetsTheImportConfiguration()
+        {
+            using (var box = new Sandbox())
+            {
+                var dialog = new frmSetting();
+                dialog.Show();
+                var settings = Ui.Get<ctrlImportExportConfiguration>(dialog, "ctrlConfiguration");
+                Ui.Get<TextBox>(settings, "txtLogFile").Text = box.Folder + " ";
+                Ui.Get<NumericUpDown>(settings, "numErrorNumber").Value = 7;
+                Ui.Get<CheckBox>(settings, "chkIgnoreError").Checked = true;
+                Ui.Get<RadioButton>(settings, "rdbBulkTransfer").Checked = true;
+                // Bulk transfer takes the save settings instead of the error settings.
+                Assert.True(Ui.Get<GroupBox>(settings, "gpbDataSaveSettings").Enabled);
+                Assert.False(Ui.Get<NumericUpDown>(settings, "numErrorNumber").Enabled);
+                Ui.Get<RadioButton>(settings, "rdbRollback").Checked = true;
+                Ui.Click(dialog, "btnOK");
+
+                var configuration = globalClass.globalMappedConfiguration;
+                Assert.Equal(box.Folder, configuration.LogFileLocation);
+                Assert.Equal(7, configuration.ErrorNumber);
+                Assert.True(configuration.IgnoreError);
+                Assert.Equal(enumRecordTransferType.RecordTransferInBulk, configuration.TransferType);
+                Assert.Equal(enumRollbackType.Rollback, configuration.RollbackType);
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                Assert.True(dialog.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void SettingsClosedWithoutOkLeaveTheImportConfiguration()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = FlatFileWizard.Start(box);
+                globalClass.globalMappedConfiguration.LogFileLocation = box.Folder;
+                box.Answer = DialogResult.Cancel;
+                Ui.Click(form, "btnSettings");
+                Assert.Equal(new[] { "Settings" }, box.Dialogs);
+                Assert.Equal(box.Folder, globalClass.globalMappedConfiguration.LogFileLocation);
+                Assert.Equal(0, globalClass.globalMappedConfiguration.ErrorNumber);
             }
         }
     }

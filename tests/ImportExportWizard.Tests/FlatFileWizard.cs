@@ -1,0 +1,149 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ImportExportUtility.Class;
+using ImportExportUtility.Control;
+using Infragistics.Win.UltraWinGrid;
+using WellaRia.ImportExportWizard;
+using WellaRia.ImportExportWizard.Control;
+using WellaRia.ImportExportWizard.Properties;
+
+namespace ImportExportWizard.Tests
+{
+    /// <summary>
+    /// Steps of a wizard run with flat files, shared by the wizard, project and remembered-settings
+    /// tests.
+    /// </summary>
+    internal static class FlatFileWizard
+    {
+        /// <summary>
+        /// Starts the wizard. frmMain_Load points both settings files at the user's application
+        /// data folder, so they are put back into the sandbox folder.
+        /// </summary>
+        internal static frmMain Start(Sandbox box)
+        {
+            frmMain form = Ui.StartWizard();
+            Settings.Default.loginFilePath = Path.Combine(box.Folder, "login.dat");
+            Settings.Default.configurationFilePath = Path.Combine(box.Folder, "config.dat");
+            return form;
+        }
+
+        internal static string People(Sandbox box, string name = "people.csv")
+        {
+            return box.File(name, "id;name\r\n1;Ann\r\n2;Bob\r\n");
+        }
+
+        internal static ctrlConnectionControl Side(frmMain form, bool source)
+        {
+            return Ui.Get<ctrlConnectionControl>(form, source ? "ctrlSourceConnectionInfo" : "ctrlDestinationConnectionInfo");
+        }
+
+        /// <summary>Chooses a flat file on one side of the connection page.</summary>
+        internal static ctrlFlatFileSource ChooseFile(frmMain form, bool source, string path, enumFileType type)
+        {
+            ctrlConnectionControl side = Side(form, source);
+            Ui.Get<ComboBox>(side, "cmbSelectDataSourceType").SelectedValue = enumDataSource.FlatFileSource;
+            Ui.Pump();
+            ctrlFlatFileSource file = Ui.Get<ctrlFlatFileSource>(side, "flatFileSource");
+            Ui.Get<TextBox>(file, "txtFileName").Text = path;
+            Ui.Get<ComboBox>(file, "cmbFileType").SelectedValue = type;
+            if (type == enumFileType.Text)
+            {
+                Ui.Get<ComboBox>(file, "cmbColumnSeperator").SelectedValue = enumTextFileSeperator.Semicolon;
+                Ui.Get<CheckBox>(file, "chkFirstRow").Checked = true;
+            }
+            Ui.Pump();
+            return file;
+        }
+
+        /// <summary>
+        /// From the welcome page: a semicolon text source, people.csv, into a new XML file,
+        /// people.xml, then Next to the mapping page. The new destination is confirmed.
+        /// </summary>
+        internal static frmMain ToMappingPage(Sandbox box)
+        {
+            frmMain form = Start(box);
+            Ui.Click(form, "btnNext");
+            ChooseFile(form, true, People(box), enumFileType.Text);
+            ChooseFile(form, false, Path.Combine(box.Folder, "people.xml"), enumFileType.XML);
+            box.Answer = DialogResult.Yes;
+            Ui.Click(form, "btnNext");
+            return form;
+        }
+
+        internal static UltraGrid MappingGrid(frmMain form)
+        {
+            return Ui.Get<UltraGrid>(Ui.Get<ctrlTableBinding>(form, "tableBinding1"), "ultraGridMappedTable");
+        }
+
+        /// <summary>Clicks a grid cell with the mouse, as a user ticks or opens it.</summary>
+        internal static void ClickCell(UltraGrid grid, UltraGridCell cell)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().First();
+            int column = view.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == cell.Column).Index;
+            Rectangle bounds = view.GetCellDisplayRectangle(column, cell.Row.Index, false);
+            Point middle = new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, middle.X, middle.Y, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+            {
+                typeof(DataGridView).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { click });
+            }
+            Ui.Pump();
+        }
+
+        /// <summary>Ticks the first source table on the mapping page.</summary>
+        internal static void TickFirstTable(frmMain form)
+        {
+            UltraGrid grid = MappingGrid(form);
+            ClickCell(grid, grid.Rows[0].Cells["SelectTableColumn"]);
+        }
+
+        /// <summary>
+        /// Saves the run as a new project the way the Save Table Mapping dialog does, with the file
+        /// name put in its read-only box instead of choosing it in the file dialog.
+        /// </summary>
+        internal static string SaveNewProject(Sandbox box)
+        {
+            string project = Path.Combine(box.Folder, "people.mie");
+            frmSaveTableMapping dialog = new frmSaveTableMapping(globalClass.list);
+            dialog.Show();
+            Ui.Get<TextBox>(dialog, "txtFileName").Text = project;
+            Ui.Click(dialog, "btnSave");
+            return project;
+        }
+
+        /// <summary>
+        /// Closes the wizard without the save prompt and clears the program's state, as a new start
+        /// of the program finds it. Files in the sandbox folder stay.
+        /// </summary>
+        internal static void Restart(Sandbox box, frmMain form)
+        {
+            globalClass.IsRestart = true;
+            if (!form.IsDisposed)
+            {
+                form.Close();
+                form.Dispose();
+            }
+            Ui.Pump();
+            foreach (FieldInfo field in typeof(globalClass).GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+            {
+                field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+            }
+            typeof(globalClass).TypeInitializer.Invoke(null, null);
+        }
+
+        /// <summary>Opens a project from the welcome page, as Browse does once a file is chosen.</summary>
+        internal static frmMain Open(Sandbox box, string project)
+        {
+            frmMain form = Start(box);
+            Ui.Get<RadioButton>(form, "rbExistingProject").Checked = true;
+            Ui.Get<TextBox>(form, "txtFileName").Text = project;
+            Ui.Call(form, "openOperation");
+            Ui.Pump();
+            return form;
+        }
+    }
+}

@@ -1,0 +1,165 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ImportExportUtility.Class;
+using ImportExportUtility.Control;
+using WellaRia.ImportExportWizard;
+using WellaRia.ImportExportWizard.Class;
+using Xunit;
+
+namespace ImportExportWizard.Tests
+{
+    public class ProjectFileTests
+    {
+        /// <summary>
+        /// A run of text into a new XML file with its table mapped, saved as a new project with a
+        /// SQL login as the SQL Server page leaves it; then the program starts again.
+        /// </summary>
+        private static string SavedProject(Sandbox box)
+        {
+            var form = FlatFileWizard.ToMappingPage(box);
+            FlatFileWizard.TickFirstTable(form);
+            Ui.Click(form, "btnNext");
+            globalClass.SqlUsernameSource = "sa";
+            globalClass.SqlPasswordSource = "s3cret";
+            string project = FlatFileWizard.SaveNewProject(box);
+            FlatFileWizard.Restart(box, form);
+            return project;
+        }
+
+        private static ctrlFlatFileSource FileOnPage(frmMain form, bool source)
+        {
+            return Ui.Get<ctrlFlatFileSource>(FlatFileWizard.Side(form, source), "flatFileSource");
+        }
+
+        private const string SavePrompt = "Do you want to save this project ?";
+
+        [Fact]
+        public void SavedProjectReopensWithBothConnectionsAndItsMapping()
+        {
+            using (var box = new Sandbox())
+            {
+                string project = SavedProject(box);
+                // Opened where nothing is remembered, so all comes from the project file.
+                File.Delete(box.File("config.dat"));
+                File.Delete(box.File("login.dat"));
+                var form = FlatFileWizard.Open(box, project);
+
+                Assert.Equal("tbcConnectionInfo", Ui.Page(form));
+                Assert.Equal(project, globalClass.Filename);
+                var source = globalClass.sourceConnectionInfo;
+                Assert.Equal(enumDataSource.FlatFileSource, source.dataSourceType);
+                Assert.Equal(box.File("people.csv"), source.FilePath);
+                Assert.Equal(enumFileType.Text, source.fileType);
+                Assert.Equal(enumTextFileSeperator.Semicolon, source.ColumnSeperator);
+                Assert.True(source.IsFirstRowColumnName);
+                var destination = globalClass.destinationConnectionInfo;
+                Assert.Equal(enumDataSource.FlatFileSource, destination.dataSourceType);
+                Assert.Equal(box.File("people.xml"), destination.FilePath);
+                Assert.Equal(enumFileType.XML, destination.fileType);
+                Assert.Equal("sa", globalClass.SqlUsernameSource);
+                Assert.Equal("s3cret", globalClass.SqlPasswordSource);
+                Assert.DoesNotContain("s3cret", File.ReadAllText(project));
+                // The connection page shows both files.
+                Assert.Equal(source.FilePath, Ui.Get<TextBox>(FileOnPage(form, true), "txtFileName").Text);
+                Assert.Equal(destination.FilePath, Ui.Get<TextBox>(FileOnPage(form, false), "txtFileName").Text);
+                Assert.Equal(enumFileType.XML, Ui.Get<ComboBox>(FileOnPage(form, false), "cmbFileType").SelectedValue);
+
+                Ui.Click(form, "btnNext");
+                var row = FlatFileWizard.MappingGrid(form).Rows[0];
+                Assert.Equal(true, row.Cells["SelectTableColumn"].Value);
+                Assert.Equal("people", row.Cells["DestinationTableColumn"].Text);
+            }
+        }
+
+        [Fact]
+        public void AfterOpeningAProjectTheSqlServerPageOffersKnownServersAndLogins()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = FlatFileWizard.ToMappingPage(box);
+                XmlFileUtility.addServerInfo("SRV1");
+                globalClass.addRemoveUserInfo("sa", "pw", "SRV1", enumDataSource.SqlServer.ToString(), true);
+                string project = FlatFileWizard.SaveNewProject(box);
+                FlatFileWizard.Restart(box, form);
+
+                form = FlatFileWizard.Open(box, project);
+                var side = FlatFileWizard.Side(form, true);
+                Ui.Get<ComboBox>(side, "cmbSelectDataSourceType").SelectedValue = enumDataSource.SqlServer;
+                Ui.Pump();
+                var page = Ui.Get<ctrlSqlServer>(side, "sqlserver");
+                var server = Ui.Get<ComboBox>(page, "cmbServerName");
+                // What entering the server box does.
+                Ui.Call(page, "cmbServerName_Enter", server, EventArgs.Empty);
+                Assert.Equal(new[] { "SRV1", "(local)", "<Browse For More>" }, server.Items.Cast<string>());
+                server.Text = "SRV1";
+                Ui.Get<ComboBox>(page, "cmbAuthenticationType").SelectedIndex = 1;
+                Assert.Equal("sa", Ui.Get<TextBox>(page, "txtUserName").Text);
+                Assert.Equal("pw", Ui.Get<TextBox>(page, "txtPassword").Text);
+            }
+        }
+
+        [Fact]
+        public void ClosingAChangedOpenProjectUpdatesItsFile()
+        {
+            using (var box = new Sandbox())
+            {
+                string project = SavedProject(box);
+                var form = FlatFileWizard.Open(box, project);
+                Assert.False(globalClass.IsChanged);
+                string staff = FlatFileWizard.People(box, "staff.csv");
+                Ui.Get<TextBox>(FileOnPage(form, true), "txtFileName").Text = staff;
+                Assert.True(globalClass.IsChanged);
+                box.Answer = DialogResult.Yes;
+                box.Dialogs.Clear();
+                Ui.Click(form, "btnCancel");
+                Assert.Contains(SavePrompt, box.Dialogs);
+                Assert.True(form.IsDisposed);
+
+                FlatFileWizard.Restart(box, form);
+                FlatFileWizard.Open(box, project);
+                Assert.Equal(staff, globalClass.sourceConnectionInfo.FilePath);
+                Assert.Equal(box.File("people.xml"), globalClass.destinationConnectionInfo.FilePath);
+                Assert.Equal("s3cret", globalClass.SqlPasswordSource);
+                Assert.DoesNotContain("s3cret", File.ReadAllText(project));
+            }
+        }
+
+        [Theory]
+        [InlineData(true, DialogResult.No)]
+        [InlineData(false, DialogResult.Yes)]
+        public void ClosingAnOpenProjectLeavesItsFileWhenDeclinedOrUnchanged(bool change, DialogResult answer)
+        {
+            using (var box = new Sandbox())
+            {
+                string project = SavedProject(box);
+                string saved = File.ReadAllText(project);
+                var form = FlatFileWizard.Open(box, project);
+                if (change)
+                {
+                    Ui.Get<TextBox>(FileOnPage(form, true), "txtFileName").Text = FlatFileWizard.People(box, "staff.csv");
+                }
+                box.Answer = answer;
+                box.Dialogs.Clear();
+                Ui.Click(form, "btnCancel");
+                Assert.Equal(change, box.Dialogs.Contains(SavePrompt));
+                Assert.Equal(saved, File.ReadAllText(project));
+            }
+        }
+
+        [Fact]
+        public void ClosingAChangedNewProjectAsksForItsFileName()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = FlatFileWizard.ToMappingPage(box);
+                Assert.True(globalClass.IsChanged);
+                box.Dialogs.Clear();
+                Ui.Click(form, "btnCancel");
+                Assert.Contains(SavePrompt, box.Dialogs);
+                Assert.Contains("Save Table Mapping", box.Dialogs);
+            }
+        }
+    }
+}
