@@ -1,10 +1,9 @@
 // Plain stand-in for ADOX.CatalogClass, the COM catalog that creates Access database files.
 // There is no COM and no Jet/ACE engine here: Create only makes the empty file named by the
-// connection string's Data Source, and ActiveConnection is the (unopened) OLE DB connection for
-// it. Opening that connection still fails here with the provider's own message.
+// connection string's Data Source, and ActiveConnection is that connection string. The OLE DB
+// connection the program opens next still fails here with the provider's own message.
 using System;
 using System.Data.Common;
-using System.Data.OleDb;
 using System.IO;
 
 namespace ADOX
@@ -30,7 +29,7 @@ namespace ADOX
             }
 
             File.WriteAllBytes(path, new byte[0]);
-            ActiveConnection = new OleDbConnection(ConnectString);
+            ActiveConnection = ConnectString;
             return ActiveConnection;
         }
     }

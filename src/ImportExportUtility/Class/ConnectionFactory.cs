@@ -44,15 +44,17 @@ namespace ImportExportUtility.Class
                 return null;
             }
 
-            DbProviderFactory factory = DbProviderFactories.GetFactory(providerName);
-            if (factory == null)
-            {
-                errorMessage = "Invalid provider name specified.";
-                return null;
-            }
-            DbConnection connection = factory.CreateConnection();
             try
             {
+                // Inside the try, so that a provider this machine can't load is reported through
+                // errorMessage like a failed open.
+                DbProviderFactory factory = DbProviderFactories.GetFactory(providerName);
+                if (factory == null)
+                {
+                    errorMessage = "Invalid provider name specified.";
+                    return null;
+                }
+                DbConnection connection = factory.CreateConnection();
                 connection.ConnectionString = connectionString;
                 // On success the caller owns the open connection and must close it. On failure
                 // null is returned and errorMessage holds the provider's text.
@@ -80,15 +82,17 @@ namespace ImportExportUtility.Class
                 return null;
             }
 
-            DbProviderFactory factory = DbProviderFactories.GetFactory(providerName);
-            if (factory == null)
-            {
-                errorMessage = "Invalid provider name specified.";
-                return null;
-            }
-            DbConnection connection = factory.CreateConnection();
             try
             {
+                // Inside the try, so that a provider this machine can't load is reported through
+                // errorMessage like a failed open.
+                DbProviderFactory factory = DbProviderFactories.GetFactory(providerName);
+                if (factory == null)
+                {
+                    errorMessage = "Invalid provider name specified.";
+                    return null;
+                }
+                DbConnection connection = factory.CreateConnection();
                 if (Source)
                 {
                     // In this overload the providerName and connectionString arguments are only
