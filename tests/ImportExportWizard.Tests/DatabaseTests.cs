@@ -112,6 +112,20 @@ namespace ImportExportWizard.Tests
             }
         }
 
+        [Fact]
+        public void AccessFileThatCannotOpenShowsTheReason()
+        {
+            using (var box = new Sandbox())
+            {
+                var page = Page(true, enumDataSource.Access);
+                Ui.Get<TextBox>(Child(page), "txtFileName").Text = box.File("Sales.mdb", "");
+
+                // No OLE DB provider can be loaded here: the page shows the provider's reason.
+                Assert.False(page.validateConnectionInfo());
+                Assert.Contains("Provider", Assert.Single(box.Dialogs), StringComparison.OrdinalIgnoreCase);
+            }
+        }
+
         /// <summary>What each page refuses before any connection is tried.</summary>
         [Theory]
         [InlineData(true, enumDataSource.SqlServer, null, "Missing source database name.")]

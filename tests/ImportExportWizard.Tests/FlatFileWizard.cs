@@ -19,18 +19,6 @@ namespace ImportExportWizard.Tests
     /// </summary>
     internal static class FlatFileWizard
     {
-        /// <summary>
-        /// Starts the wizard. frmMain_Load points both settings files at the user's application
-        /// data folder, so they are put back into the sandbox folder.
-        /// </summary>
-        internal static frmMain Start(Sandbox box)
-        {
-            frmMain form = Ui.StartWizard();
-            Settings.Default.loginFilePath = Path.Combine(box.Folder, "login.dat");
-            Settings.Default.configurationFilePath = Path.Combine(box.Folder, "config.dat");
-            return form;
-        }
-
         internal static string People(Sandbox box, string name = "people.csv")
         {
             return box.File(name, "id;name\r\n1;Ann\r\n2;Bob\r\n");
@@ -65,7 +53,7 @@ namespace ImportExportWizard.Tests
         /// </summary>
         internal static frmMain ToMappingPage(Sandbox box)
         {
-            frmMain form = Start(box);
+            frmMain form = Ui.StartWizard();
             Ui.Click(form, "btnNext");
             ChooseFile(form, true, People(box), enumFileType.Text);
             ChooseFile(form, false, Path.Combine(box.Folder, "people.xml"), enumFileType.XML);
@@ -138,7 +126,7 @@ namespace ImportExportWizard.Tests
         /// <summary>Opens a project from the welcome page, as Browse does once a file is chosen.</summary>
         internal static frmMain Open(Sandbox box, string project)
         {
-            frmMain form = Start(box);
+            frmMain form = Ui.StartWizard();
             Ui.Get<RadioButton>(form, "rbExistingProject").Checked = true;
             Ui.Get<TextBox>(form, "txtFileName").Text = project;
             Ui.Call(form, "openOperation");

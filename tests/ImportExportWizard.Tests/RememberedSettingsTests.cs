@@ -15,7 +15,7 @@ namespace ImportExportWizard.Tests
         /// <summary>Next on the welcome page, which reads the remembered settings.</summary>
         private static frmMain StartOnConnectionPage(Sandbox box)
         {
-            var form = FlatFileWizard.Start(box);
+            var form = Ui.StartWizard();
             Ui.Click(form, "btnNext");
             return form;
         }

@@ -142,9 +142,14 @@ namespace ImportExportWizard.Tests
 
         internal static frmMain StartWizard()
         {
+            string login = WellaRia.ImportExportWizard.Properties.Settings.Default.loginFilePath;
+            string configuration = WellaRia.ImportExportWizard.Properties.Settings.Default.configurationFilePath;
             frmMain form = new frmMain();
             form.Show();
             Pump();
+            // frmMain_Load points both files at the user's folder; the sandbox keeps its own.
+            WellaRia.ImportExportWizard.Properties.Settings.Default.loginFilePath = login;
+            WellaRia.ImportExportWizard.Properties.Settings.Default.configurationFilePath = configuration;
             return form;
         }
 

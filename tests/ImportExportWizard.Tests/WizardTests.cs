@@ -41,7 +41,7 @@ namespace ImportExportWizard.Tests
         {
             using (var box = new Sandbox())
             {
-                var form = FlatFileWizard.Start(box);
+                var form = Ui.StartWizard();
                 var states = new List<string> { State(form) };
                 Move(form, "btnNext", states);
                 FlatFileWizard.ChooseFile(form, true, FlatFileWizard.People(box), enumFileType.Text);
@@ -97,7 +97,7 @@ namespace ImportExportWizard.Tests
         {
             using (var box = new Sandbox())
             {
-                var form = FlatFileWizard.Start(box);
+                var form = Ui.StartWizard();
                 Ui.Click(form, "btnNext");
                 if (sourceChosen)
                 {
@@ -143,7 +143,7 @@ namespace ImportExportWizard.Tests
         {
             using (var box = new Sandbox())
             {
-                var form = FlatFileWizard.Start(box);
+                var form = Ui.StartWizard();
                 globalClass.globalMappedConfiguration.LogFileLocation = box.Folder;
                 box.Answer = DialogResult.Cancel;
                 Ui.Click(form, "btnSettings");
