@@ -1,0 +1,132 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ImportExportUtility.Class;
+using Infragistics.Win.UltraWinGrid;
+using WellaRia.ImportExportWizard;
+using WellaRia.ImportExportWizard.Control;
+using Xunit;
+
+namespace ImportExportWizard.Tests
+{
+    /// <summary>The table mapping page, its Edit Mapping dialogs and the mapping summary.</summary>
+    public class MappingTests
+    {
+        const string Orders = "<Data><Orders><id>1</id><item>pen</item></Orders><Orders><id>2</id><item>ink</item></Orders><Customers><name>ann</name></Customers></Data>";
+
+        [Fact]
+        public void MappingPageListsTheSourceTableProposesItsDestinationAndMapsItsColumns()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("orders.csv", "id,item\r\n1,pen\r\n"), enumFileType.Text);
+                WizardFlow.FlatFile(form, false, box.File("shop.xml", Orders), enumFileType.XML);
+                WizardFlow.ToMapping(box, form);
+                var grid = Ui.Get<UltraGrid>(WizardFlow.Mapping<ctrlTableBinding>(form), "ultraGridMappedTable");
+
+                Assert.Equal("orders.csv", grid.Rows.Single().Cells["SourceTableColumn"].Text);
+                var offered = grid.DisplayLayout.Bands[0].Columns["DestinationTableColumn"].ValueList.ValueListItems.Select(i => i.ToString());
+                Assert.Equal(new[] { "Orders", "Customers" }, offered);
+                WizardFlow.ClickCell(grid, 0, "SelectTableColumn");
+                Assert.Equal("orders", grid.Rows[0].Cells["DestinationTableColumn"].Text);
+
+                Ui.Click(form, "btnNext");
+                var mapped = globalClass.globalMappedTableCollection.Single();
+                Assert.Equal(enumMappedRadio.AppendRows, mapped.mappedRadio);
+                Assert.Equal(new[] { "id", "item" }, mapped.sourceColumnCollection.Select(c => c.columnName));
+                Assert.Equal(new[] { "id", "item" }, mapped.destinationColumnCollection.Select(c => c.columnName));
+            }
+        }
+
+        [Fact]
+        public void FlatFileDestinationMapsOneSourceTableOrOneFilePerTickedTable()
+        {
+            using (var box = new Sandbox())
+            {
+                string destination = Path.Combine(box.Folder, "out.txt");
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("shop.xml", Orders), enumFileType.XML);
+                WizardFlow.FlatFile(form, false, destination, enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                var mapping = WizardFlow.Mapping<ctrlFlatDataSourceMapping>(form);
+                Assert.Equal(new[] { "Orders", "Customers" }, Ui.Get<ComboBox>(mapping, "cmbSelectSource").Items.Cast<string>());
+                Assert.Equal(destination, Ui.Get<TextBox>(mapping, "txtDestination").Text);
+
+                Ui.Get<RadioButton>(mapping, "rdbMultipleFileMapping").Checked = true;
+                Ui.Pump();
+                var grid = Ui.Get<UltraGrid>(mapping, "ultraGridMappedTable");
+                WizardFlow.ClickCell(grid, 0, "SelectTableColumn");
+                WizardFlow.ClickCell(grid, 1, "SelectTableColumn");
+                WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
+
+                Assert.Equal("\r\nid,item\r\n1,pen\r\n2,ink\r\n", File.ReadAllText(Path.Combine(box.Folder, "Orders.txt")));
+                Assert.Equal("\r\nname\r\nann\r\n", File.ReadAllText(Path.Combine(box.Folder, "Customers.txt")));
+                Assert.False(File.Exists(destination));
+            }
+        }
+
+        [Fact]
+        public void SummaryPageListsEachMappingWithItsColumns()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("shop.xml", Orders), enumFileType.XML);
+                WizardFlow.FlatFile(form, false, Path.Combine(box.Folder, "new.xml"), enumFileType.XML);
+                WizardFlow.ToMapping(box, form);
+                var grid = Ui.Get<UltraGrid>(WizardFlow.Mapping<ctrlTableBinding>(form), "ultraGridMappedTable");
+                WizardFlow.ClickCell(grid, 0, "SelectTableColumn");
+                WizardFlow.ClickCell(grid, 1, "SelectTableColumn");
+                Ui.Click(form, "btnNext");
+
+                Assert.Equal("tbcMappedSummaryTable", Ui.Page(form));
+                var summary = Ui.Get<Panel>(form, "pnlMappedTableSummary").Controls.OfType<ctrlShowMappedTable>().Single();
+                var tables = Ui.Get<TreeView>(summary, "tvwMappedTable").Nodes.Cast<TreeNode>().ToList();
+                Assert.Equal(new[] { "Orders -> Orders", "Customers -> Customers" }, tables.Select(n => n.Text));
+                Assert.Contains("Destination: Create", tables[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                var columns = tables[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Columns").Nodes.Cast<TreeNode>();
+                Assert.Equal(new[] { "id (System.String) -> id (System.String)", "item (System.String) -> item (System.String)" }, columns.Select(n => n.Text));
+            }
+        }
+
+        [Fact]
+        public void EditMappingOfATextFileIntoANewTextFileShowsTheSourceColumns()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("orders.csv", "id,item\r\n1,pen\r\n"), enumFileType.Text);
+                WizardFlow.FlatFile(form, false, Path.Combine(box.Folder, "out.txt"), enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                var mapping = WizardFlow.Mapping<ctrlFlatDataSourceMapping>(form);
+
+                WizardFlow.InDialog<frmEditFlatFileMapping>(box, () => Ui.Click(mapping, "btnEditMapping"), dialog =>
+                {
+                    var rows = Ui.Get<UltraGrid>(dialog, "ultraGrid1").Rows.Cast<UltraGridRow>();
+                    Assert.Equal(new[] { "id>id", "item>item" }, rows.Select(r => r.Cells["SourceColumn"].Text + ">" + r.Cells["DestinationColumn"].Text));
+                });
+            }
+        }
+
+        [Fact]
+        public void EditMappingOfATextFileIntoANewXmlTableShowsTheSourceColumns()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("orders.csv", "id,item\r\n1,pen\r\n"), enumFileType.Text);
+                WizardFlow.FlatFile(form, false, Path.Combine(box.Folder, "new.xml"), enumFileType.XML);
+                WizardFlow.ToMapping(box, form);
+                var grid = Ui.Get<UltraGrid>(WizardFlow.Mapping<ctrlTableBinding>(form), "ultraGridMappedTable");
+                WizardFlow.ClickCell(grid, 0, "SelectTableColumn");
+
+                WizardFlow.InDialog<frmEditTableMapping>(box, () => WizardFlow.ClickCell(grid, 0, "EditMapping"), dialog =>
+                {
+                    var rows = Ui.Get<UltraGrid>(dialog, "ultraGridMappedTableInfo").Rows.Cast<UltraGridRow>();
+                    Assert.Equal(new[] { "id>id", "item>item" }, rows.Select(r => r.Cells["SourceColumnName"].Text + ">" + r.Cells["DestinationColumnName"].Text));
+                });
+            }
+        }
+    }
+}
