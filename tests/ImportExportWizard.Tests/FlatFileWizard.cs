@@ -29,24 +29,6 @@ namespace ImportExportWizard.Tests
             return Ui.Get<ctrlConnectionControl>(form, source ? "ctrlSourceConnectionInfo" : "ctrlDestinationConnectionInfo");
         }
 
-        /// <summary>Chooses a flat file on one side of the connection page.</summary>
-        internal static ctrlFlatFileSource ChooseFile(frmMain form, bool source, string path, enumFileType type)
-        {
-            ctrlConnectionControl side = Side(form, source);
-            Ui.Get<ComboBox>(side, "cmbSelectDataSourceType").SelectedValue = enumDataSource.FlatFileSource;
-            Ui.Pump();
-            ctrlFlatFileSource file = Ui.Get<ctrlFlatFileSource>(side, "flatFileSource");
-            Ui.Get<TextBox>(file, "txtFileName").Text = path;
-            Ui.Get<ComboBox>(file, "cmbFileType").SelectedValue = type;
-            if (type == enumFileType.Text)
-            {
-                Ui.Get<ComboBox>(file, "cmbColumnSeperator").SelectedValue = enumTextFileSeperator.Semicolon;
-                Ui.Get<CheckBox>(file, "chkFirstRow").Checked = true;
-            }
-            Ui.Pump();
-            return file;
-        }
-
         /// <summary>
         /// From the welcome page: a semicolon text source, people.csv, into a new XML file,
         /// people.xml, then Next to the mapping page. The new destination is confirmed.
@@ -55,8 +37,8 @@ namespace ImportExportWizard.Tests
         {
             frmMain form = Ui.StartWizard();
             Ui.Click(form, "btnNext");
-            ChooseFile(form, true, People(box), enumFileType.Text);
-            ChooseFile(form, false, Path.Combine(box.Folder, "people.xml"), enumFileType.XML);
+            WizardFlow.FlatFile(form, true, People(box), enumFileType.Text, enumTextFileSeperator.Semicolon);
+            WizardFlow.FlatFile(form, false, Path.Combine(box.Folder, "people.xml"), enumFileType.XML);
             box.Answer = DialogResult.Yes;
             Ui.Click(form, "btnNext");
             return form;
@@ -67,26 +49,11 @@ namespace ImportExportWizard.Tests
             return Ui.Get<UltraGrid>(Ui.Get<ctrlTableBinding>(form, "tableBinding1"), "ultraGridMappedTable");
         }
 
-        /// <summary>Clicks a grid cell with the mouse, as a user ticks or opens it.</summary>
-        internal static void ClickCell(UltraGrid grid, UltraGridCell cell)
-        {
-            DataGridView view = grid.Controls.OfType<DataGridView>().First();
-            int column = view.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == cell.Column).Index;
-            Rectangle bounds = view.GetCellDisplayRectangle(column, cell.Row.Index, false);
-            Point middle = new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
-            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, middle.X, middle.Y, 0);
-            foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-            {
-                typeof(DataGridView).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { click });
-            }
-            Ui.Pump();
-        }
-
         /// <summary>Ticks the first source table on the mapping page.</summary>
         internal static void TickFirstTable(frmMain form)
         {
             UltraGrid grid = MappingGrid(form);
-            ClickCell(grid, grid.Rows[0].Cells["SelectTableColumn"]);
+            WizardFlow.ClickCell(grid, 0, "SelectTableColumn");
         }
 
         /// <summary>
@@ -116,11 +83,7 @@ namespace ImportExportWizard.Tests
                 form.Dispose();
             }
             Ui.Pump();
-            foreach (FieldInfo field in typeof(globalClass).GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
-            {
-                field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-            }
-            typeof(globalClass).TypeInitializer.Invoke(null, null);
+            Sandbox.ResetProgram();
         }
 
         /// <summary>Opens a project from the welcome page, as Browse does once a file is chosen.</summary>

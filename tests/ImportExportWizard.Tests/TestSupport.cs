@@ -23,20 +23,28 @@ namespace ImportExportWizard.Tests
         internal readonly string Folder;
         internal readonly List<string> Dialogs = new List<string>();
         internal DialogResult Answer = DialogResult.No;
+        /// <summary>While false, the watcher leaves dialogs to the test.</summary>
+        internal volatile bool Watching = true;
         private readonly System.Threading.Timer watcher;
 
         internal Sandbox()
         {
             Folder = Path.Combine(Path.GetTempPath(), "iew-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
+            ResetProgram();
+            WellaRia.ImportExportWizard.Properties.Settings.Default.loginFilePath = Path.Combine(Folder, "login.dat");
+            WellaRia.ImportExportWizard.Properties.Settings.Default.configurationFilePath = Path.Combine(Folder, "config.dat");
+            watcher = new System.Threading.Timer(_ => AnswerDialogs(), null, 200, 200);
+        }
+
+        /// <summary>Clears the program's shared state, as a new start of the program finds it.</summary>
+        internal static void ResetProgram()
+        {
             foreach (FieldInfo field in typeof(globalClass).GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
             {
                 field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
             }
             typeof(globalClass).TypeInitializer.Invoke(null, null);
-            WellaRia.ImportExportWizard.Properties.Settings.Default.loginFilePath = Path.Combine(Folder, "login.dat");
-            WellaRia.ImportExportWizard.Properties.Settings.Default.configurationFilePath = Path.Combine(Folder, "config.dat");
-            watcher = new System.Threading.Timer(_ => AnswerDialogs(), null, 200, 200);
         }
 
         internal string File(string name, string text = null)
@@ -52,6 +60,10 @@ namespace ImportExportWizard.Tests
         /// <summary>Records the text of each modal dialog and closes it with Answer.</summary>
         private void AnswerDialogs()
         {
+            if (!Watching)
+            {
+                return;
+            }
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!form.Modal || form.IsDisposed)

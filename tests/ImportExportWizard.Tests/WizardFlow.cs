@@ -25,9 +25,6 @@ namespace ImportExportWizard.Tests
         internal static frmMain Open(Sandbox box)
         {
             frmMain form = Ui.StartWizard();
-            // The main form's Load points these at the user's own files.
-            WellaRia.ImportExportWizard.Properties.Settings.Default.loginFilePath = Path.Combine(box.Folder, "login.dat");
-            WellaRia.ImportExportWizard.Properties.Settings.Default.configurationFilePath = Path.Combine(box.Folder, "config.dat");
             Ui.Click(form, "btnNext");
             return form;
         }
@@ -109,8 +106,7 @@ namespace ImportExportWizard.Tests
         /// </summary>
         internal static void InDialog<T>(Sandbox box, Action open, Action<T> use) where T : Form
         {
-            var watcher = (System.Threading.Timer)typeof(Sandbox).GetField("watcher", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
-            watcher.Change(Timeout.Infinite, Timeout.Infinite);
+            box.Watching = false;
             bool used = false;
             Exception error = null;
             var user = new System.Windows.Forms.Timer { Interval = 50 };
@@ -161,7 +157,7 @@ namespace ImportExportWizard.Tests
             {
                 user.Dispose();
                 answerer.Dispose();
-                watcher.Change(200, 200);
+                box.Watching = true;
             }
             if (error != null)
             {

@@ -44,8 +44,8 @@ namespace ImportExportWizard.Tests
                 var form = Ui.StartWizard();
                 var states = new List<string> { State(form) };
                 Move(form, "btnNext", states);
-                FlatFileWizard.ChooseFile(form, true, FlatFileWizard.People(box), enumFileType.Text);
-                FlatFileWizard.ChooseFile(form, false, box.File("people.xml"), enumFileType.XML);
+                WizardFlow.FlatFile(form, true, FlatFileWizard.People(box), enumFileType.Text, enumTextFileSeperator.Semicolon);
+                WizardFlow.FlatFile(form, false, box.File("people.xml"), enumFileType.XML);
                 box.Answer = DialogResult.Yes;
                 Move(form, "btnNext", states);
                 // Nothing ticked yet: Next stays on the mapping page.
@@ -101,7 +101,7 @@ namespace ImportExportWizard.Tests
                 Ui.Click(form, "btnNext");
                 if (sourceChosen)
                 {
-                    FlatFileWizard.ChooseFile(form, true, FlatFileWizard.People(box), enumFileType.Text);
+                    WizardFlow.FlatFile(form, true, FlatFileWizard.People(box), enumFileType.Text, enumTextFileSeperator.Semicolon);
                 }
                 Ui.Click(form, "btnNext");
                 Assert.Equal("tbcConnectionInfo", Ui.Page(form));
