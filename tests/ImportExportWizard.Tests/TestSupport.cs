@@ -57,7 +57,19 @@ namespace ImportExportWizard.Tests
             return path;
         }
 
-        /// <summary>Records the text of each modal dialog and closes it with Answer.</summary>
+        /// <summary>Records the dialog's text (a message box's message) and closes it with Answer.</summary>
+        internal void AnswerDialog(Form form)
+        {
+            FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            lock (Dialogs)
+            {
+                Dialogs.Add(text != null ? (string)text.GetValue(form) : form.Text);
+            }
+            form.DialogResult = Answer;
+            form.Close();
+        }
+
+        /// <summary>Answers each modal dialog on its own thread.</summary>
         private void AnswerDialogs()
         {
             if (!Watching)
@@ -74,17 +86,10 @@ namespace ImportExportWizard.Tests
                 {
                     form.BeginInvoke(new MethodInvoker(delegate
                     {
-                        if (form.IsDisposed || !form.Visible)
+                        if (!form.IsDisposed && form.Visible)
                         {
-                            return;
+                            AnswerDialog(form);
                         }
-                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        lock (Dialogs)
-                        {
-                            Dialogs.Add(text != null ? (string)text.GetValue(form) : form.Text);
-                        }
-                        form.DialogResult = Answer;
-                        form.Close();
                     }));
                 }
                 catch (InvalidOperationException)

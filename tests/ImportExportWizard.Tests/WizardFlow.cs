@@ -138,13 +138,7 @@ namespace ImportExportWizard.Tests
             {
                 foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is T) && !(f is frmPleaseWait)).ToList())
                 {
-                    FieldInfo text = other.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    lock (box.Dialogs)
-                    {
-                        box.Dialogs.Add(text != null ? (string)text.GetValue(other) : other.Text);
-                    }
-                    other.DialogResult = box.Answer;
-                    other.Close();
+                    box.AnswerDialog(other);
                 }
             };
             user.Start();
