@@ -126,6 +126,23 @@ namespace ImportExportWizard.Tests
             }
         }
 
+        [Fact]
+        public void BrowseForMoreSaysWhenNoServerIsListedAndKeepsTheChoice()
+        {
+            using (var box = new Sandbox())
+            {
+                Control sql = Child(Page(true, enumDataSource.SqlServer));
+                ComboBox servers = Ui.Get<ComboBox>(sql, "cmbServerName");
+                Ui.Call(sql, "cmbServerName_Enter", servers, EventArgs.Empty);
+                string status = null;
+                WizardFlow.InDialog<frmBrowseSqlServer>(box, () => servers.SelectedItem = "<Browse For More>",
+                    dialog => status = Ui.Get<Label>(dialog, "lblStatus").Text);
+
+                Assert.StartsWith("No SQL Server instance could be", status);
+                Assert.Equal(0, servers.SelectedIndex);
+            }
+        }
+
         /// <summary>What each page refuses before any connection is tried.</summary>
         [Theory]
         [InlineData(true, enumDataSource.SqlServer, null, "Missing source database name.")]
