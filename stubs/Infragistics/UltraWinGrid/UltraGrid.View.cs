@@ -56,6 +56,19 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>
+        /// Repaints the row, and the column's header where it shows a check box for the column.
+        /// </summary>
+        internal void InvalidateCell(UltraGridCell cell)
+        {
+            InvalidateRow(cell.Row);
+            int column = ViewColumnOf(cell.Column);
+            if (column >= 0 && HasHeaderCheckBox(cell.Column))
+            {
+                view.InvalidateCell(column, -1);
+            }
+        }
+
         internal void OnColumnLayoutChanged()
         {
             if (initCount == 0 && ViewSignature() != viewSignature)

@@ -454,7 +454,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal void OnCellValueSet(UltraGridCell cell)
         {
             OnEditedCellValueSet(cell);
-            InvalidateRow(cell.Row);
+            InvalidateCell(cell);
             Raise(AfterCellUpdate, new CellEventArgs(cell));
         }
 
