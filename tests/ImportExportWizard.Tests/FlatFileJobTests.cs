@@ -84,5 +84,121 @@ namespace ImportExportWizard.Tests
                 Assert.Equal("ann", result.Tables["Customers"].Rows[0]["name"]);
             }
         }
+
+        /// <summary>Issue 12 item 1: an existing destination's own column names, which the default mapping takes by position.</summary>
+        [Theory]
+        [InlineData("shop.xml", "<Data><Orders><Id>9</Id><CustName>Cy</CustName></Orders></Data>")]
+        [InlineData("out.txt", "Id,CustName\r\n9,Cy\r\n")]
+        public void OutputCarriesTheDestinationColumnNames(string name, string existing)
+        {
+            using (var box = new Sandbox())
+            {
+                string destination = box.File(name, existing);
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("orders.csv", "Id,Customer\r\n1,Ann\r\n"), enumFileType.Text);
+                WizardFlow.FlatFile(form, false, destination, name.EndsWith(".xml") ? enumFileType.XML : enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                if (name.EndsWith(".xml"))
+                {
+                    // Appended to the existing table.
+                    WizardFlow.ClickCell(Ui.Get<UltraGrid>(WizardFlow.Mapping<ctrlTableBinding>(form), "ultraGridMappedTable"), 0, "SelectTableColumn");
+                    WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
+                    var result = new DataSet();
+                    result.ReadXml(destination);
+                    Assert.Equal(new[] { "9 Cy", "1 Ann" }, result.Tables["Orders"].Rows.Cast<DataRow>().Select(r => r["Id"] + " " + r["CustName"]));
+                    return;
+                }
+                // Delete Rows writes the file afresh, header first.
+                WizardFlow.InDialog<frmEditFlatFileMapping>(box, () => Ui.Click(WizardFlow.Mapping<ctrlFlatDataSourceMapping>(form), "btnEditMapping"), dialog =>
+                {
+                    Ui.Get<RadioButton>(dialog, "rbDeleteRows").Checked = true;
+                    Ui.Click(dialog, "btnDone");
+                });
+                WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
+                Assert.Equal("\r\nId,CustName\r\n1,Ann\r\n", File.ReadAllText(destination));
+            }
+        }
+
+        /// <summary>
+        /// Issue 12 items 2 and 3: an existing text file is read for its columns and then written,
+        /// by default with Append Rows, which adds the rows under its header.
+        /// </summary>
+        [Fact]
+        public void ImportIntoAnExistingTextFileAppendsTheRows()
+        {
+            using (var box = new Sandbox())
+            {
+                string destination = box.File("out.txt", "Id,Customer\r\n9,Cy\r\n");
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("orders.csv", "Id,Customer\r\n1,Ann\r\n"), enumFileType.Text);
+                WizardFlow.FlatFile(form, false, destination, enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                string log = WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
+
+                Assert.Contains("Record Transfer : 1", log);
+                Assert.Equal("Id,Customer\r\n9,Cy\r\n\r\n1,Ann\r\n", File.ReadAllText(destination));
+            }
+        }
+
+        /// <summary>Issue 12 item 4: the Advance preview and the import keep an empty field in its own column.</summary>
+        [Fact]
+        public void AnEmptyFieldStaysInItsOwnColumn()
+        {
+            using (var box = new Sandbox())
+            {
+                string destination = Path.Combine(box.Folder, "out.txt");
+                var form = WizardFlow.Open(box);
+                var flat = WizardFlow.FlatFile(form, true, box.File("sales.csv", "Id,Name,City,Amount\r\n2,Bob,,20\r\n"), enumFileType.Text);
+                WizardFlow.InDialog<frmAdvanced>(box, () => Ui.Get<Button>(flat, "btnAdvance").PerformClick(), dialog =>
+                {
+                    var row = Ui.Get<UltraGrid>(dialog, "ultraGridTextPreview").Rows[0];
+                    Assert.Equal("|20", row.Cells["City"].Text + "|" + row.Cells["Amount"].Text);
+                });
+                WizardFlow.FlatFile(form, false, destination, enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
+
+                Assert.Equal("\r\nId,Name,City,Amount\r\n2,Bob,,20\r\n", File.ReadAllText(destination));
+            }
+        }
+
+        /// <summary>
+        /// Issue 12 item 5: the source's row separator, or the destination's column separator,
+        /// changed on the connection page after the mapping was made.
+        /// </summary>
+        [Theory]
+        [InlineData(true, "\r\nId,Name\r\n1,Ann\r\n")]
+        [InlineData(false, "\r\nId;Name\r\n1;Ann\r\n")]
+        public void ChangedTextSettingsRebuildTheMapping(bool source, string expected)
+        {
+            using (var box = new Sandbox())
+            {
+                string destination = Path.Combine(box.Folder, "out.txt");
+                var form = WizardFlow.Open(box);
+                var people = WizardFlow.FlatFile(form, true, box.File("people.csv", "Id,Name\n1,Ann\n"), enumFileType.Text);
+                var output = WizardFlow.FlatFile(form, false, destination, enumFileType.Text);
+                if (!source)
+                {
+                    Ui.Get<ComboBox>(people, "cmbRowSeperator").SelectedValue = enumTextFileSeperator.LF;
+                }
+                WizardFlow.ToMapping(box, form);
+                // The mapping is made on the way to the summary page.
+                Ui.Click(form, "btnNext");
+                Ui.Click(form, "btnPrevious");
+                Ui.Click(form, "btnPrevious");
+                if (source)
+                {
+                    Ui.Get<ComboBox>(people, "cmbRowSeperator").SelectedValue = enumTextFileSeperator.LF;
+                }
+                else
+                {
+                    Ui.Get<ComboBox>(output, "cmbColumnSeperator").SelectedValue = enumTextFileSeperator.Semicolon;
+                }
+                WizardFlow.ToMapping(box, form);
+                WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
+
+                Assert.Equal(expected, File.ReadAllText(destination));
+            }
+        }
     }
 }

@@ -499,11 +499,10 @@ namespace ImportExportUtility.Class
                     for (int index = rowToSkip + globalClass.sourceConnectionInfo.RowsToSkip; index < lines.Length; index++)
                     {
                         var line = lines[index];
-                        var arr = line.Split(new string[] { globalClass.GetSeperator(globalClass.sourceConnectionInfo.ColumnSeperator) }, StringSplitOptions.RemoveEmptyEntries);
+                        var arr = line.Split(new string[] { globalClass.GetSeperator(globalClass.sourceConnectionInfo.ColumnSeperator) }, StringSplitOptions.None);
                         // Lines with more fields than there are columns are dropped. Lines with
                         // fewer fields are kept and the missing trailing columns stay null.
-                        // Because empty fields are removed when splitting, "a,,c" gives two values
-                        // that go into the first two columns.
+                        // Empty fields are kept, so "a,,c" gives three values with an empty middle one.
                         if (arr.Length <= 0 || arr.Length > dtableFlatfile.Columns.Count)
                         {
                             continue;
@@ -625,6 +624,7 @@ namespace ImportExportUtility.Class
                 {
                     StreamReader reader = new StreamReader(FilePath);
                     string fileData = reader.ReadToEnd();
+                    reader.Close();
                     string[] lines = fileData.Split(new string[] { globalClass.GetSeperator(currentConnectionInfo.RowSeperator) }, StringSplitOptions.RemoveEmptyEntries);
                     schemaTable.Columns.Add("ColumnName");
                     schemaTable.Columns.Add("DataType");

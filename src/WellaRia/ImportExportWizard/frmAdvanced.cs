@@ -111,10 +111,9 @@ namespace WellaRia.ImportExportWizard
                         total = lines.Length;
                     for (int i = start + RowsToSkip; i < total; i++)
                     {
-                        columns = lines[i].Split(new string[] { ImportExportUtility.Class.globalClass.GetSeperator(ColumnSeperator) }, StringSplitOptions.RemoveEmptyEntries);
+                        columns = lines[i].Split(new string[] { ImportExportUtility.Class.globalClass.GetSeperator(ColumnSeperator) }, StringSplitOptions.None);
                         // Lines with more fields than columns are left out; fewer fields leave
-                        // trailing cells empty. Empty fields are removed by the split, so later
-                        // values shift left.
+                        // trailing cells empty. Empty fields stay in their own columns.
                         if (columns.Length > 0 && columns.Length <= tblCurrent.Columns.Count)
                         {
                             System.Data.DataRow dr = tblCurrent.NewRow();

@@ -396,9 +396,11 @@ namespace WellaRia.ImportExportWizard
                 }
             }
 
-            // Each side is reduced to one key string: file path plus file type for flat files,
-            // otherwise connection string plus provider name. For example, an XML file source at
-            // C:\data.xml gives "C:\data.xmlXML". Non-flat sides need a non-null connectionObject.
+            // Each side is reduced to one key string: file path, file type, row and column
+            // separators, first-row-names and rows to skip for flat files, otherwise connection
+            // string plus provider name. For example, a text file source at C:\data.csv with CR LF
+            // rows, commas, a header row and no rows to skip gives "C:\data.csvTextCRLFCommaTrue0".
+            // Non-flat sides need a non-null connectionObject.
             // Keys are compared without regard to case.
             string sourceConnectionString = string.Empty;
             string destinationConnectionString = string.Empty;
@@ -407,7 +409,7 @@ namespace WellaRia.ImportExportWizard
 
             if(sourceConnectionInfo.dataSourceType==enumDataSource.FlatFileSource)
             {
-                currentSourceConnectionString=string.Format("{0}{1}",sourceConnectionInfo.FilePath,sourceConnectionInfo.fileType);
+                currentSourceConnectionString=string.Format("{0}{1}{2}{3}{4}{5}", sourceConnectionInfo.FilePath, sourceConnectionInfo.fileType, sourceConnectionInfo.RowSeperator, sourceConnectionInfo.ColumnSeperator, sourceConnectionInfo.IsFirstRowColumnName, sourceConnectionInfo.RowsToSkip);
             }
             else
             {
@@ -417,7 +419,7 @@ namespace WellaRia.ImportExportWizard
 
             if (destinationConnectionInfo.dataSourceType == enumDataSource.FlatFileSource)
             {
-                destinationConnectionString=string.Format("{0}{1}",destinationConnectionInfo.FilePath,destinationConnectionInfo.fileType);      
+                destinationConnectionString=string.Format("{0}{1}{2}{3}{4}{5}", destinationConnectionInfo.FilePath, destinationConnectionInfo.fileType, destinationConnectionInfo.RowSeperator, destinationConnectionInfo.ColumnSeperator, destinationConnectionInfo.IsFirstRowColumnName, destinationConnectionInfo.RowsToSkip);      
             }
             else
             {
@@ -427,7 +429,7 @@ namespace WellaRia.ImportExportWizard
 
             if (globalClass.sourceConnectionInfo.dataSourceType == enumDataSource.FlatFileSource)
             {
-                sourceConnectionString = string.Format("{0}{1}", globalClass.sourceConnectionInfo.FilePath, globalClass.sourceConnectionInfo.fileType);
+                sourceConnectionString = string.Format("{0}{1}{2}{3}{4}{5}", globalClass.sourceConnectionInfo.FilePath, globalClass.sourceConnectionInfo.fileType, globalClass.sourceConnectionInfo.RowSeperator, globalClass.sourceConnectionInfo.ColumnSeperator, globalClass.sourceConnectionInfo.IsFirstRowColumnName, globalClass.sourceConnectionInfo.RowsToSkip);
             }
             else
             {
@@ -437,7 +439,7 @@ namespace WellaRia.ImportExportWizard
 
             if (globalClass.destinationConnectionInfo.dataSourceType == enumDataSource.FlatFileSource)
             {
-                currentDestinationConnectionString = string.Format("{0}{1}", globalClass.destinationConnectionInfo.FilePath, globalClass.destinationConnectionInfo.fileType);
+                currentDestinationConnectionString = string.Format("{0}{1}{2}{3}{4}{5}", globalClass.destinationConnectionInfo.FilePath, globalClass.destinationConnectionInfo.fileType, globalClass.destinationConnectionInfo.RowSeperator, globalClass.destinationConnectionInfo.ColumnSeperator, globalClass.destinationConnectionInfo.IsFirstRowColumnName, globalClass.destinationConnectionInfo.RowsToSkip);
             }
             else
             {

@@ -752,24 +752,23 @@ namespace WellaRia.ImportExportWizard.Class
                     LogFileUtility.addLogInfo(enumMessageType.Success, currentMappedTable.destinationTableName, "Records deleted successfully.");
                 }
 
-                // Renaming the source table makes the name check and the added table match the
-                // destination name.
+                // Renaming the source table and its columns makes the name check, the imported
+                // rows and the added table match the destination names.
                 sourceTableRecord.TableName = currentMappedTable.destinationTableName;
+                sourceTableRecord = getDestinationTable(sourceTableRecord, currentMappedTable);
 
                 if (dsCurDataSet.Tables.Contains(sourceTableRecord.TableName))
                 {
                     foreach (DataRow dr in sourceTableRecord.Rows)
                     {
-                        // ImportRow copies each row into the existing table. The target must
-                        // already have compatible columns, and values of columns it lacks are not
-                        // kept.
+                        // ImportRow copies each row into the existing table, matching columns
+                        // by their destination names; values of columns it lacks are not kept.
                         dsCurDataSet.Tables[currentMappedTable.destinationTableName].ImportRow(dr);
                     }
                 }
                 else
                 {
-                    // The source DataTable itself is added, not a copy. A DataTable can belong to
-                    // only one DataSet, so Add throws if it already belongs to another.
+                    // The renamed copy is added, which belongs to no other DataSet.
                     dsCurDataSet.Tables.Add(sourceTableRecord);
                 }
 
@@ -791,7 +790,8 @@ namespace WellaRia.ImportExportWizard.Class
         internal void importRecordInTextFile(DataTable sourceTable, string filePath, structMappedTableInfo currentMappedTable, bool IsCreateNew)
         {
             string message = string.Empty;
-            if (!writeTextFile(sourceTable, filePath, currentMappedTable.RowSeperator, currentMappedTable.ColSeperator, currentMappedTable.IsFirstRowColumnName, IsCreateNew, out message))
+            // Rows appended to an existing file go under its header, so no second header is written.
+            if (!writeTextFile(getDestinationTable(sourceTable, currentMappedTable), filePath, currentMappedTable.RowSeperator, currentMappedTable.ColSeperator, currentMappedTable.IsFirstRowColumnName && IsCreateNew, IsCreateNew, out message))
             {
                 LogFileUtility.addLogInfo(enumMessageType.Error, currentMappedTable.destinationTableName, "Unable to transfer record in flat file.", message);
                 globalClass.importRecordProgressView.writeTableProgress(enumMessageType.Error, 1);
@@ -799,6 +799,25 @@ namespace WellaRia.ImportExportWizard.Class
                 return;
             }
             globalClass.importRecordProgressView.writeTableProgress(enumMessageType.Success, 1);
+        }
+
+        /// <summary>
+        /// A copy of the source data whose columns carry the destination names. The data's columns
+        /// follow sourceColumnCollection, as destinationColumnCollection does; a copy lets two
+        /// columns trade names.
+        /// </summary>
+        private static DataTable getDestinationTable(DataTable sourceTable, structMappedTableInfo currentMappedTable)
+        {
+            DataTable destinationTable = new DataTable(sourceTable.TableName);
+            for (int j = 0; j < sourceTable.Columns.Count; j++)
+            {
+                destinationTable.Columns.Add(currentMappedTable.destinationColumnCollection.ElementAt(j).columnName, sourceTable.Columns[j].DataType);
+            }
+            foreach (DataRow dr in sourceTable.Rows)
+            {
+                destinationTable.Rows.Add(dr.ItemArray);
+            }
+            return destinationTable;
         }
 
         internal static bool writeTextFile(DataTable sourceTable, string path, enumTextFileSeperator RowSeprator, enumTextFileSeperator ColSeperator, bool IsFirstRowColName, bool CreateNew, out string errorMessage)

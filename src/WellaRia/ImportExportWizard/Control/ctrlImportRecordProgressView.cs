@@ -438,7 +438,8 @@ namespace WellaRia.ImportExportWizard.Control
                             totalRows += dtData.Rows.Count;
                             writeInitialTableInfo(mappedTableInfo.sourceTableName, mappedTableInfo.destinationTableName);
 
-                            objImportRecordOneByOne.importRecordInTextFile(dtData, mappedTableInfo.FilePath, mappedTableInfo,true );
+                            // Append Rows adds to the file; Delete Rows and a new file write it afresh.
+                            objImportRecordOneByOne.importRecordInTextFile(dtData, mappedTableInfo.FilePath, mappedTableInfo, mappedTableInfo.mappedRadio != enumMappedRadio.AppendRows);
                             showTableProgress(tableProcessed++);
 
                             globalClass.globalMappedTableCollection.RemoveAt(index);
