@@ -265,6 +265,24 @@ namespace ImportExportWizard.Tests
             }
         }
 
+        /// <summary>Issue 13 item 5: Refresh lists a DSN added after the list was filled.</summary>
+        [Fact]
+        public void RefreshListsADsnAddedSinceTheListWasFilled()
+        {
+            using (var box = new Sandbox())
+            using (new RegistryScope(box.Folder))
+            {
+                var page = Page(true, enumDataSource.SqlServer);
+                Ui.Get<CheckBox>(page, "chkUseDsn").Checked = true;
+                Control dsn = Child(page);
+                Ui.Get<CheckBox>(dsn, "chkUserDSN").Checked = true;
+                RegisterDsn(Registry.CurrentUser, "Sales", "SQL Server");
+                Ui.Click(dsn, "btnRefreshDsn");
+
+                Assert.Equal(new[] { "Sales" }, Ui.Get<ComboBox>(dsn, "cmbSelectDsn").Items.Cast<object>().Select(item => item.ToString()));
+            }
+        }
+
         /// <summary>
         /// Issue 9 item 1: a reopened project with a DSN source and a custom-string destination,
         /// restored in globalClass as frmMain restores it and validated as frmMain does. Each side

@@ -161,5 +161,23 @@ namespace ImportExportWizard.Tests
                 Assert.Contains("Save Table Mapping", box.Dialogs);
             }
         }
+
+        /// <summary>Issue 13 item 4: the separator warning is for the user's own change, not for the project's load.</summary>
+        [Fact]
+        public void OnlyTheUsersSeparatorChangeInAnOpenProjectIsWarnedOf()
+        {
+            using (var box = new Sandbox())
+            {
+                const string Warning = "Modifying the source file may result to error";
+                string project = SavedProject(box);
+                var form = FlatFileWizard.Open(box, project);
+                Ui.Click(form, "btnNext");
+                Ui.Click(form, "btnPrevious");
+                Assert.DoesNotContain(Warning, box.Dialogs);
+
+                Ui.Get<ComboBox>(FileOnPage(form, true), "cmbColumnSeperator").SelectedValue = enumTextFileSeperator.Comma;
+                Assert.Equal(1, box.Dialogs.Count(d => d == Warning));
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using ImportExportUtility.Class;
 using WellaRia.ImportExportWizard;
@@ -151,6 +152,55 @@ namespace ImportExportWizard.Tests
                 Assert.Equal(box.Folder, globalClass.globalMappedConfiguration.LogFileLocation);
                 Assert.Equal(0, globalClass.globalMappedConfiguration.ErrorNumber);
             }
+        }
+
+        /// <summary>
+        /// Issue 13 item 2: Settings, from the welcome page on, stores the import settings; the
+        /// import page shows them, also when it is already open, and so does the dialog.
+        /// </summary>
+        [Fact]
+        public void SettingsOkStoresTheImportSettingsForTheImportPageAndTheDialog()
+        {
+            using (var box = new Sandbox())
+            {
+                string folder = Directory.CreateDirectory(Path.Combine(box.Folder, "logs")).FullName;
+                var form = Ui.StartWizard();
+                Settings(box, form, settings =>
+                {
+                    Ui.Get<TextBox>(settings, "txtLogFile").Text = folder;
+                    Ui.Get<NumericUpDown>(settings, "numErrorNumber").Value = 7;
+                    Ui.Get<CheckBox>(settings, "chkIgnoreError").Checked = true;
+                });
+                Ui.Click(form, "btnNext");
+                WizardFlow.FlatFile(form, true, box.File("orders.csv", "id,item\r\n1,pen\r\n"), enumFileType.Text);
+                WizardFlow.FlatFile(form, false, Path.Combine(box.Folder, "out.txt"), enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                var import = WizardFlow.ToImport(form);
+                Assert.Equal(folder + "|7|True", Shown(import));
+
+                Settings(box, form, settings =>
+                {
+                    Assert.Equal(folder + "|7|True", Shown(settings));
+                    Ui.Get<NumericUpDown>(settings, "numErrorNumber").Value = 9;
+                });
+                Assert.Equal(folder + "|9|True", Shown(import));
+            }
+        }
+
+        /// <summary>The Settings button's dialog, used and then closed with OK.</summary>
+        private static void Settings(Sandbox box, frmMain form, System.Action<ctrlImportExportConfiguration> use)
+        {
+            WizardFlow.InDialog<frmSetting>(box, () => Ui.Click(form, "btnSettings"), dialog =>
+            {
+                use(Ui.Get<ctrlImportExportConfiguration>(dialog, "ctrlConfiguration"));
+                Ui.Click(dialog, "btnOK");
+            });
+        }
+
+        /// <summary>The log folder, error count and ignore-errors box, as "folder|7|True".</summary>
+        private static string Shown(Control page)
+        {
+            return Ui.Get<TextBox>(page, "txtLogFile").Text + "|" + Ui.Get<NumericUpDown>(page, "numErrorNumber").Value + "|" + Ui.Get<CheckBox>(page, "chkIgnoreError").Checked;
         }
     }
 }

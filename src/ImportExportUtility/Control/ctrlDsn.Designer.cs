@@ -69,6 +69,7 @@ namespace ImportExportUtility.Control
             this.btnRefreshDsn.TabIndex = 1;
             this.btnRefreshDsn.Text = "Refresh";
             this.btnRefreshDsn.UseVisualStyleBackColor = true;
+            this.btnRefreshDsn.Click += new System.EventHandler(this.chkSystemDSN_CheckedChanged);
             // 
             // gpbAuthentication
             // 

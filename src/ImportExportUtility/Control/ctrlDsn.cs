@@ -26,8 +26,8 @@ namespace ImportExportUtility.Control
         }
         private void chkSystemDSN_CheckedChanged(object sender, EventArgs e)
         {
-            // Both check boxes share this handler. The list is cleared first, so it stays empty
-            // when neither box is checked.
+            // Both check boxes and the Refresh button share this handler. The list is cleared
+            // first, so it stays empty when neither box is checked.
             cmbSelectDsn.DataSource = null;
             if (this.chkSystemDSN.Checked && this.chkUserDSN.Checked)
             {

@@ -41,7 +41,8 @@ namespace ImportExportUtility.Control
         /// <summary>
         /// False until the panel is first shown. Values set by code during construction and the
         /// first load of saved settings therefore do not mark the wizard as changed. After that,
-        /// every edit and every later reload sets globalClass.IsChanged.
+        /// every edit and every later reload of saved settings sets globalClass.IsChanged; a
+        /// project's load is cleared of it while it sets the controls.
         /// </summary>
         private bool changed
         {
@@ -229,6 +230,9 @@ namespace ImportExportUtility.Control
         /// </summary>
         internal bool saveConnectionInfo(bool isSource, enumDataSource dataSource)
         {
+            // What is set here is a load, not the user's change.
+            bool userChange = changed;
+            changed = false;
             if (isSource)
             {
                 structConnectionInfo tempConnectionInfo = new structConnectionInfo();
@@ -239,8 +243,7 @@ namespace ImportExportUtility.Control
                 tempConnectionInfo.ColumnSeperator = globalClass.sourceConnectionInfo.ColumnSeperator;
                 tempConnectionInfo.RowsToSkip = globalClass.sourceConnectionInfo.RowsToSkip;
                 tempConnectionInfo.IsFirstRowColumnName = globalClass.sourceConnectionInfo.IsFirstRowColumnName;
-                // Setting these controls raises their change handlers. A later reload can
-                // therefore set IsChanged and show the separator warning.
+                // Setting these controls raises their change handlers, which see changed false.
                 txtFileName.Text = globalClass.sourceConnectionInfo.FilePath;
                 selectFileType(globalClass.sourceConnectionInfo.fileType.ToString());
                 selectRowSeparator(globalClass.sourceConnectionInfo.RowSeperator.ToString());
@@ -268,6 +271,7 @@ namespace ImportExportUtility.Control
                 globalClass.destinationConnectionInfo = tempConnectionInfo;
                 XmlFileUtility.addConnectionInfo(tempConnectionInfo, false);
             }
+            changed = userChange;
             return true;
         }
 
@@ -567,9 +571,9 @@ namespace ImportExportUtility.Control
             {
                 globalClass.IsChanged = true;
             }
-            // Shown on every selection change of either separator while a file name is set in
-            // globalClass, including changes made by code while loading settings.
-            if (!string.IsNullOrEmpty(globalClass.Filename))
+            // Shown for the user's change of either separator while a project is open, not for
+            // the changes made by code while loading it.
+            if (changed && !string.IsNullOrEmpty(globalClass.Filename))
             {
                 MessageBox.Show("Modifying the source file may result to error", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -654,8 +654,17 @@ namespace WellaRia.ImportExportWizard
 
         private void btnSettings_Click(object sender, EventArgs e)
         {
+            // The stored settings are read on leaving the welcome page; Settings may come first.
+            if (globalClass.tableUserConfigInfo == null)
+            {
+                loadUserLoginInfo();
+            }
             frmSetting openSettingForm = new frmSetting();
-            openSettingForm.ShowDialog();
+            // An import page already shown takes the new settings.
+            if (openSettingForm.ShowDialog() == DialogResult.OK && importRecordProgressView != null)
+            {
+                importRecordProgressView.changeSettings();
+            }
         }
 
         private void btnHelp_HelpRequested(object sender, HelpEventArgs hlpevent)

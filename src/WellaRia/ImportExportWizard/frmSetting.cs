@@ -5,8 +5,8 @@ namespace WellaRia.ImportExportWizard
 {
     /// <summary>
     /// Settings dialog opened by the Settings button. It hosts the import/export configuration
-    /// control; OK saves the settings into globalClass.globalMappedConfiguration and closes,
-    /// Cancel closes without saving.
+    /// control; OK saves the settings into globalClass.globalMappedConfiguration and the stored
+    /// import settings and closes, Cancel closes without saving.
     /// </summary>
     public partial class frmSetting : Form
     {

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using ImportExportUtility.Class;
+using WellaRia.ImportExportWizard.Class;
 
 namespace WellaRia.ImportExportWizard.Control
 {
@@ -25,6 +26,8 @@ namespace WellaRia.ImportExportWizard.Control
         {
             // Loads the file path
             txtLogFile.Text = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
+            // Stored settings, where the import page keeps them, replace the defaults.
+            ctrlImportRecordProgressView.changeSettings(txtLogFile, numErrorNumber, chkIgnoreError);
         }
 
         /// <summary>
@@ -38,6 +41,8 @@ namespace WellaRia.ImportExportWizard.Control
 
             globalClass.globalMappedConfiguration.ErrorNumber = System.Convert.ToInt32(numErrorNumber.Value);
             globalClass.globalMappedConfiguration.IgnoreError = chkIgnoreError.Checked;
+            // Stored where the import page reads them.
+            XmlFileUtility.addImportDataConfigInfo(globalClass.globalMappedConfiguration.LogFileLocation, globalClass.globalMappedConfiguration.ErrorNumber, chkIgnoreError.Checked);
 
             // Sets the transfer type
             if (rdbOneToOneTransfer.Checked)

@@ -39,7 +39,16 @@ namespace WellaRia.ImportExportWizard.Control
 
             changeSettings();
         }
-        private void changeSettings()
+        internal void changeSettings()
+        {
+            changeSettings(txtLogFile, numErrorNumber, chkIgnoreError);
+        }
+
+        /// <summary>
+        /// Shows the stored import settings in these fields: the import page's own, or the
+        /// Settings dialog's.
+        /// </summary>
+        internal static void changeSettings(TextBox txtLogFile, NumericUpDown numErrorNumber, CheckBox chkIgnoreError)
         {
             if (globalClass.tableUserConfigInfo != null)
             {
