@@ -752,8 +752,8 @@ namespace WellaRia.ImportExportWizard.Class
                     LogFileUtility.addLogInfo(enumMessageType.Success, currentMappedTable.destinationTableName, "Records deleted successfully.");
                 }
 
-                // Renaming the source table and its columns makes the name check, the imported
-                // rows and the added table match the destination names.
+                // Renaming the source table, and copying it under the destination column names,
+                // makes the name check, the imported rows and the added table match the destination.
                 sourceTableRecord.TableName = currentMappedTable.destinationTableName;
                 sourceTableRecord = getDestinationTable(sourceTableRecord, currentMappedTable);
 

@@ -42,7 +42,7 @@ namespace WellaRia.ImportExportWizard.Control
             globalClass.globalMappedConfiguration.ErrorNumber = System.Convert.ToInt32(numErrorNumber.Value);
             globalClass.globalMappedConfiguration.IgnoreError = chkIgnoreError.Checked;
             // Stored where the import page reads them.
-            XmlFileUtility.addImportDataConfigInfo(globalClass.globalMappedConfiguration.LogFileLocation, globalClass.globalMappedConfiguration.ErrorNumber, chkIgnoreError.Checked);
+            XmlFileUtility.addImportDataConfigInfo(globalClass.globalMappedConfiguration.LogFileLocation, globalClass.globalMappedConfiguration.ErrorNumber, globalClass.globalMappedConfiguration.IgnoreError);
 
             // Sets the transfer type
             if (rdbOneToOneTransfer.Checked)
