@@ -36,8 +36,8 @@ namespace ImportExportWizard.Tests
                     grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["SourceColumnName"].Text + "|" + r.Cells["DestinationColumnName"].Text + "|" + r.Cells["DataType"].Text));
                 Assert.Equal("This column is successfully mapped", grid.Rows[0].Cells["Status"].ToolTipText);
 
-                EditCell(grid, grid.Rows[0].Cells["DataType"], "int");
-                EditCell(grid, grid.Rows[2].Cells["DestinationColumnName"], "Ignore");
+                WizardFlow.EditCell(grid, grid.Rows[0].Cells["DataType"], "int");
+                WizardFlow.EditCell(grid, grid.Rows[2].Cells["DestinationColumnName"], "Ignore");
                 Assert.Equal("You did not mapped this column.", grid.Rows[2].Cells["Status"].ToolTipText);
 
                 box.Answer = DialogResult.Yes;
@@ -225,26 +225,6 @@ namespace ImportExportWizard.Tests
                 column.length = int.Parse(match.Groups[2].Value);
             }
             return column;
-        }
-
-        /// <summary>Clicks a grid cell, picks or types text in its editor and leaves it, as a user does.</summary>
-        private static void EditCell(UltraGrid grid, UltraGridCell cell, string text)
-        {
-            Ui.Call(grid, "Activate", cell.Row, cell, false);
-            Ui.Call(grid, "RaiseClickCell", cell);
-            Ui.Call(grid, "BeginEditMode", cell, null, false);
-            var editor = Ui.Get<Control>(grid, "editor");
-            var combo = editor as ComboBox;
-            if (combo != null && combo.DropDownStyle == ComboBoxStyle.DropDownList)
-            {
-                combo.SelectedIndex = combo.FindStringExact(text);
-            }
-            else
-            {
-                editor.Text = text;
-            }
-            Ui.Call(grid, "ExitEditMode", true);
-            Ui.Pump();
         }
     }
 }

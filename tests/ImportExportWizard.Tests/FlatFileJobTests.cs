@@ -121,22 +121,34 @@ namespace ImportExportWizard.Tests
 
         /// <summary>
         /// Issue 12 items 2 and 3: an existing text file is read for its columns and then written,
-        /// by default with Append Rows, which adds the rows under its header.
+        /// by default with Append Rows, which adds the rows under its header, each value in the
+        /// file's column that the mapping names (issue 16).
         /// </summary>
         [Fact]
         public void ImportIntoAnExistingTextFileAppendsTheRows()
         {
             using (var box = new Sandbox())
             {
-                string destination = box.File("out.txt", "Id,Customer\r\n9,Cy\r\n");
+                string destination = box.File("out.txt", "Id,Customer,City\r\n9,Cy,Oslo\r\n");
                 var form = WizardFlow.Open(box);
-                WizardFlow.FlatFile(form, true, box.File("orders.csv", "Id,Customer\r\n1,Ann\r\n"), enumFileType.Text);
+                WizardFlow.FlatFile(form, true, box.File("orders.csv", "Id,Customer,City\r\n1,Ann,Rome\r\n"), enumFileType.Text);
                 WizardFlow.FlatFile(form, false, destination, enumFileType.Text);
                 WizardFlow.ToMapping(box, form);
+                // Issue 16: Id left out, and Customer and City trade columns.
+                box.Answer = DialogResult.Yes;
+                WizardFlow.InDialog<frmEditFlatFileMapping>(box, () => Ui.Click(WizardFlow.Mapping<ctrlFlatDataSourceMapping>(form), "btnEditMapping"), dialog =>
+                {
+                    var grid = Ui.Get<UltraGrid>(dialog, "ultraGrid1");
+                    WizardFlow.EditCell(grid, grid.Rows[0].Cells["DestinationColumn"], "Ignore");
+                    WizardFlow.EditCell(grid, grid.Rows[2].Cells["DestinationColumn"], "Ignore");
+                    WizardFlow.EditCell(grid, grid.Rows[1].Cells["DestinationColumn"], "City");
+                    WizardFlow.EditCell(grid, grid.Rows[2].Cells["DestinationColumn"], "Customer");
+                    Ui.Click(dialog, "btnDone");
+                });
                 string log = WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
 
                 Assert.Contains("Record Transfer : 1", log);
-                Assert.Equal("Id,Customer\r\n9,Cy\r\n\r\n1,Ann\r\n", File.ReadAllText(destination));
+                Assert.Equal("Id,Customer,City\r\n9,Cy,Oslo\r\n\r\n,Rome,Ann\r\n", File.ReadAllText(destination));
             }
         }
 

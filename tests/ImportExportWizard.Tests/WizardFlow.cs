@@ -99,6 +99,26 @@ namespace ImportExportWizard.Tests
             return log.Text;
         }
 
+        /// <summary>Clicks a grid cell, opens its list, picks or types text in its editor and leaves it, as a user does.</summary>
+        internal static void EditCell(UltraGrid grid, UltraGridCell cell, string text)
+        {
+            Ui.Call(grid, "Activate", cell.Row, cell, false);
+            Ui.Call(grid, "RaiseClickCell", cell);
+            Ui.Call(grid, "BeginEditMode", cell, null, true);
+            var editor = Ui.Get<Control>(grid, "editor");
+            var combo = editor as ComboBox;
+            if (combo != null && combo.DropDownStyle == ComboBoxStyle.DropDownList)
+            {
+                combo.SelectedIndex = combo.FindStringExact(text);
+            }
+            else
+            {
+                editor.Text = text;
+            }
+            Ui.Call(grid, "ExitEditMode", true);
+            Ui.Pump();
+        }
+
         /// <summary>
         /// Runs open, which shows a modal dialog of type T, and hands the dialog to use once it is
         /// up with nothing over it, then closes it. The sandbox's watcher would close T as well, so

@@ -790,8 +790,23 @@ namespace WellaRia.ImportExportWizard.Class
         internal void importRecordInTextFile(DataTable sourceTable, string filePath, structMappedTableInfo currentMappedTable, bool IsCreateNew)
         {
             string message = string.Empty;
-            // Rows appended to an existing file go under its header, so no second header is written.
-            if (!writeTextFile(getDestinationTable(sourceTable, currentMappedTable), filePath, currentMappedTable.RowSeperator, currentMappedTable.ColSeperator, currentMappedTable.IsFirstRowColumnName && IsCreateNew, IsCreateNew, out message))
+            DataTable destinationTable = getDestinationTable(sourceTable, currentMappedTable);
+            // Rows appended to an existing file go under its header, so no second header is written,
+            // and each value goes to the position of its destination column in the file; a column
+            // of the file that no source column maps to stays empty.
+            if (!IsCreateNew && File.Exists(filePath))
+            {
+                List<structDataTypeInfo> fileColumns = ConnectionFactory.GetSchemaCollection(globalClass.destinationConnectionInfo, currentMappedTable.destinationTableName, out message, filePath);
+                for (int i = 0; i < fileColumns.Count; i++)
+                {
+                    if (!destinationTable.Columns.Contains(fileColumns[i].columnName))
+                    {
+                        destinationTable.Columns.Add(fileColumns[i].columnName);
+                    }
+                    destinationTable.Columns[fileColumns[i].columnName].SetOrdinal(i);
+                }
+            }
+            if (!writeTextFile(destinationTable, filePath, currentMappedTable.RowSeperator, currentMappedTable.ColSeperator, currentMappedTable.IsFirstRowColumnName && IsCreateNew, IsCreateNew, out message))
             {
                 LogFileUtility.addLogInfo(enumMessageType.Error, currentMappedTable.destinationTableName, "Unable to transfer record in flat file.", message);
                 globalClass.importRecordProgressView.writeTableProgress(enumMessageType.Error, 1);
