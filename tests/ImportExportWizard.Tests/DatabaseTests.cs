@@ -213,15 +213,15 @@ namespace ImportExportWizard.Tests
         }
 
         [Theory]
-        [InlineData(enumDataSource.SqlServer, "int", "create table [Lines] ([Order] int not null ,[Line] int not null ,primary key (Order,Line))")]
-        [InlineData(enumDataSource.Access, "long", "create table [Lines] ([Order] long not null ,[Line] long not null ,primary key (Order,Line))")]
+        [InlineData(enumDataSource.SqlServer, "int", "create table [Lines] ([Order] int not null ,[Line No] int not null ,primary key ([Order],[Line No]))")]
+        [InlineData(enumDataSource.Access, "long", "create table [Lines] ([Order] long not null ,[Line No] long not null ,primary key ([Order],[Line No]))")]
         public void CreateTableTextWithACompositeKey(enumDataSource kind, string type, string expected)
         {
             using (new Sandbox())
             using (new FakeProviders())
             {
                 globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = kind };
-                var columns = new[] { "Order", "Line" }.Select(name => new structDataTypeInfo { columnName = name, dataTypeName = type, isPrimaryKey = true }).ToList();
+                var columns = new[] { "Order", "Line No" }.Select(name => new structDataTypeInfo { columnName = name, dataTypeName = type, isPrimaryKey = true }).ToList();
                 var mapped = new structMappedTableInfo { destinationTableName = "Lines", destinationColumnCollection = columns, ContainsCompositeKey = true };
                 string error;
                 Assert.True(ConnectionFactory.CreateTable(new FakeDbConnection(), mapped, out error), error);

@@ -20,8 +20,9 @@ namespace ImportExportWizard.Tests
         {
             using (var box = new Sandbox())
             {
-                // Header names holding characters that the data's column names drop.
-                string source = box.File("orders.csv", "first_name;order-date;unit.price\r\nnot;a;row\r\nann;2020-01-02;1.5\r\nbob;2020-02-03;2.5\r\n");
+                // Header names holding characters that the data's column names drop, and spaces
+                // round them (issue 21 find 17).
+                string source = box.File("orders.csv", "first_name; order-date ;unit.price\r\nnot;a;row\r\nann;2020-01-02;1.5\r\nbob;2020-02-03;2.5\r\n");
                 string destination = Path.Combine(box.Folder, "out.txt");
                 var form = WizardFlow.Open(box);
                 var flat = WizardFlow.FlatFile(form, true, source, enumFileType.Text, enumTextFileSeperator.Semicolon);
@@ -31,6 +32,24 @@ namespace ImportExportWizard.Tests
                 WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
 
                 Assert.Equal("\r\nfirstname|orderdate|unitprice\r\nann|2020-01-02|1.5\r\nbob|2020-02-03|2.5\r\n", File.ReadAllText(destination));
+            }
+        }
+
+        /// <summary>Issue 21 find 3: a text file with its header and no data rows.</summary>
+        [Fact]
+        public void AHeaderOnlyTextFileGivesAFileWithItsHeader()
+        {
+            using (var box = new Sandbox())
+            {
+                string destination = Path.Combine(box.Folder, "out.txt");
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("empty.csv", "Id,Name\r\n"), enumFileType.Text);
+                WizardFlow.FlatFile(form, false, destination, enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                string log = WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
+
+                Assert.Contains("Record Transfer : 0", log);
+                Assert.Equal("\r\nId,Name\r\n", File.ReadAllText(destination));
             }
         }
 

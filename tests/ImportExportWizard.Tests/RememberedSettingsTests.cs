@@ -59,15 +59,17 @@ namespace ImportExportWizard.Tests
                 var form = StartOnConnectionPage(box);
                 var page = ChooseSqlServer(form, "SRV1");
                 Ui.Get<TextBox>(page, "txtUserName").Text = "sa";
-                Ui.Get<TextBox>(page, "txtPassword").Text = "pw";
+                Ui.Get<TextBox>(page, "txtPassword").Text = "my pass-word!";
                 Ui.Get<CheckBox>(page, "chkRememberMe").Checked = true;
                 // What leaving the page does.
                 Ui.Call(page, "ctrlSqlServer_Validating", page, new CancelEventArgs());
                 FlatFileWizard.Restart(box, form);
+                // Issue 21 find 2: the file holds the password encrypted.
+                Assert.DoesNotContain("pass-word", File.ReadAllText(box.File("login.dat")));
 
                 page = ChooseSqlServer(StartOnConnectionPage(box), "SRV1");
                 Assert.Equal("sa", Ui.Get<TextBox>(page, "txtUserName").Text);
-                Assert.Equal("pw", Ui.Get<TextBox>(page, "txtPassword").Text);
+                Assert.Equal("my pass-word!", Ui.Get<TextBox>(page, "txtPassword").Text);
                 Assert.True(Ui.Get<CheckBox>(page, "chkRememberMe").Checked);
             }
         }
@@ -77,6 +79,15 @@ namespace ImportExportWizard.Tests
         {
             using (var box = new Sandbox())
             {
+                // A login file written with the password in plain text still loads.
+                var plain = new userLoginInfo();
+                userLoginInfo.tblUserLoginRow old = plain.tblUserLogin.NewtblUserLoginRow();
+                old.DataSourceName = "Old";
+                old.DataSourceType = "Dsn";
+                old.UserId = "ann";
+                old.Password = "plain";
+                plain.tblUserLogin.AddtblUserLoginRow(old);
+                plain.WriteXml(box.File("login.dat"));
                 var form = StartOnConnectionPage(box);
                 globalClass.addRemoveUserInfo("sa", "one", "O'Brien", "SqlServer", true);
                 globalClass.addRemoveUserInfo("bob", "two", "O'Brien", "Dsn", true);
@@ -85,7 +96,7 @@ namespace ImportExportWizard.Tests
                 globalClass.addRemoveUserInfo("x", "y", "Gone", "SqlServer", false);
                 Ui.Call(form, "loadUserLoginInfo");
 
-                Assert.Equal(2, globalClass.tableUserLoginInfo.tblUserLogin.Rows.Count);
+                Assert.Equal(3, globalClass.tableUserLoginInfo.tblUserLogin.Rows.Count);
                 string user, password;
                 bool remembered;
                 globalClass.getUserInfo("O'Brien", "SqlServer", out user, out password, out remembered);
@@ -94,6 +105,8 @@ namespace ImportExportWizard.Tests
                 Assert.Equal(new object[] { "bob", "two", true }, new object[] { user, password, remembered });
                 globalClass.getUserInfo("Gone", "SqlServer", out user, out password, out remembered);
                 Assert.Equal(new object[] { "", "", false }, new object[] { user, password, remembered });
+                globalClass.getUserInfo("Old", "Dsn", out user, out password, out remembered);
+                Assert.Equal(new object[] { "ann", "plain", true }, new object[] { user, password, remembered });
             }
         }
 

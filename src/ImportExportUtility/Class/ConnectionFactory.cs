@@ -287,7 +287,7 @@ namespace ImportExportUtility.Class
                         // of a "schema.table" name with nothing before the dot.
                         if (dr["Table_Type"] != null && dr["Table_Type"].ToString().Equals("Table", StringComparison.OrdinalIgnoreCase) && dr["Table_Name"] != null)
                         {
-                            if (dr["Table_Schema"] != null)
+                            if (dr["Table_Schema"] != DBNull.Value)
                             {
                                 tableNameCollection.Add(string.Format("{0}.{1}", dr["Table_Schema"], dr["Table_Name"]));
                             }
@@ -422,8 +422,10 @@ namespace ImportExportUtility.Class
                     columnNames[index] = currentMappedTable.sourceColumnCollection.ElementAt(index).columnName.Trim();
                 }
                 // ToTable with distinct set to false keeps duplicate rows and returns only the
-                // mapped columns, in mapping order. CopyToDataTable throws when no rows are left.
-                dtFlatFile = dtFlatFile.DefaultView.ToTable(false, columnNames).AsEnumerable().CopyToDataTable();
+                // mapped columns, in mapping order. CopyToDataTable throws when no rows are left,
+                // so a table with no data rows is returned as ToTable gives it.
+                DataTable mappedColumns = dtFlatFile.DefaultView.ToTable(false, columnNames);
+                dtFlatFile = mappedColumns.Rows.Count == 0 ? mappedColumns : mappedColumns.AsEnumerable().CopyToDataTable();
                 return dtFlatFile;
             }
             return null;
@@ -478,7 +480,7 @@ namespace ImportExportUtility.Class
                     {
                         foreach (var item in columnNames)
                         {
-                            dtableFlatfile.Columns.Add(globalClass.RemoveSpecialCharacter(item));
+                            dtableFlatfile.Columns.Add(globalClass.RemoveSpecialCharacter(item).Trim());
                         }
                         // When the first line holds the headers it is skipped as data. RowsToSkip
                         // is added on top of this in the loop below.
@@ -612,8 +614,8 @@ namespace ImportExportUtility.Class
         /// <summary>
         /// Builds a schema table for a text file in which every column is a nullable string with
         /// size, precision and scale all 255. Header names are used when the first row holds them,
-        /// cleaned by RemoveSpecialCharacter as ReadCSVFile names the data's columns; otherwise the
-        /// columns are named Column1, Column2 and so on.
+        /// cleaned by RemoveSpecialCharacter and trimmed as ReadCSVFile names the data's columns;
+        /// otherwise the columns are named Column1, Column2 and so on.
         /// </summary>
         private static DataTable GetColumnNameFromTextFile(string FilePath, structConnectionInfo currentConnectionInfo)
         {
@@ -643,7 +645,7 @@ namespace ImportExportUtility.Class
                             foreach (var item in columnNames)
                             {
                                 DataRow schemaRow = schemaTable.NewRow();
-                                schemaRow["ColumnName"] = globalClass.RemoveSpecialCharacter(item);
+                                schemaRow["ColumnName"] = globalClass.RemoveSpecialCharacter(item).Trim();
                                 schemaRow["AllowDBNull"] = true;
                                 schemaRow["DataType"] = "string";
                                 schemaRow["IsUnique"] = false;
@@ -838,6 +840,11 @@ namespace ImportExportUtility.Class
                     // Text files read their schema from filePath rather than
                     // currentConnectionInfo.FilePath.
                     dtColumn = GetColumnNameFromTextFile(filePath, currentConnectionInfo);
+                    if (dtColumn == null)
+                    {
+                        errorMessage = "Unable to retrive table schema.";
+                        return null;
+                    }
                 }
                 foreach (DataRow dr in dtColumn.Rows)
                 {
@@ -1415,12 +1422,12 @@ namespace ImportExportUtility.Class
                     {
                         // With a composite key, each column clause is expected to end with a
                         // comma, and the key columns are gathered into one table-level "primary
-                        // key (a,b)" clause. Without one, the last trailing comma is removed.
+                        // key ([a],[b])" clause. Without one, the last trailing comma is removed.
                         query.Append("primary key (");
                         foreach (var key in lstCompositeKeys)
                         {
-                            // Key column names are written without brackets.
-                            query.Append(string.Format("{0},", key));
+                            // Key column names are bracketed like the column clauses.
+                            query.Append(string.Format("[{0}],", EscapeBracketedName(key)));
                         }
                         query.Remove(query.Length - 1, 1);
                         query.Append(")");
@@ -1444,7 +1451,7 @@ namespace ImportExportUtility.Class
                         query.Append("primary key (");
                         foreach (var key in lstCompositeKeys)
                         {
-                            query.Append(string.Format("{0},", key));
+                            query.Append(string.Format("[{0}],", EscapeBracketedName(key)));
                         }
                         query.Remove(query.Length - 1, 1);
                         query.Append(")");

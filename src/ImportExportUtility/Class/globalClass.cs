@@ -266,7 +266,7 @@ namespace ImportExportUtility.Class
                 retPath = op.FileName;
             }
 
-            // The dialog is not disposed here; it is left for the garbage collector to clean up.
+            op.Dispose();
             return retPath;
         }
 
@@ -302,6 +302,7 @@ namespace ImportExportUtility.Class
                 //so in that case my requirement to fill the file box with the selected path
                 retPath = sp.FileName;
             }
+            sp.Dispose();
 
             // An empty return means the user cancelled, and callers need to check for it before
             // using the path.
@@ -457,7 +458,7 @@ namespace ImportExportUtility.Class
                         foundRow = tableUserLoginInfo.tblUserLogin.NewtblUserLoginRow();
                         foundRow.DataSourceName = dataSourceName;
                         foundRow.UserId = userName;
-                        foundRow.Password = password;
+                        foundRow.Password = WellaRia.ImportExportWizard.Security.EncryptString(password, "Password");
                         foundRow.DataSourceType = dataSourceType;
                         tableUserLoginInfo.tblUserLogin.AddtblUserLoginRow(foundRow);
                     }
@@ -465,7 +466,7 @@ namespace ImportExportUtility.Class
                     {
                         foundRow.DataSourceName = dataSourceName;
                         foundRow.UserId = userName;
-                        foundRow.Password = password;
+                        foundRow.Password = WellaRia.ImportExportWizard.Security.EncryptString(password, "Password");
                         foundRow.DataSourceType = dataSourceType;
                         // AcceptChanges runs only on the update path; a newly added row is left in
                         // the Added state and a removed row stays pending, so the row state
@@ -486,12 +487,14 @@ namespace ImportExportUtility.Class
             //here i mean to write it on configuration xml file
             try
             {
-                // The whole login table, username and password included, is written to the path in
-                // the settings on every add or remove; a failed write is swallowed, so the caller
-                // gets no sign that nothing was saved.
+                // The whole login table, with each password encrypted, is written to the path in the
+                // settings on every add or remove; a failed write is shown, as nothing was saved.
                 tableUserLoginInfo.WriteXml(WellaRia.ImportExportWizard.Properties.Settings.Default.loginFilePath);
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Message from Import Export Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -519,6 +522,13 @@ namespace ImportExportUtility.Class
             {
                 userName = foundRow.UserId;
                 userPassword = foundRow.Password;
+                try
+                {
+                    // A login remembered before passwords were encrypted holds the plain text,
+                    // which is used as it stands.
+                    userPassword = WellaRia.ImportExportWizard.Security.DecryptString(foundRow.Password, "Password");
+                }
+                catch { }
                 // IsChecked is true only when a stored row exists, so it reports whether a login
                 // is remembered for this name and type, not any stored flag.
                 IsChecked = true;
