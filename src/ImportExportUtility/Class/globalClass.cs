@@ -24,8 +24,8 @@ namespace ImportExportUtility.Class
         internal static List<clsUltaGrid> list = new List<clsUltaGrid>();
 
         /// <summary>
-        /// Must be loaded before addRemoveUserInfo or getUserInfo is called; getUserInfo has no try
-        /// block and throws if this is null.
+        /// Must be loaded before addRemoveUserInfo or getUserInfo is called; getUserInfo throws if
+        /// this is null.
         /// </summary>
         internal static WellaRia.ImportExportWizard.userLoginInfo tableUserLoginInfo;
         internal static WellaRia.ImportExportWizard.userConfigurationInfo tableUserConfigInfo;
@@ -487,8 +487,9 @@ namespace ImportExportUtility.Class
             //here i mean to write it on configuration xml file
             try
             {
-                // The whole login table, with each password encrypted, is written to the path in the
-                // settings on every add or remove; a failed write is shown, as nothing was saved.
+                // The whole login table, with the passwords encrypted as stored above, is written to
+                // the path in the settings on every add or remove; a failed write is shown, as
+                // nothing was saved.
                 tableUserLoginInfo.WriteXml(WellaRia.ImportExportWizard.Properties.Settings.Default.loginFilePath);
             }
             catch (Exception ex)
