@@ -52,14 +52,19 @@ namespace ImportExportWizard.Tests
         [Theory]
         [InlineData("varchar(50)", "varchar(50)", enumMessageType.Success)]
         [InlineData("varchar(50)", "varchar(20)", enumMessageType.Warning)]
-        [InlineData("decimal(10,2)", "decimal(18,4)", enumMessageType.Warning)]
+        [InlineData("decimal(10,2)", "decimal(18,4)", enumMessageType.Success)]
+        [InlineData("numeric(10,2)", "numeric(18,4)", enumMessageType.Success)]
+        [InlineData("decimal(10,2)", "decimal(10,4)", enumMessageType.Warning)]
         [InlineData("decimal(10,2)", "numeric(12,2)", enumMessageType.Success)]
         [InlineData("decimal(10,2)", "numeric(12,1)", enumMessageType.Warning)]
+        [InlineData("decimal(10,2)", "numeric(10,4)", enumMessageType.Warning)]
         [InlineData("nvarchar(40)", "char(39)", enumMessageType.Warning)]
         [InlineData("nvarchar(40)", "ntext", enumMessageType.Success)]
         [InlineData("nvarchar(40)", "datetime", enumMessageType.Error)]
         [InlineData("int", "varchar(11)", enumMessageType.Success)]
         [InlineData("int", "varchar(10)", enumMessageType.Warning)]
+        [InlineData("smallint", "varchar(6)", enumMessageType.Success)]
+        [InlineData("smallint", "varchar(5)", enumMessageType.Warning)]
         [InlineData("bigint", "int", enumMessageType.Warning)]
         [InlineData("bit", "int", enumMessageType.Success)]
         [InlineData("datetime", "date", enumMessageType.Warning)]
@@ -123,11 +128,83 @@ namespace ImportExportWizard.Tests
         [InlineData(enumDataSource.Access, "bit", "image", enumMessageType.Success)]
         [InlineData(enumDataSource.Access, "memo", "ntext", enumMessageType.Error)]
         [InlineData(enumDataSource.Excel, "currency", "money", enumMessageType.Success)]
+        [InlineData(enumDataSource.Access, "decimal(10,2)", "decimal(10,4)", enumMessageType.Warning)]
         public void AccessAndExcelIntoSqlServerRules(enumDataSource from, string source, string destination, enumMessageType expected)
         {
             using (new Sandbox())
             {
                 Assert.Equal(expected, Rate(from, enumDataSource.SqlServer, source, destination));
+            }
+        }
+
+        /// <summary>Which SQL Server column types may hold an identity, and the 900-byte limit of a key.</summary>
+        [Theory]
+        [InlineData("int", 0, true, true)]
+        [InlineData("decimal", 0, true, true)]
+        [InlineData("money", 0, false, true)]
+        [InlineData("float", 0, false, true)]
+        [InlineData("real", 0, false, true)]
+        [InlineData("char", 900, false, true)]
+        [InlineData("binary", 900, false, true)]
+        [InlineData("varchar", 900, false, true)]
+        [InlineData("char", 901, false, false)]
+        public void SqlServerIdentityAndKeyColumnTypes(string type, int length, bool identity, bool key)
+        {
+            string message;
+            Assert.Equal(identity, CheckConstraintUtility.IsValidIdentityDataType_SqlServer(type));
+            Assert.Equal(key, CheckConstraintUtility.IsValidUniqueDataType_SqlServer(type, length, out message));
+            Assert.Equal(key ? "" : "You can not create primary key or unique key on char datatype as length is greater than 900.", message);
+        }
+
+        /// <summary>An Access or Excel double column finds an existing SQL Server float column, as a single finds a real one.</summary>
+        [Theory]
+        [InlineData("double", "B")]
+        [InlineData("single", "C")]
+        public void AccessColumnFindsItsExistingSqlServerColumn(string source, string expected)
+        {
+            using (new Sandbox())
+            {
+                globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.Access };
+                var destination = new List<structDataTypeInfo> { Column("int", "A"), Column("float", "B"), Column("real", "C") };
+                List<string> used = null;
+                object found = new MappedColumnRetrivalUtility().GetSqlServerMappedColumn(Column(source), destination, ref used);
+                Assert.Equal(expected, found == null ? null : ((structDataTypeInfo)found).columnName);
+            }
+        }
+
+        /// <summary>
+        /// A new SQL Server table for orders.csv (Id, Name, Note) while a project file is open: the
+        /// file's columns for the table, paired in order, or the converted source columns when the
+        /// file does not list the table.
+        /// </summary>
+        [Theory]
+        [InlineData("other", "Id,Name,Note", "Id text,Name text,Note text")]
+        [InlineData("orders", "Id,Name", "Id int,Name int")]
+        public void NewTableTakesItsColumnsFromTheProjectFile(string table, string sourceColumns, string destinationColumns)
+        {
+            using (var box = new Sandbox())
+            {
+                structMappedTableInfo mapped;
+                Assert.True(MapWithProjectFile(box, "<Destination>" + ProjectTable(table, "4", "Id", "Name") + "</Destination>", out mapped));
+                Assert.Equal(sourceColumns, string.Join(",", mapped.sourceColumnCollection.Select(c => c.columnName)));
+                Assert.Equal(destinationColumns, string.Join(",", mapped.destinationColumnCollection.Select(c => c.columnName + " " + c.dataTypeName)));
+                Assert.Empty(box.Dialogs);
+            }
+        }
+
+        /// <summary>A project file that cannot be read, or a column entry in it that cannot, is shown and maps nothing.</summary>
+        [Theory]
+        [InlineData("not a project")]
+        [InlineData("<Connections />")]
+        [InlineData("<Destination>orders-x</Destination>")]
+        public void ProjectFileThatCannotBeReadStopsTheMapping(string content)
+        {
+            using (var box = new Sandbox())
+            {
+                structMappedTableInfo mapped;
+                Assert.False(MapWithProjectFile(box, content.Replace("orders-x", ProjectTable("orders", "x", "Id")), out mapped));
+                Assert.Single(box.Dialogs);
+                Assert.Null(mapped.destinationColumnCollection);
             }
         }
 
@@ -199,6 +276,23 @@ namespace ImportExportWizard.Tests
             enumMessageType rating;
             ColumnMappingClassInfo.ComapreDataType(Column(source), Column(destination), out rating);
             return rating;
+        }
+
+        private static bool MapWithProjectFile(Sandbox box, string content, out structMappedTableInfo mapped)
+        {
+            string csv = box.File("orders.csv", "Id,Name,Note\r\n1,Ann,x\r\n");
+            globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.FlatFileSource, fileType = enumFileType.Text, FilePath = csv, IsFirstRowColumnName = true, RowSeperator = enumTextFileSeperator.CRLF, ColumnSeperator = enumTextFileSeperator.Comma };
+            globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.SqlServer };
+            globalClass.Filename = box.File("project.mie", content.StartsWith("<") ? "<TableMapping>" + content + "</TableMapping>" : content);
+            mapped = new structMappedTableInfo { sourceTableName = "orders.csv", destinationTableName = "orders" };
+            return ColumnMappingClassInfo.mappDefaultMapping(ref mapped, null);
+        }
+
+        /// <summary>A table's entry in a project file's Destination node, with int columns of the given length.</summary>
+        private static string ProjectTable(string table, string length, params string[] columns)
+        {
+            return "<DestinationTableName xmlns=\"" + table + "\"><ColumnInfo>" + string.Concat(columns.Select(c => "<Column><ColumnName>" + c + "</ColumnName><DataType>int</DataType><Length>" + length
+                + "</Length><AllowDBNull>True</AllowDBNull><NumericPrecision>10</NumericPrecision><NumericScale>0</NumericScale><IsIdentity>False</IsIdentity><IsPrimaryKey>False</IsPrimaryKey><IsUniqueKey>False</IsUniqueKey></Column>")) + "</ColumnInfo></DestinationTableName>";
         }
 
         private static structDataTypeInfo NewTableColumn(enumDataSource from, enumDataSource to, string source)

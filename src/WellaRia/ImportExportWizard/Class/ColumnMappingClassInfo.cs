@@ -161,10 +161,10 @@ namespace WellaRia.ImportExportWizard.Class
                         {
                             try
                             {
-                                // The list is replaced before the file is read, so a file that
-                                // fails to load or has no Destination node leaves the destination
-                                // collection empty rather than holding the previous table's
-                                // columns.
+                                // The list is replaced before the file is read, so it never holds
+                                // the previous table's columns. A file that fails to load, has no
+                                // Destination node or holds a bad column entry leaves it empty
+                                // with the error, which the check below shows.
                                 globalClass.lstDestinationColumnCollection = new List<structDataTypeInfo>();
                                 XmlDocument xmlDoc = new XmlDocument();
                                 // With no resolver, loading the mapping file does not fetch
@@ -185,27 +185,24 @@ namespace WellaRia.ImportExportWizard.Class
                                         // are name, type name, length, allowDBNull, precision,
                                         // scale, isIdentity, isPrimaryKey and isUnique, so
                                         // reordering entries in the file changes which field gets
-                                        // which value.
+                                        // which value. A column past the source's last one gets
+                                        // no identity seed and increment.
                                         for (int j = 0; j < destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes.Count; j++)
                                         {
-                                            try
-                                            {
-                                                globalClass.lstDestinationColumnCollection.Add
-                                                    (new structDataTypeInfo()
-                                                    {
-                                                        columnName = destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[0].InnerText,
-                                                        dataTypeName = destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[1].InnerText,
-                                                        length = Convert.ToInt32(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[2].InnerText),
-                                                        allowDBNull = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[3].InnerText),
-                                                        numericPrecesion = Convert.ToInt32(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[4].InnerText),
-                                                        numericScale = Convert.ToInt32(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[5].InnerText),
-                                                        isIdentity = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[6].InnerText),
-                                                        isPrimaryKey = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[7].InnerText),
-                                                        isUnique = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[8].InnerText),
-                                                        IdentityInfo = globalClass.lstSourceColumnCollection[j].IdentityInfo
-                                                    });
-                                            }
-                                            catch { }
+                                            globalClass.lstDestinationColumnCollection.Add
+                                                (new structDataTypeInfo()
+                                                {
+                                                    columnName = destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[0].InnerText,
+                                                    dataTypeName = destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[1].InnerText,
+                                                    length = Convert.ToInt32(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[2].InnerText),
+                                                    allowDBNull = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[3].InnerText),
+                                                    numericPrecesion = Convert.ToInt32(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[4].InnerText),
+                                                    numericScale = Convert.ToInt32(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[5].InnerText),
+                                                    isIdentity = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[6].InnerText),
+                                                    isPrimaryKey = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[7].InnerText),
+                                                    isUnique = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[8].InnerText),
+                                                    IdentityInfo = j < globalClass.lstSourceColumnCollection.Count ? globalClass.lstSourceColumnCollection[j].IdentityInfo : null
+                                                });
                                         }
                                     }
                                 }
@@ -215,8 +212,11 @@ namespace WellaRia.ImportExportWizard.Class
                                 if (globalClass.lstDestinationColumnCollection.Count == 0)
                                     globalClass.lstDestinationColumnCollection = globalClass.lstSourceColumnCollection;
                             }
-                            catch
-                            { }
+                            catch (Exception ex)
+                            {
+                                globalClass.lstDestinationColumnCollection = new List<structDataTypeInfo>();
+                                error = ex.Message;
+                            }
                         }
                         else
                             globalClass.lstDestinationColumnCollection = globalClass.lstSourceColumnCollection;
@@ -239,32 +239,31 @@ namespace WellaRia.ImportExportWizard.Class
                                     {
                                         for (int j = 0; j < destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes.Count; j++)
                                         {
-                                            try
-                                            {
-                                                globalClass.lstDestinationColumnCollection.Add
-                                                    (new structDataTypeInfo()
-                                                    {
-                                                        columnName = destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[0].InnerText,
-                                                        dataTypeName = destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[1].InnerText,
-                                                        length = Convert.ToInt32(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[2].InnerText),
-                                                        allowDBNull = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[3].InnerText),
-                                                        numericPrecesion = Convert.ToInt32(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[4].InnerText),
-                                                        numericScale = Convert.ToInt32(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[5].InnerText),
-                                                        isIdentity = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[6].InnerText),
-                                                        isPrimaryKey = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[7].InnerText),
-                                                        isUnique = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[8].InnerText),
-                                                        IdentityInfo = globalClass.lstSourceColumnCollection[j].IdentityInfo
-                                                    });
-                                            }
-                                            catch { }
+                                            globalClass.lstDestinationColumnCollection.Add
+                                                (new structDataTypeInfo()
+                                                {
+                                                    columnName = destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[0].InnerText,
+                                                    dataTypeName = destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[1].InnerText,
+                                                    length = Convert.ToInt32(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[2].InnerText),
+                                                    allowDBNull = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[3].InnerText),
+                                                    numericPrecesion = Convert.ToInt32(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[4].InnerText),
+                                                    numericScale = Convert.ToInt32(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[5].InnerText),
+                                                    isIdentity = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[6].InnerText),
+                                                    isPrimaryKey = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[7].InnerText),
+                                                    isUnique = Convert.ToBoolean(destinationNode.ChildNodes[i].ChildNodes[0].ChildNodes[j].ChildNodes[8].InnerText),
+                                                    IdentityInfo = j < globalClass.lstSourceColumnCollection.Count ? globalClass.lstSourceColumnCollection[j].IdentityInfo : null
+                                                });
                                         }
                                     }
                                 }
                                 if (globalClass.lstDestinationColumnCollection.Count == 0)
-                                    globalClass.lstDestinationColumnCollection = globalClass.lstSourceColumnCollection;
+                                    globalClass.lstDestinationColumnCollection = ConnectionFactory.GetSchemaCollection_TableNotExists(globalClass.destinationConnectionInfo, currentMappedTable.destinationTableName, globalClass.lstSourceColumnCollection, out error);
                             }
-                            catch
-                            { }
+                            catch (Exception ex)
+                            {
+                                globalClass.lstDestinationColumnCollection = new List<structDataTypeInfo>();
+                                error = ex.Message;
+                            }
                         }
                         else
                             globalClass.lstDestinationColumnCollection = ConnectionFactory.GetSchemaCollection_TableNotExists(globalClass.destinationConnectionInfo, currentMappedTable.destinationTableName, globalClass.lstSourceColumnCollection, out error);
@@ -342,12 +341,11 @@ namespace WellaRia.ImportExportWizard.Class
                         {
                             try
                             {
-                                usedSourceCollection.Add(globalClass.lstSourceColumnCollection[i]);
-                                // Index pairing assumes the destination list is at least as long
-                                // as the source list. Past its end, the indexer throws and that
-                                // source column is skipped by the catch, after it has already been
-                                // added to usedSourceCollection.
+                                // Index pairing stops at the end of the destination list: past
+                                // it, the indexer throws before either list gets a column, so the
+                                // two lists stay the same length.
                                 usedDestinationCollection.Add(globalClass.lstDestinationColumnCollection[i]);
+                                usedSourceCollection.Add(globalClass.lstSourceColumnCollection[i]);
                                 if (globalClass.lstDestinationColumnCollection[i].isIdentity)
                                     currentMappedTable.EnableIdentityInsert = true;
                                 if (globalClass.lstDestinationColumnCollection[i].isPrimaryKey)
@@ -390,8 +388,8 @@ namespace WellaRia.ImportExportWizard.Class
                         {
                             try
                             {
-                                usedSourceCollection.Add(globalClass.lstSourceColumnCollection[i]);
                                 usedDestinationCollection.Add(globalClass.lstDestinationColumnCollection[i]);
+                                usedSourceCollection.Add(globalClass.lstSourceColumnCollection[i]);
                                 if (globalClass.lstDestinationColumnCollection[i].isIdentity)
                                     currentMappedTable.EnableIdentityInsert = true;
                                 if (globalClass.lstDestinationColumnCollection[i].isPrimaryKey)

@@ -92,17 +92,17 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
                         }
                         break;
                     case "numeric":
-                        // Numeric and decimal need exactly the same precision and the same scale,
-                        // not merely a wider destination. Example: numeric(10,2) to numeric(10,2)
-                        // passes. numeric(10,2) to numeric(18,4) breaks out and ends as Warning.
-                        if (destinationDataType.numericPrecesion == sourceDataType.numericPrecesion && destinationDataType.numericScale == sourceDataType.numericScale)
+                        // Numeric and decimal need a destination with at least as many digits
+                        // before and after the point. Example: numeric(10,2) to numeric(18,4)
+                        // passes. numeric(10,2) to numeric(10,4) breaks out and ends as Warning.
+                        if (sourceDataType.numericPrecesion - sourceDataType.numericScale <= destinationDataType.numericPrecesion - destinationDataType.numericScale && sourceDataType.numericScale <= destinationDataType.numericScale)
                         {
                             MessageType = enumMessageType.Success;
                             return;
                         }
                         break;
                     case "decimal":
-                        if (destinationDataType.numericPrecesion == sourceDataType.numericPrecesion && destinationDataType.numericScale == sourceDataType.numericScale)
+                        if (sourceDataType.numericPrecesion - sourceDataType.numericScale <= destinationDataType.numericPrecesion - destinationDataType.numericScale && sourceDataType.numericScale <= destinationDataType.numericScale)
                         {
                             MessageType = enumMessageType.Success;
                             return;
@@ -116,7 +116,7 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
                 }
 
                 // Reached only through a break above: a shorter character or binary destination,
-                // or a numeric or decimal precision or scale that is not identical.
+                // or a numeric or decimal destination with fewer digits before or after the point.
                 MessageType = enumMessageType.Warning;
                 return;
             }
@@ -433,9 +433,9 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
                         case "varchar":
                         case "nchar":
                         case "nvarchar":
-                            // Strictly greater than 7: a length of 8 is Success and a length of 7
-                            // is Warning. The Jet short blocks already pass a length of 6.
-                            if (destinationDataType.length > 7)
+                            // Strictly greater than 5: a length of 6, enough for -32768, is
+                            // Success and a length of 5 is Warning, as in the Jet short blocks.
+                            if (destinationDataType.length > 5)
                             {
                                 MessageType = enumMessageType.Success;
                                 return;
@@ -779,11 +779,12 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
 
                         case "decimal":
                         case "numeric":
-                            // Both precision and scale must fit. Example: decimal(10,2) into
-                            // decimal(12,2) is Success. decimal(10,2) into decimal(12,1) is
-                            // Warning because the scale shrinks, and into decimal(9,2) it is
-                            // Warning because the precision shrinks.
-                            if (sourceDataType.numericPrecesion <= destinationDataType.numericPrecesion && sourceDataType.numericScale <= destinationDataType.numericScale)
+                            // The digits before the point and the scale must both fit. Example:
+                            // decimal(10,2) into decimal(12,2) is Success. decimal(10,2) into
+                            // decimal(12,1) is Warning because the scale shrinks, and into
+                            // decimal(10,4) it is Warning because fewer digits stay before the
+                            // point.
+                            if (sourceDataType.numericPrecesion - sourceDataType.numericScale <= destinationDataType.numericPrecesion - destinationDataType.numericScale && sourceDataType.numericScale <= destinationDataType.numericScale)
                             {
                                 MessageType = enumMessageType.Success;
                                 return;
@@ -2754,8 +2755,8 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
                     switch (destinationDataType.dataTypeName.ToLower())
                     {
                         case "varchar":
-                            // Less than 6 warns, so length 6 is Success and 5 is Warning. The SQL
-                            // Server to SQL Server smallint block needs 8.
+                            // Less than 6 warns, so length 6 is Success and 5 is Warning, as in
+                            // the SQL Server to SQL Server smallint block.
                             if (destinationDataType.length < 6)
                             {
                                 MessageType = enumMessageType.Warning;
@@ -3630,9 +3631,10 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
 
                         case "decimal":
                         case "numeric":
-                            // Both precision and scale must fit, as in the SQL Server decimal
-                            // block. Example: precision 10, scale 2 into decimal(12,2) is Success.
-                            if (sourceDataType.numericPrecesion <= destinationDataType.numericPrecesion && sourceDataType.numericScale <= destinationDataType.numericScale)
+                            // The digits before the point and the scale must both fit, as in
+                            // the SQL Server decimal block. Example: precision 10, scale 2 into
+                            // decimal(12,2) is Success.
+                            if (sourceDataType.numericPrecesion - sourceDataType.numericScale <= destinationDataType.numericPrecesion - destinationDataType.numericScale && sourceDataType.numericScale <= destinationDataType.numericScale)
                             {
                                 MessageType = enumMessageType.Success;
                                 return;

@@ -9,7 +9,7 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
 {
     /// <summary>
     /// Methods of this class are used to apply current datatype, length, precision and scale constraints.
-    /// For example identity field can only be created on smallint, int, tinyint, numeric, smallmoney, money, float and real datatype.
+    /// For example identity field can only be created on tinyint, smallint, int, bigint, decimal and numeric datatype.
     /// </summary>
     internal static class CheckConstraintUtility
     {
@@ -30,10 +30,6 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
                 case "bigint":
                 case "decimal":
                 case "numeric":
-                case "smallmoney":
-                case "money":
-                case "float":
-                case "real":
                     // Decimal and numeric are accepted here regardless of scale, since no
                     // precision or scale is passed in.
                     return true;
@@ -70,9 +66,8 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
                 case "char":
                 case "nchar":
                 case "binary":
-                    // The check is ">= 900", so a length of exactly 900 is refused too, even
-                    // though the message says "greater than 900".
-                    if (length >= 900)
+                    // A length of exactly 900 is accepted; only a greater one is refused.
+                    if (length > 900)
                     {
                         message = string.Format("You can not create primary key or unique key on {0} datatype as length is greater than 900.", currentDataType);
                         return false;
@@ -88,7 +83,7 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
                         message = string.Format("You can not create primary key or unique key on {0} datatype as length is -1.", currentDataType);
                         return false;
                     }
-                    else if (length >= 900)
+                    else if (length > 900)
                     {
                         message = string.Format("You can not create primary key or unique key on {0} datatype as length is greater than 900.", currentDataType);
                         return false;

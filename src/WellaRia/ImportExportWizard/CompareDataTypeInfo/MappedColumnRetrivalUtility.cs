@@ -252,6 +252,15 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
                                             }
                                         }
                                         break;
+                                    case "float":
+                                        {
+                                            if (sourceColumnInfo.dataTypeName.Equals("double", StringComparison.OrdinalIgnoreCase))
+                                            {
+                                                usedColumnCollection.Add(destinationColumnInfo.columnName);
+                                                return destinationColumnInfo;
+                                            }
+                                        }
+                                        break;
                                     // All four date and time destination types accept a datetime
                                     // source.
                                     case "datetime":
