@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -7,6 +8,7 @@ using ImportExportUtility.Class;
 using ImportExportUtility.Control;
 using Infragistics.Win.UltraWinGrid;
 using WellaRia.ImportExportWizard;
+using WellaRia.ImportExportWizard.Class;
 using WellaRia.ImportExportWizard.Control;
 using Xunit;
 
@@ -81,6 +83,28 @@ namespace ImportExportWizard.Tests
                 var result = new DataSet();
                 result.ReadXml(destination);
                 Assert.Equal(new[] { "cap", "ink", "pen" }, result.Tables["Orders"].Rows.Cast<DataRow>().Select(r => (string)r["item"]).OrderBy(s => s));
+                Assert.Equal("ann", result.Tables["Customers"].Rows[0]["name"]);
+            }
+        }
+
+        /// <summary>Delete Rows into an XML file that does not hold the table yet adds the table beside the others.</summary>
+        [Fact]
+        public void DeleteRowsIntoAnXmlFileWithoutTheTableAddsIt()
+        {
+            using (var box = new Sandbox())
+            {
+                string destination = box.File("shop.xml", "<Data><Customers><name>ann</name></Customers></Data>");
+                globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.FlatFileSource, fileType = enumFileType.XML, FilePath = destination };
+                var rows = new DataTable("Orders");
+                rows.Columns.Add("item");
+                rows.Rows.Add("pen");
+                var mapped = new structMappedTableInfo { sourceTableName = "Orders", destinationTableName = "Orders", mappedRadio = enumMappedRadio.DeleteRows,
+                    destinationColumnCollection = new List<structDataTypeInfo> { new structDataTypeInfo { columnName = "item" } } };
+                new ImportRecordOneByOne().importRecordInXmlFile(rows, mapped);
+
+                var result = new DataSet();
+                result.ReadXml(destination);
+                Assert.Equal("pen", result.Tables["Orders"].Rows[0]["item"]);
                 Assert.Equal("ann", result.Tables["Customers"].Rows[0]["name"]);
             }
         }

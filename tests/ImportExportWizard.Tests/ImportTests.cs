@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ImportExportUtility.Class;
 using Infragistics.Win.UltraWinGrid;
+using WellaRia.ImportExportWizard.Class;
 using WellaRia.ImportExportWizard.Control;
 using Xunit;
 
@@ -115,6 +116,33 @@ namespace ImportExportWizard.Tests
                 Assert.Contains("Destination Table Name : " + destination, log);
                 Assert.Contains(line, log);
                 Assert.Contains(message, box.Dialogs);
+            }
+        }
+
+        /// <summary>A destination with no connection object is logged as an error of its table, by either import.</summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ImportWithoutADestinationConnectionLogsTheError(bool loadedRows)
+        {
+            using (new Sandbox())
+            {
+                globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.SqlServer };
+                globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.SqlServer };
+                var mapped = new structMappedTableInfo { sourceTableName = "Orders", destinationTableName = "dbo.Orders" };
+                LogFileUtility.resetLogInfo();
+                if (loadedRows)
+                {
+                    new ImportRecordOneByOne().importReord(new DataTable("Orders"), mapped);
+                }
+                else
+                {
+                    new ImportRecordOneByOne().importReord(mapped);
+                }
+
+                structLogInfo log = LogFileUtility.getAllLogs().Single();
+                Assert.Equal("dbo.Orders: Unable to initialize destination connection object.", log.MessageSource + ": " + log.MessageText);
+                Assert.Equal(1, globalClass.ErrorGenerated);
             }
         }
 

@@ -35,7 +35,7 @@ namespace WellaRia.ImportExportWizard.Class
             if (con == null)
             {
                 string errorMessage = "Unable to initialize destination connection object.";
-                LogFileUtility.addLogInfo(enumMessageType.Error, globalClass.destinationConnectionInfo.connectionObject.DataSource, errorMessage);
+                LogFileUtility.addLogInfo(enumMessageType.Error, currentMappedTable.destinationTableName, errorMessage);
                 globalClass.ErrorGenerated++;
                 return;
             }
@@ -153,7 +153,7 @@ namespace WellaRia.ImportExportWizard.Class
             if (con == null)
             {
                 string errorMessage = "Unable to initialize destination connection object.";
-                LogFileUtility.addLogInfo(enumMessageType.Error, globalClass.destinationConnectionInfo.connectionObject.DataSource, errorMessage);
+                LogFileUtility.addLogInfo(enumMessageType.Error, currentMappedTable.destinationTableName, errorMessage);
                 globalClass.ErrorGenerated++;
                 return;
             }
@@ -259,7 +259,7 @@ namespace WellaRia.ImportExportWizard.Class
             {
                 try
                 {
-                    System.Data.SqlClient.SqlBulkCopy objBulk = new System.Data.SqlClient.SqlBulkCopy((SqlConnection)globalClass.destinationConnectionInfo.connectionObject);
+                    System.Data.SqlClient.SqlBulkCopy objBulk = new System.Data.SqlClient.SqlBulkCopy((SqlConnection)globalClass.destinationConnectionInfo.connectionObject, currentMappedTable.EnableIdentityInsert ? SqlBulkCopyOptions.KeepIdentity : SqlBulkCopyOptions.Default, null);
                     objBulk.SqlRowsCopied +=
                         new SqlRowsCopiedEventHandler(OnSqlRowsCopied);
                     // The progress handler fires once every 100 copied rows. For 250 rows it fires
@@ -376,7 +376,7 @@ namespace WellaRia.ImportExportWizard.Class
                     }
                     globalClass.tableReader.Close();
                     globalClass.tableReader = cmd.ExecuteReader();
-                    System.Data.SqlClient.SqlBulkCopy objBulk = new System.Data.SqlClient.SqlBulkCopy((SqlConnection)globalClass.destinationConnectionInfo.connectionObject);
+                    System.Data.SqlClient.SqlBulkCopy objBulk = new System.Data.SqlClient.SqlBulkCopy((SqlConnection)globalClass.destinationConnectionInfo.connectionObject, currentMappedTable.EnableIdentityInsert ? SqlBulkCopyOptions.KeepIdentity : SqlBulkCopyOptions.Default, null);
                     objBulk.SqlRowsCopied +=
                         new SqlRowsCopiedEventHandler(OnSqlRowsCopied);
                     objBulk.NotifyAfter = 100;
@@ -576,7 +576,7 @@ namespace WellaRia.ImportExportWizard.Class
                     }
                     else if (dr[j].GetType().Name.Equals("Byte[]", StringComparison.OrdinalIgnoreCase))
                     {
-                        cmd.Parameters.Add(new OleDbParameter(String.Format("@{0}", currentMappedTable.destinationColumnCollection.ElementAt(j).columnName.Replace(" ", "")), "System.Byte[]"));
+                        cmd.Parameters.Add(new OleDbParameter(String.Format("@{0}", currentMappedTable.destinationColumnCollection.ElementAt(j).columnName.Replace(" ", "")), dr[j]));
                     }
                     else
                     {
@@ -744,10 +744,11 @@ namespace WellaRia.ImportExportWizard.Class
                         }
                     }
                 }
-                else if (currentMappedTable.mappedRadio == enumMappedRadio.DeleteRows)
+                else if (currentMappedTable.mappedRadio == enumMappedRadio.DeleteRows && dsCurDataSet.Tables.Contains(currentMappedTable.destinationTableName.Trim()))
                 {
                     // Clearing rows in XML removes the whole table. The source table is then added
-                    // in its place under the destination name.
+                    // in its place under the destination name. A table not yet in the file has no
+                    // rows to clear, so it is simply added.
                     dsCurDataSet.Tables.Remove(currentMappedTable.destinationTableName.Trim());
                     LogFileUtility.addLogInfo(enumMessageType.Success, currentMappedTable.destinationTableName, "Records deleted successfully.");
                 }
