@@ -393,6 +393,8 @@ namespace WellaRia.ImportExportWizard.Class
                     MessageBox.Show(ex.Message, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     globalClass.importRecordProgressView.writeTableProgress(enumMessageType.Error, 0);
                     globalClass.SuccessRecord = 0;
+                    LogFileUtility.addLogInfo(enumMessageType.Error, currentMappedTable.destinationTableName, "Unable to insert record.", ex.Message);
+                    globalClass.ErrorGenerated++;
                 }
                 finally
                 {
