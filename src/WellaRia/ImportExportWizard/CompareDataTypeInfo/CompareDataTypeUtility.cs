@@ -472,11 +472,11 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
 
                         case "decimal":
                         case "numeric":
-                            // Only precision is compared here; scale is not looked at. The result
-                            // depends on the precision stored for the smallint source. Example:
-                            // source precision 5 into decimal(5,0) is Success and into
-                            // decimal(4,2) is Warning.
-                            if (sourceDataType.numericPrecesion <= destinationDataType.numericPrecesion)
+                            // The source precision must fit in the digits the destination keeps
+                            // before the point. The result depends on the precision stored for
+                            // the smallint source. Example: source precision 5 into decimal(5,0)
+                            // is Success and into decimal(5,2) is Warning.
+                            if (sourceDataType.numericPrecesion <= destinationDataType.numericPrecesion - destinationDataType.numericScale)
                             {
                                 MessageType = enumMessageType.Success;
                                 return;
@@ -571,9 +571,9 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
 
                         case "decimal":
                         case "numeric":
-                            // The same precision-only rule as the smallint block, with scale
-                            // ignored. Example: source precision 10 into numeric(12,2) is Success.
-                            if (sourceDataType.numericPrecesion <= destinationDataType.numericPrecesion)
+                            // The same rule as the smallint block. Example: source precision 10
+                            // into numeric(12,2) is Success, and into numeric(10,2) is Warning.
+                            if (sourceDataType.numericPrecesion <= destinationDataType.numericPrecesion - destinationDataType.numericScale)
                             {
                                 MessageType = enumMessageType.Success;
                                 return;
@@ -680,9 +680,9 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
                         case "decimal":
                         case "numeric":
                             // Written destination-first but the same as the smallint and int
-                            // blocks: the destination precision must reach the source precision,
-                            // and scale is ignored.
-                            if (destinationDataType.numericPrecesion >= sourceDataType.numericPrecesion)
+                            // blocks: the destination's digits before the point must reach the
+                            // source precision.
+                            if (destinationDataType.numericPrecesion - destinationDataType.numericScale >= sourceDataType.numericPrecesion)
                             {
                                 MessageType = enumMessageType.Success;
                                 return;
@@ -875,9 +875,9 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
 
                         case "decimal":
                         case "numeric":
-                            // The same precision and scale test as the decimal block, using
-                            // whatever precision and scale are stored for the smallmoney source.
-                            if (sourceDataType.numericPrecesion <= destinationDataType.numericPrecesion && sourceDataType.numericScale <= destinationDataType.numericScale)
+                            // The same test as the decimal block, using whatever precision and
+                            // scale are stored for the smallmoney source.
+                            if (sourceDataType.numericPrecesion - sourceDataType.numericScale <= destinationDataType.numericPrecesion - destinationDataType.numericScale && sourceDataType.numericScale <= destinationDataType.numericScale)
                             {
                                 MessageType = enumMessageType.Success;
                                 return;
@@ -971,9 +971,9 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
 
                         case "decimal":
                         case "numeric":
-                            // The same precision and scale test as the decimal block, applied to
-                            // the stored values for the money source.
-                            if (sourceDataType.numericPrecesion <= destinationDataType.numericPrecesion && sourceDataType.numericScale <= destinationDataType.numericScale)
+                            // The same test as the decimal block, applied to the stored values
+                            // for the money source.
+                            if (sourceDataType.numericPrecesion - sourceDataType.numericScale <= destinationDataType.numericPrecesion - destinationDataType.numericScale && sourceDataType.numericScale <= destinationDataType.numericScale)
                             {
                                 MessageType = enumMessageType.Success;
                                 return;
@@ -1068,7 +1068,8 @@ namespace WellaRia.ImportExportWizard.CompareDataTypeInfo
 
                         case "decimal":
                         case "numeric":
-                            // The same precision and scale test as the decimal block.
+                            // The stored precision and scale are each compared with the
+                            // destination's.
                             if (sourceDataType.numericPrecesion <= destinationDataType.numericPrecesion && sourceDataType.numericScale <= destinationDataType.numericScale)
                             {
                                 MessageType = enumMessageType.Success;
