@@ -66,6 +66,63 @@ namespace ImportExportWizard.Tests
             }
         }
 
+        /// <summary>One file per ticked table: the folder, or the table's file name, changed after the mapping was made.</summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void EachTableGoesToTheFileTheMappingPageLastNamed(bool folder)
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("shop.xml", Orders), enumFileType.XML);
+                WizardFlow.FlatFile(form, false, Path.Combine(box.Folder, "out.txt"), enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                var mapping = WizardFlow.Mapping<ctrlFlatDataSourceMapping>(form);
+                Ui.Get<RadioButton>(mapping, "rdbMultipleFileMapping").Checked = true;
+                Ui.Pump();
+                var grid = Ui.Get<UltraGrid>(mapping, "ultraGridMappedTable");
+                WizardFlow.ClickCell(grid, 0, "SelectTableColumn");
+                // The mapping is made on the way to the summary page.
+                Ui.Click(form, "btnNext");
+                Ui.Click(form, "btnPrevious");
+                string expected = Path.Combine(box.Folder, "Sales.txt");
+                if (folder)
+                {
+                    expected = Path.Combine(Directory.CreateDirectory(Path.Combine(box.Folder, "sub")).FullName, "Orders.txt");
+                    Ui.Get<TextBox>(mapping, "txtFolderLocation").Text = Path.GetDirectoryName(expected);
+                }
+                else
+                {
+                    WizardFlow.EditCell(grid, grid.Rows[0].Cells["DestinationTableColumn"], "Sales");
+                }
+                WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
+
+                Assert.Equal(new[] { expected }, Directory.GetFiles(box.Folder, "*.txt", SearchOption.AllDirectories).Where(f => f.EndsWith("Orders.txt") || f.EndsWith("Sales.txt")));
+            }
+        }
+
+        /// <summary>A source whose tables cannot be read: the mapping page says why and gives the wizard's buttons back.</summary>
+        [Fact]
+        public void AnUnreadableSourceIsReportedOnTheMappingPage()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = Ui.StartWizard();
+                globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.FlatFileSource, fileType = enumFileType.XML, FilePath = box.File("shop.xml", "not xml") };
+                globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.FlatFileSource, fileType = enumFileType.XML, FilePath = Path.Combine(box.Folder, "new.xml") };
+                using (var page = new Form())
+                {
+                    page.Controls.Add(new ctrlTableBinding());
+                    page.Show();
+                    Ui.Pump();
+                }
+
+                Assert.NotEmpty(box.Dialogs);
+                Assert.True(Ui.Get<Button>(form, "btnNext").Enabled);
+            }
+        }
+
         [Fact]
         public void SummaryPageListsEachMappingWithItsColumns()
         {

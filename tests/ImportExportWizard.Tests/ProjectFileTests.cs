@@ -2,8 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using ImportExportUtility.Class;
 using ImportExportUtility.Control;
+using Infragistics.Win.UltraWinGrid;
 using WellaRia.ImportExportWizard;
 using WellaRia.ImportExportWizard.Class;
 using Xunit;
@@ -70,6 +72,86 @@ namespace ImportExportWizard.Tests
                 var row = FlatFileWizard.MappingGrid(form).Rows[0];
                 Assert.Equal(true, row.Cells["SelectTableColumn"].Value);
                 Assert.Equal("people", row.Cells["DestinationTableColumn"].Text);
+            }
+        }
+
+        /// <summary>A project file with a value that cannot be read is reported and not opened.</summary>
+        [Fact]
+        public void AProjectThatCannotBeReadIsReportedAndNotOpened()
+        {
+            using (var box = new Sandbox())
+            {
+                string project = SavedProject(box);
+                File.WriteAllText(project, File.ReadAllText(project).Replace("<FileType>XML</FileType>", "<FileType>Csv</FileType>"));
+                var form = FlatFileWizard.Open(box, project);
+
+                Assert.Contains("Invalid file format!", box.Dialogs);
+                Assert.Equal("tbcWelcomePage", Ui.Page(form));
+            }
+        }
+
+        /// <summary>
+        /// A table ticked, unticked and ticked again, then given its own destination name, is
+        /// saved once, ticked, under that name: into an XML file, or one text file per table.
+        /// </summary>
+        [Theory]
+        [InlineData("people.xml")]
+        [InlineData("out.txt")]
+        public void ATableTickedAgainIsSavedTickedWithItsDestination(string destination)
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, FlatFileWizard.People(box), enumFileType.Text, enumTextFileSeperator.Semicolon);
+                WizardFlow.FlatFile(form, false, Path.Combine(box.Folder, destination), destination.EndsWith(".xml") ? enumFileType.XML : enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                UltraGrid grid;
+                if (destination.EndsWith(".xml"))
+                {
+                    grid = FlatFileWizard.MappingGrid(form);
+                }
+                else
+                {
+                    var mapping = WizardFlow.Mapping<WellaRia.ImportExportWizard.Control.ctrlFlatDataSourceMapping>(form);
+                    Ui.Get<RadioButton>(mapping, "rdbMultipleFileMapping").Checked = true;
+                    Ui.Pump();
+                    grid = Ui.Get<UltraGrid>(mapping, "ultraGridMappedTable");
+                }
+                for (int click = 0; click < 3; click++)
+                {
+                    WizardFlow.ClickCell(grid, 0, "SelectTableColumn");
+                }
+                WizardFlow.EditCell(grid, grid.Rows[0].Cells["DestinationTableColumn"], "staff");
+                var saved = new XmlDocument();
+                saved.Load(FlatFileWizard.SaveNewProject(box));
+
+                var tables = saved.SelectSingleNode("//TableInformation").ChildNodes.Cast<XmlNode>();
+                Assert.Equal(new[] { "people.csv staff True" }, tables.Select(t => t["SourceTableName"].InnerText + " " + t["DestinationTableName"].InnerText + " " + t["IsChecked"].InnerText));
+            }
+        }
+
+        /// <summary>The destination turned from an XML file into a text file after its table was mapped, then the wizard closed and saved.</summary>
+        [Fact]
+        public void SavingKeepsTheMappingOfTheDestinationNowChosen()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = FlatFileWizard.ToMappingPage(box);
+                FlatFileWizard.TickFirstTable(form);
+                Ui.Click(form, "btnPrevious");
+                string output = Path.Combine(box.Folder, "people.txt");
+                WizardFlow.FlatFile(form, false, output, enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                string project = Path.Combine(box.Folder, "people.mie");
+                WizardFlow.InDialog<frmSaveTableMapping>(box, () => Ui.Click(form, "btnCancel"), dialog =>
+                {
+                    Ui.Get<TextBox>(dialog, "txtFileName").Text = project;
+                    Ui.Click(dialog, "btnSave");
+                });
+
+                var saved = new XmlDocument();
+                saved.Load(project);
+                Assert.Equal(new[] { output }, saved.SelectSingleNode("//Destination").ChildNodes.Cast<XmlNode>().Select(n => n.NamespaceURI));
             }
         }
 

@@ -584,12 +584,13 @@ namespace WellaRia.ImportExportWizard
                 if (result == System.Windows.Forms.DialogResult.Yes)
                 {
 
-                    // tableBinding2 is bound only when tableBinding1 has never been created.
-                    if (tableBinding1 != null)
+                    // Only the binding control that the mapping page holds now is bound; the
+                    // other one, if any, was left behind by an earlier destination.
+                    if (pnlMappedTableContainer.Controls.Contains(tableBinding1))
                     {
                         tableBinding1.bindAllDestinationTable();
                     }
-                    else if (tableBinding2 != null)
+                    else if (pnlMappedTableContainer.Controls.Contains(tableBinding2))
                     {
                         tableBinding2.bindAllDestinationTable();
                     }
@@ -859,11 +860,12 @@ namespace WellaRia.ImportExportWizard
                     }
                     catch (Exception)
                     {
+                        // A file that fails part way, such as with a missing node, a short child
+                        // list or an unknown enum name, is reported and not opened.
+                        MessageBox.Show("Invalid file format!", "WellaRia Import/Export Utility",
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
-                    // Reached even when reading failed part way, because the catch above swallows
-                    // every exception, such as a missing node, a short child list or an unknown
-                    // enum name. Fields assigned before the failure keep their new values, and
-                    // validation still runs on them.
                     sourceConnectionInfo = globalClass.sourceConnectionInfo;
                     destinationConnectionInfo = globalClass.destinationConnectionInfo;
 
@@ -907,8 +909,8 @@ namespace WellaRia.ImportExportWizard
                     }
                 }
 
-                // Moves forward once the file has been read, unless a connection validation
-                // returned above.
+                // Moves forward once the file has been read, unless reading it or a connection
+                // validation returned above.
                 ultraTabContainer.PerformAction(UltraTabControlAction.SelectNextTab);
             }
         }

@@ -92,7 +92,10 @@ namespace WellaRia.ImportExportWizard.Control
                     // More than one saved table means the file was saved in multiple mode.
                     if (node.ChildNodes.Count > 1)
                     {
+                        // Restoring the saved mode is no change of the user's.
+                        changed = false;
                         this.rdbMultipleFileMapping.Checked = true;
+                        changed = true;
                         this.gpbSingleFileMapping.Enabled = false;
                         this.gpbMultipleFileMapping.Enabled = true;
                         this.txtFolderLocation.Text = Path.GetDirectoryName(ImportExportUtility.Class.globalClass.destinationConnectionInfo.FilePath);
@@ -288,6 +291,12 @@ namespace WellaRia.ImportExportWizard.Control
                         IsChecked = true
                     });
                 }
+                else
+                {
+                    // A row checked again takes its entry back, with the new destination.
+                    grd.destinationTable = row.Cells["DestinationTableColumn"].Text;
+                    grd.IsChecked = true;
+                }
             }
             else
             {
@@ -401,14 +410,18 @@ namespace WellaRia.ImportExportWizard.Control
                 // A miss is detected by an empty sourceTableName, not by null.
                 if (!string.IsNullOrEmpty(mappedTable.sourceTableName))
                 {
+                    // The collection holds copies, so the stored mapping is found by its old
+                    // values and replaced, to take the current folder.
+                    int index = ImportExportUtility.Class.globalClass.globalMappedTableCollection.IndexOf(mappedTable);
                     mappedTable.FilePath = destinationPath;
                     if (mappedTable.destinationTableName.Equals(destinationTableName, StringComparison.OrdinalIgnoreCase))
                     {
+                        ImportExportUtility.Class.globalClass.globalMappedTableCollection[index] = mappedTable;
                         return;
                     }
                     else
                     {
-                        ImportExportUtility.Class.globalClass.globalMappedTableCollection.Remove(mappedTable);
+                        ImportExportUtility.Class.globalClass.globalMappedTableCollection.RemoveAt(index);
                     }
                 }
             }

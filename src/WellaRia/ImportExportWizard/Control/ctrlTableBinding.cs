@@ -48,6 +48,15 @@ namespace WellaRia.ImportExportWizard.Control
 
             //Get Table Names List from Source.And add to grid
             List<string> dataTable = ConnectionFactory.GetTableNameCollection(globalClass.sourceConnectionInfo, out errorMessage);
+            // With no list the grid stays empty, and the reason, when there is one, is shown.
+            if (dataTable == null)
+            {
+                if (!string.IsNullOrEmpty(errorMessage))
+                {
+                    MessageBox.Show(errorMessage, "Message from Import Export Utility", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                }
+                dataTable = new List<string>();
+            }
             UltraGridBand gridBand = ultraGridMappedTable.DisplayLayout.Bands[0];
             // MaxRows equal to the number of source tables keeps the band from holding more rows
             // than were added.
@@ -257,7 +266,7 @@ namespace WellaRia.ImportExportWizard.Control
         }
         /// <summary>
         /// Syncs a row with its tick. A ticked row with an empty destination gets the default name
-        /// and an entry in globalClass.list. A ticked row that already has a destination is left as
+        /// and its entry in globalClass.list, marked checked, or a new checked entry. A ticked row that already has a destination is left as
         /// is. An unticked row loses its destination, status, tooltip and mapping entry. Its list
         /// entry is marked unchecked, or added as unchecked when none exists.
         /// </summary>
@@ -275,7 +284,16 @@ namespace WellaRia.ImportExportWizard.Control
                     row.Cells["EditMapping"].Activation = Activation.NoEdit;
 
 
-                    globalClass.list.Add(new clsUltaGrid() { sourceTable = row.Cells["SourceTableColumn"].Text.Trim(), destinationTable = row.Cells["DestinationTableColumn"].Text, IsChecked = true });
+                    clsUltaGrid clsGrd = globalClass.list.Find(item => item.sourceTable.ToLower() == row.Cells["SourceTableColumn"].Text.ToLower());
+                    if (clsGrd != null)
+                    {
+                        clsGrd.destinationTable = row.Cells["DestinationTableColumn"].Text;
+                        clsGrd.IsChecked = true;
+                    }
+                    else
+                    {
+                        globalClass.list.Add(new clsUltaGrid() { sourceTable = row.Cells["SourceTableColumn"].Text.Trim(), destinationTable = row.Cells["DestinationTableColumn"].Text, IsChecked = true });
+                    }
                 }
             }
             else
@@ -551,7 +569,7 @@ namespace WellaRia.ImportExportWizard.Control
         /// <summary>
         /// Validates every ticked row and maps those that pass. Failing rows are coloured red with
         /// their message in Tag and skipped, so all bad rows show at once. Warning rows are mapped.
-        /// Returns false when the user declines duplicates or any row failed.
+        /// Returns false when the user declines duplicates, any row failed or the mapping failed.
         /// </summary>
         internal bool bindAllDestinationTable()
         {
@@ -607,8 +625,10 @@ namespace WellaRia.ImportExportWizard.Control
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Message from Import Export Utility", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    isSuccess = false;
                 }
                 if (!isAllowed)
                 {
