@@ -130,6 +130,36 @@ namespace ImportExportWizard.Tests
             }
         }
 
+        /// <summary>In an open project of one text file per table, a restored table unticked stays unticked once saved.</summary>
+        [Fact]
+        public void ARestoredTableUntickedIsSavedUnticked()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("shop.xml", "<Data><Orders><id>1</id></Orders><Customers><name>ann</name></Customers></Data>"), enumFileType.XML);
+                WizardFlow.FlatFile(form, false, Path.Combine(box.Folder, "out.txt"), enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                var mapping = WizardFlow.Mapping<WellaRia.ImportExportWizard.Control.ctrlFlatDataSourceMapping>(form);
+                Ui.Get<RadioButton>(mapping, "rdbMultipleFileMapping").Checked = true;
+                Ui.Pump();
+                WizardFlow.ClickCell(Ui.Get<UltraGrid>(mapping, "ultraGridMappedTable"), 0, "SelectTableColumn");
+                WizardFlow.ClickCell(Ui.Get<UltraGrid>(mapping, "ultraGridMappedTable"), 1, "SelectTableColumn");
+                string project = FlatFileWizard.SaveNewProject(box);
+                FlatFileWizard.Restart(box, form);
+
+                form = FlatFileWizard.Open(box, project);
+                WizardFlow.ToMapping(box, form);
+                mapping = WizardFlow.Mapping<WellaRia.ImportExportWizard.Control.ctrlFlatDataSourceMapping>(form);
+                WizardFlow.ClickCell(Ui.Get<UltraGrid>(mapping, "ultraGridMappedTable"), 0, "SelectTableColumn");
+                Ui.Click(form, "btnCancel");
+
+                var saved = new XmlDocument();
+                saved.Load(project);
+                Assert.Equal(new[] { "False", "True" }, saved.SelectSingleNode("//TableInformation").ChildNodes.Cast<XmlNode>().Select(t => t["IsChecked"].InnerText));
+            }
+        }
+
         /// <summary>The destination turned from an XML file into a text file after its table was mapped, then the wizard closed and saved.</summary>
         [Fact]
         public void SavingKeepsTheMappingOfTheDestinationNowChosen()

@@ -300,7 +300,8 @@ namespace WellaRia.ImportExportWizard.Control
             }
             else
             {
-                // Unchecking drops the built mapping. The list entry is kept but marked unchecked.
+                // Unchecking drops the built mapping. The list entry is kept but marked unchecked,
+                // or added as unchecked for a row restored from the project file, which has none.
                 removeTableFromMappedCollection(row.Cells["SourceTableColumn"].Text.Trim());
                 row.Cells["DestinationTableColumn"].Value = string.Empty;
                 row.Appearance.BackColor = Color.White;
@@ -314,6 +315,15 @@ namespace WellaRia.ImportExportWizard.Control
                 if (grd != null)
                 {
                     grd.IsChecked = false;
+                }
+                else
+                {
+                    globalClass.list.Add(new clsUltaGrid()
+                    {
+                        sourceTable = row.Cells["SourceTableColumn"].Text.Trim(),
+                        destinationTable = row.Cells["DestinationTableColumn"].Text,
+                        IsChecked = false
+                    });
                 }
             }
 

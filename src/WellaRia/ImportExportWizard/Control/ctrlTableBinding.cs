@@ -265,10 +265,11 @@ namespace WellaRia.ImportExportWizard.Control
             return tableName.Trim();
         }
         /// <summary>
-        /// Syncs a row with its tick. A ticked row with an empty destination gets the default name
-        /// and its entry in globalClass.list, marked checked, or a new checked entry. A ticked row that already has a destination is left as
-        /// is. An unticked row loses its destination, status, tooltip and mapping entry. Its list
-        /// entry is marked unchecked, or added as unchecked when none exists.
+        /// Syncs a row with its tick. A ticked row with an empty destination gets the default name,
+        /// and its entry in globalClass.list takes that name and is marked checked, or is added as
+        /// checked when none exists. A ticked row that already has a destination is left as is. An
+        /// unticked row loses its destination, status, tooltip and mapping entry. Its list entry is
+        /// marked unchecked, or added as unchecked when none exists.
         /// </summary>
         private void addDestinationTable(UltraGridRow row)
         {
