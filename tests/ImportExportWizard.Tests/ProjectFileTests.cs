@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using ImportExportUtility.Class;
 using ImportExportUtility.Control;
 using WellaRia.ImportExportWizard;
@@ -123,6 +124,60 @@ namespace ImportExportWizard.Tests
                 Assert.Equal(box.File("people.xml"), globalClass.destinationConnectionInfo.FilePath);
                 Assert.Equal("s3cret", globalClass.SqlPasswordSource);
                 Assert.DoesNotContain("s3cret", File.ReadAllText(project));
+            }
+        }
+
+        /// <summary>An open project that maps one more table keeps the layout of its first save.</summary>
+        [Fact]
+        public void UpdatingAProjectWritesItsNewTableAndColumnsAsTheFirstSaveDoes()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("shop.xml", "<Data><Orders><id>1</id></Orders><Customers><name>ann</name></Customers></Data>"), enumFileType.XML);
+                WizardFlow.FlatFile(form, false, Path.Combine(box.Folder, "new.xml"), enumFileType.XML);
+                WizardFlow.ToMapping(box, form);
+                FlatFileWizard.TickFirstTable(form);
+                Ui.Click(form, "btnNext");
+                string project = FlatFileWizard.SaveNewProject(box);
+                FlatFileWizard.Restart(box, form);
+
+                box.Answer = DialogResult.Yes;
+                form = FlatFileWizard.Open(box, project);
+                Ui.Click(form, "btnNext");
+                WizardFlow.ClickCell(FlatFileWizard.MappingGrid(form), 1, "SelectTableColumn");
+                Ui.Click(form, "btnNext");
+                Ui.Click(form, "btnCancel");
+
+                var saved = new XmlDocument();
+                saved.Load(project);
+                XmlNode added = saved.SelectSingleNode("//TableInformation/ID2");
+                Assert.Equal("Customers|Customers", added["SourceTableName"].InnerText + "|" + added["DestinationTableName"].InnerText);
+                var tables = saved.SelectSingleNode("//Destination").ChildNodes.Cast<XmlElement>();
+                Assert.Equal(new[] { "Customers", "Orders" }, tables.Select(t => t.NamespaceURI).OrderBy(n => n));
+                Assert.All(tables.SelectMany(t => t.GetElementsByTagName("Column", "*").Cast<XmlElement>()),
+                    column => Assert.Equal("System.String", column.GetElementsByTagName("DataType", "*")[0].InnerText));
+            }
+        }
+
+        /// <summary>
+        /// A SQL Server side whose connection is closed, as opening its project leaves it, is
+        /// written whole and updated.
+        /// </summary>
+        [Fact]
+        public void AClosedSqlServerConnectionIsSavedAndUpdatedWhole()
+        {
+            using (var box = new Sandbox())
+            {
+                globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.SqlServer, connectionObject = new System.Data.SqlClient.SqlConnection("Data Source=SRV1;Initial Catalog=shop") };
+                string project = FlatFileWizard.SaveNewProject(box);
+                frmSaveTableMapping.updateXML(globalClass.list);
+
+                var saved = new XmlDocument();
+                saved.Load(project);
+                XmlNode source = saved.SelectSingleNode("//SourceConnectionStringInfo");
+                Assert.Equal(21, source.ChildNodes.Count);
+                Assert.Equal("SRV1|SqlServer", source["DataSource"].InnerText + "|" + source["DataSourceType"].InnerText);
             }
         }
 

@@ -281,7 +281,9 @@ namespace WellaRia.ImportExportWizard
                     writer.WriteElementString("ConnectionString", connectionString.connectionObject.ConnectionString);
                     writer.WriteElementString("Database", connectionString.connectionObject.Database);
                     writer.WriteElementString("DataSource", connectionString.connectionObject.DataSource);
-                    writer.WriteElementString("ServerVersion", connectionString.connectionObject.ServerVersion);
+                    // A closed connection has no server version, and reading it would throw and
+                    // cut the section short.
+                    writer.WriteElementString("ServerVersion", connectionString.connectionObject.State == System.Data.ConnectionState.Open ? connectionString.connectionObject.ServerVersion : null);
                 }
                 else
                 {
@@ -412,9 +414,9 @@ namespace WellaRia.ImportExportWizard
                         int count = node.ChildNodes.Count;
                         count++;
                         XmlElement newNode = document.CreateElement("ID" + count.ToString());
-                        XmlElement xn = document.CreateElement("SourceTable");
+                        XmlElement xn = document.CreateElement("SourceTableName");
                         xn.InnerText = collection.sourceTable;
-                        XmlElement xn1 = document.CreateElement("DestinationTable");
+                        XmlElement xn1 = document.CreateElement("DestinationTableName");
                         xn1.InnerText = collection.destinationTable;
                         XmlElement xn2 = document.CreateElement("IsChecked");
                         xn2.InnerText = collection.IsChecked.ToString();
@@ -444,9 +446,10 @@ namespace WellaRia.ImportExportWizard
             {
                 foreach (structMappedTableInfo colmns in globalClass.globalMappedTableCollection)
                 {//table
-                    XmlElement dtableName = document.CreateElement("DestinationTableName");
-                    // The destination table name is kept in the xmlns attribute, the same place
-                    // saveXML puts it through the namespace argument of WriteStartElement.
+                    // The destination table name is the element's namespace, with the matching
+                    // xmlns attribute, as saveXML writes it through the namespace argument of
+                    // WriteStartElement.
+                    XmlElement dtableName = document.CreateElement("DestinationTableName", colmns.destinationTableName);
                     dtableName.SetAttribute("xmlns", colmns.destinationTableName.ToString());
                     //Column
 
@@ -476,7 +479,7 @@ namespace WellaRia.ImportExportWizard
                 XmlElement elementColumn = doc.CreateElement("Column");
                 XmlElement columnName = doc.CreateElement("ColumnName");
                 columnName.InnerText = column.columnName;
-                XmlElement datatype = doc.CreateElement("Datatype");
+                XmlElement datatype = doc.CreateElement("DataType");
                 datatype.InnerText = column.dataTypeName;
                 XmlElement Length = doc.CreateElement("Length");
                 Length.InnerText = column.length.ToString();
@@ -520,7 +523,7 @@ namespace WellaRia.ImportExportWizard
                 node.ChildNodes[0].InnerText = connectionString.connectionObject.ConnectionString;
                 node.ChildNodes[1].InnerText = connectionString.connectionObject.Database;
                 node.ChildNodes[2].InnerText = connectionString.connectionObject.DataSource;
-                node.ChildNodes[3].InnerText = connectionString.connectionObject.ServerVersion;
+                node.ChildNodes[3].InnerText = connectionString.connectionObject.State == System.Data.ConnectionState.Open ? connectionString.connectionObject.ServerVersion : null;
             }
             else
             {
