@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -46,6 +47,74 @@ namespace ImportExportWizard.Tests
                 Assert.Equal(new[] { "Id", "Name" }, saved.sourceColumnCollection.Select(c => c.columnName));
                 Assert.Equal(new[] { "Id int", "Name text" }, saved.destinationColumnCollection.Select(c => c.columnName + " " + c.dataTypeName));
                 Assert.True(form.IsDisposed || !form.Visible);
+            }
+        }
+
+        /// <summary>
+        /// A name typed on an ignored row of a new table has no destination entry; managing the
+        /// constraints then refreshes the rows without failing on it.
+        /// </summary>
+        [Fact]
+        public void ManagingConstraintsKeepsARowWhoseTypedNameHasNoEntry()
+        {
+            using (var box = new Sandbox())
+            {
+                string csv = box.File("orders.csv", "Id,Name,Note\r\n1,Ann,x\r\n");
+                globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.FlatFileSource, fileType = enumFileType.Text, FilePath = csv, IsFirstRowColumnName = true, RowSeperator = enumTextFileSeperator.CRLF, ColumnSeperator = enumTextFileSeperator.Comma };
+                globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.SqlServer };
+                var mapped = new structMappedTableInfo { sourceTableName = "orders.csv", destinationTableName = "orders" };
+                Assert.True(ColumnMappingClassInfo.mappDefaultMapping(ref mapped, null));
+                var form = new frmEditTableMapping(mapped, globalClass.list);
+                form.Show();
+                Ui.Pump();
+                var grid = Ui.Get<UltraGrid>(form, "ultraGridMappedTableInfo");
+                WizardFlow.EditCell(grid, grid.Rows[2].Cells["DestinationColumnName"], "Ignore");
+                WizardFlow.EditCell(grid, grid.Rows[2].Cells["DestinationColumnName"], "Remark");
+
+                box.Answer = DialogResult.Yes;
+                WizardFlow.InDialog<frmManageConstraint>(box, () => Ui.Click(form, "btnManageConstraint"),
+                    dialog => Ui.Call(dialog, "pnlCheckBoxContainer_Validating", null, new CancelEventArgs()));
+                Assert.Equal(new[] { "Id", "Name", "Remark" }, grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["DestinationColumnName"].Text));
+            }
+        }
+
+        /// <summary>
+        /// The constraint dialog on a table whose Id is its key: Code becomes a second key column
+        /// and the identity, whose seed box may not be left empty.
+        /// </summary>
+        [Fact]
+        public void ConstraintDialogAsksForTheSeedAndCountsTheTablesOwnKey()
+        {
+            using (var box = new Sandbox())
+            {
+                globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.SqlServer };
+                globalClass.lstDestinationColumnCollection = new List<structDataTypeInfo>
+                {
+                    new structDataTypeInfo { columnName = "Id", dataTypeName = "int", isPrimaryKey = true },
+                    new structDataTypeInfo { columnName = "Code", dataTypeName = "int" },
+                };
+                var dialog = new frmManageConstraint(new structMappedTableInfo { destinationTableName = "orders" });
+                dialog.Show();
+                Ui.Pump();
+                Ui.Get<ListBox>(dialog, "listBoxColumn").SelectedItem = "Code";
+                foreach (string check in new[] { "chkPrimaryKey", "chkIdentityKey" })
+                {
+                    Ui.Call(dialog, check + "_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                    Ui.Get<CheckBox>(dialog, check).Checked = true;
+                }
+                var seed = Ui.Get<TextBox>(dialog, "txtSeed");
+                seed.Text = "";
+                var leave = new CancelEventArgs();
+                Ui.Call(dialog, "pnlCheckBoxContainer_Validating", null, leave);
+                Assert.True(leave.Cancel);
+                Assert.Contains("Seed value can not be empty.", box.Dialogs);
+
+                seed.Text = "5";
+                Ui.Call(dialog, "pnlCheckBoxContainer_Validating", null, new CancelEventArgs());
+                box.Answer = DialogResult.Yes;
+                Ui.Click(dialog, "btnApply");
+                Assert.True(dialog.currentMappedTable.ContainsCompositeKey);
+                Assert.Equal(new[] { 5, 1 }, globalClass.lstDestinationColumnCollection[1].IdentityInfo);
             }
         }
 

@@ -109,6 +109,69 @@ namespace ImportExportWizard.Tests
             }
         }
 
+        /// <summary>
+        /// Text into an existing text file, whose columns then change: the saved mapping names
+        /// a column the file no longer has, and saving skips that row.
+        /// </summary>
+        [Fact]
+        public void EditMappingSavesWithoutAColumnTheDestinationFileNoLongerHas()
+        {
+            using (var box = new Sandbox())
+            {
+                string destination = box.File("out.txt", "id,item\r\n");
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("orders.csv", "id,item\r\n1,pen\r\n"), enumFileType.Text);
+                WizardFlow.FlatFile(form, false, destination, enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                var mapping = WizardFlow.Mapping<ctrlFlatDataSourceMapping>(form);
+                WizardFlow.InDialog<frmEditFlatFileMapping>(box, () => Ui.Click(mapping, "btnEditMapping"), dialog => { });
+                File.WriteAllText(destination, "id,name\r\n");
+
+                WizardFlow.InDialog<frmEditFlatFileMapping>(box, () => Ui.Click(mapping, "btnEditMapping"), dialog =>
+                {
+                    var grid = Ui.Get<UltraGrid>(dialog, "ultraGrid1");
+                    Assert.Equal("item", grid.Rows[1].Cells["DestinationColumn"].Text);
+                    WizardFlow.EditCell(grid, grid.Rows[0].Cells["DestinationColumn"], "name");
+                    Ui.Click(dialog, "btnDone");
+                });
+                var saved = globalClass.globalMappedTableCollection.Single();
+                Assert.Equal(new[] { "id>name" }, saved.sourceColumnCollection.Select((c, i) => c.columnName + ">" + saved.destinationColumnCollection[i].columnName));
+            }
+        }
+
+        /// <summary>
+        /// An XML table whose second column is mapped to the only column of an existing table,
+        /// to drop and re-create it, opens again with its saved mapping.
+        /// </summary>
+        [Fact]
+        public void RecreateMappingOfAShorterExistingTableOpensAgain()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("shop.xml", "<Data><Orders><id>1</id><item>pen</item></Orders></Data>"), enumFileType.XML);
+                WizardFlow.FlatFile(form, false, box.File("old.xml", "<Data><Orders><item>ink</item></Orders></Data>"), enumFileType.XML);
+                WizardFlow.ToMapping(box, form);
+                var grid = Ui.Get<UltraGrid>(WizardFlow.Mapping<ctrlTableBinding>(form), "ultraGridMappedTable");
+                WizardFlow.ClickCell(grid, 0, "SelectTableColumn");
+                WizardFlow.InDialog<frmEditTableMapping>(box, () => WizardFlow.ClickCell(grid, 0, "EditMapping"), dialog =>
+                {
+                    var columns = Ui.Get<UltraGrid>(dialog, "ultraGridMappedTableInfo");
+                    WizardFlow.EditCell(columns, columns.Rows[0].Cells["DestinationColumnName"], "Ignore");
+                    WizardFlow.EditCell(columns, columns.Rows[1].Cells["DestinationColumnName"], "item");
+                    Ui.Get<CheckBox>(dialog, "chkDropCreateTable").Checked = true;
+                    Ui.Click(dialog, "btnDone");
+                });
+                Assert.True(globalClass.globalMappedTableCollection.Single().ReCreateDestinationTableStatus);
+
+                WizardFlow.InDialog<frmEditTableMapping>(box, () => WizardFlow.ClickCell(grid, 0, "EditMapping"), dialog =>
+                {
+                    var rows = Ui.Get<UltraGrid>(dialog, "ultraGridMappedTableInfo").Rows.Cast<UltraGridRow>();
+                    Assert.Equal(new[] { "id>Ignore", "item>item" }, rows.Select(r => r.Cells["SourceColumnName"].Text + ">" + r.Cells["DestinationColumnName"].Text));
+                });
+            }
+        }
+
         [Fact]
         public void EditMappingOfATextFileIntoANewXmlTableShowsTheSourceColumns()
         {

@@ -56,15 +56,17 @@ namespace WellaRia.ImportExportWizard
         private bool IsLoaded;
 
         /// <summary>
-        /// Set only by Apply Default. When it is clear, saving resets IsDefaultMapped.
+        /// Set only by Apply Default. When it is clear, or an edit since has enabled Apply Default
+        /// again, saving resets IsDefaultMapped.
         /// </summary>
         private bool IsBtnDefaultClicked;
 
         private List<clsUltaGrid> _list = new List<clsUltaGrid>();
 
         /// <summary>
-        /// The destination name a row held before its drop-down opened. CellChange removes it from
-        /// the used-name list so it can be offered again.
+        /// The destination name a row held before the current change, taken when the cell is
+        /// activated or its drop-down opens and after each change. CellChange removes it from the
+        /// used-name list so it can be offered again.
         /// </summary>
         private string previousValue = string.Empty;
 
@@ -198,10 +200,12 @@ namespace WellaRia.ImportExportWizard
                 return;
             }
 
-            // In create or re-create mode, saved destination names are applied by position: entry
-            // i of the destination list is paired with source column i. This matches the case
-            // where the destination list was built from the source schema. The name test is
-            // case-sensitive, so a name that differs only in case is also rewritten.
+            // In create or re-create mode, a saved destination name that the destination list
+            // lacks, such as a renamed column, is applied by position: entry i of the destination
+            // list is paired with source column i. This matches the case where the destination
+            // list was built from the source schema; an existing table's shorter list is left
+            // alone past its end. The name test is case-sensitive, so a name that differs only in
+            // case is also rewritten.
             if (currentMappedTable.mappedRadio == enumMappedRadio.CreateTable || currentMappedTable.ReCreateDestinationTableStatus)
             {
                 for (int i = 0; i < globalClass.lstSourceColumnCollection.Count; i++)
@@ -209,7 +213,8 @@ namespace WellaRia.ImportExportWizard
                     for (int j = 0; j < currentMappedTable.sourceColumnCollection.Count; j++)
                     {
                         if (globalClass.lstSourceColumnCollection[i].columnName.Equals(currentMappedTable.sourceColumnCollection[j].columnName, StringComparison.OrdinalIgnoreCase)
-                            && !globalClass.lstDestinationColumnCollection[i].columnName.Equals(currentMappedTable.destinationColumnCollection[j].columnName))
+                            && i < globalClass.lstDestinationColumnCollection.Count
+                            && !globalClass.lstDestinationColumnCollection.Exists(m => m.columnName.Equals(currentMappedTable.destinationColumnCollection[j].columnName)))
                         {
                             globalClass.lstDestinationColumnCollection[i].columnName = currentMappedTable.destinationColumnCollection[j].columnName;
                             break;
@@ -614,7 +619,7 @@ namespace WellaRia.ImportExportWizard
         /// </summary>
         public bool saveMappSettings()
         {
-            if (!IsBtnDefaultClicked)
+            if (!IsBtnDefaultClicked || btnApplyDefault.Enabled)
             {
                 currentMappedTable.IsDefaultMapped = false;
             }
@@ -630,8 +635,9 @@ namespace WellaRia.ImportExportWizard
                 // parallel by index.
                 if (!currentRow.Cells["DestinationColumnName"].Text.Trim().Equals("Ignore", StringComparison.OrdinalIgnoreCase))
                 {
-                    // Any exception for a row, such as a failed number conversion, is caught and
-                    // discarded, and that row is left out of the saved collections.
+                    // Any exception for a row, such as a failed number conversion or a destination
+                    // name missing from the list, is reported, and that row is left out of the
+                    // saved collections.
                     try
                     {
                         structDataTypeInfo sourceDataInfo = globalClass.lstSourceColumnCollection.Find(
@@ -679,7 +685,10 @@ namespace WellaRia.ImportExportWizard
                             destinationDataTypeCollection.Add(destinationDataInfo);
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(string.Format("{0} column is left out of the saved mapping: {1}", currentRow.Cells["SourceColumnName"].Text.Trim(), ex.Message), "Message from Import Export Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
 
@@ -963,6 +972,7 @@ namespace WellaRia.ImportExportWizard
                 if (e.Cell.Column.Index == band.Columns["DestinationColumnName"].Index)
                 {
                     UltraGridCell currentCell = e.Cell;
+                    previousValue = currentCell.Text.Trim();
 
                     ValueList list = new ValueList();
 
@@ -998,7 +1008,7 @@ namespace WellaRia.ImportExportWizard
             {
                 if (!string.IsNullOrEmpty(e.Cell.Row.Cells["Precision"].Text.Trim()) && !string.IsNullOrEmpty(e.Cell.Row.Cells["Scale"].Text.Trim()))
                 {
-                    int pre = Convert.ToInt32(e.Cell.Row.Cells["Precision"].Value);
+                    int pre = Convert.ToInt32(e.Cell.Row.Cells["Precision"].Text);
                     int scale = Convert.ToInt32(e.Cell.Row.Cells["Scale"].Value);
                     if (pre < scale)
                     {
@@ -1088,8 +1098,9 @@ namespace WellaRia.ImportExportWizard
             else if ((object)e.Cell == (object)e.Cell.Row.Cells["Precision"])
             {
                 // Editing the precision copies the same value into the scale. For example,
-                // precision 10 makes the scale 10.
-                e.Cell.Row.Cells["Scale"].Value = e.Cell.Value;
+                // precision 10 makes the scale 10. The edited text is copied, as Value still holds
+                // the committed precision.
+                e.Cell.Row.Cells["Scale"].Value = e.Cell.Text;
             }
 
             UltraGridBand band = ultraGridMappedTableInfo.DisplayLayout.Bands[0];
@@ -1109,6 +1120,7 @@ namespace WellaRia.ImportExportWizard
                     {
                         globalClass.UsedColumnListCollection.Add(e.Cell.Text.Trim());
                     }
+                    previousValue = e.Cell.Text.Trim();
                 }
             }
 
@@ -1645,7 +1657,7 @@ namespace WellaRia.ImportExportWizard
                         structDataTypeInfo currentDestinationColumn = globalClass.lstDestinationColumnCollection.Find(
                             m => m.columnName.Equals(destinationColumnName, StringComparison.OrdinalIgnoreCase));
 
-                        if (!string.IsNullOrEmpty(currentDestinationColumn.columnName))
+                        if (currentDestinationColumn != null && !string.IsNullOrEmpty(currentDestinationColumn.columnName))
                         {
                             if (currentDestinationColumn.isPrimaryKey)
                             {

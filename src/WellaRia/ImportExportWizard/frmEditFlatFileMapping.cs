@@ -21,7 +21,8 @@ namespace WellaRia.ImportExportWizard
         private bool IsLoaded;
         private bool IsDefaultClicked;
         /// <summary>
-        /// Set by BeforeCellListDropDown and read by CellChange.
+        /// Set when a destination cell is activated, by BeforeCellListDropDown and after each
+        /// change, and read by CellChange.
         /// </summary>
         private string previousValue = string.Empty;
         #endregion
@@ -106,9 +107,9 @@ namespace WellaRia.ImportExportWizard
         /// </summary>
         private void saveMappedTableInfo()
         {
-            // Any save not preceded by Apply Default in this dialog marks the mapping as no longer
-            // default.
-            if (!IsDefaultClicked)
+            // Any save not preceded by Apply Default in this dialog, or with an edit since it,
+            // which enables Apply Default again, marks the mapping as no longer default.
+            if (!IsDefaultClicked || btnApplyDefault.Enabled)
             {
                 currentMappedTable.IsDefaultMapped = false;
             }
@@ -124,8 +125,9 @@ namespace WellaRia.ImportExportWizard
                 {
                     structDataTypeInfo sourceDataType = globalClass.lstSourceColumnCollection.Find(m => m.columnName.Equals(currentRow.Cells["SourceColumn"].Text.Trim(), StringComparison.OrdinalIgnoreCase));
                     structDataTypeInfo destinationDataType = globalClass.lstDestinationColumnCollection.Find(m => m.columnName.Equals(currentRow.Cells["DestinationColumn"].Text.Trim(), StringComparison.OrdinalIgnoreCase));
-                    // Rows where either lookup gives an empty column name are not saved.
-                    if (!string.IsNullOrEmpty(sourceDataType.columnName) && !string.IsNullOrEmpty(destinationDataType.columnName))
+                    // Rows where either lookup finds no column, or one with an empty name, are not
+                    // saved.
+                    if (sourceDataType != null && destinationDataType != null && !string.IsNullOrEmpty(sourceDataType.columnName) && !string.IsNullOrEmpty(destinationDataType.columnName))
                     {
                         // structDataTypeInfo is a reference type, so this writes the grid's
                         // spelling into the shared destination schema entry.
@@ -230,9 +232,10 @@ namespace WellaRia.ImportExportWizard
                     for (int j = 0; j < currentMappedTable.sourceColumnCollection.Count; j++)
                     {
                         // Relies on the destination list being in the same order as the source
-                        // list and at least as long, and on the saved source and destination
-                        // collections being parallel by index.
-                        if (globalClass.lstSourceColumnCollection[i].columnName.Equals(currentMappedTable.sourceColumnCollection[j].columnName,StringComparison.OrdinalIgnoreCase) && !globalClass.lstDestinationColumnCollection[i].columnName.Equals(currentMappedTable.destinationColumnCollection[j].columnName))
+                        // list, and on the saved source and destination collections being
+                        // parallel by index. Only a saved name the destination list lacks is put
+                        // back, and a shorter list is left alone past its end.
+                        if (globalClass.lstSourceColumnCollection[i].columnName.Equals(currentMappedTable.sourceColumnCollection[j].columnName,StringComparison.OrdinalIgnoreCase) && i < globalClass.lstDestinationColumnCollection.Count && !globalClass.lstDestinationColumnCollection.Exists(m => m.columnName.Equals(currentMappedTable.destinationColumnCollection[j].columnName)))
                         {
                             globalClass.lstDestinationColumnCollection[i].columnName = currentMappedTable.destinationColumnCollection[j].columnName;
                             break;
@@ -358,7 +361,8 @@ namespace WellaRia.ImportExportWizard
                 if (e.Cell.Column.Index == band.Columns["DestinationColumn"].Index)
                 {
                     UltraGridCell cell = e.Cell;
-                    
+                    previousValue = cell.Text.Trim();
+
                     // The list is rebuilt on each activation so it reflects the current used list.
                     // "Ignore" is always the last choice.
                     Infragistics.Win.ValueList dropDown = new Infragistics.Win.ValueList();
@@ -397,9 +401,9 @@ namespace WellaRia.ImportExportWizard
             {
                 if (e.Cell.Column.Index == band.Columns["DestinationColumn"].Index)
                 {
-                    // previousValue holds the cell text from before the drop-down opened. Changing
-                    // a row from "Name" to "Title" removes "Name" from the used list and adds
-                    // "Title", so "Name" is offered to other rows again. "Ignore" is never stored.
+                    // previousValue holds the cell text from before this change. Changing a row
+                    // from "Name" to "Title" removes "Name" from the used list and adds "Title",
+                    // so "Name" is offered to other rows again. "Ignore" is never stored.
                     int count = globalClass.UsedColumnListCollection.IndexOf(previousValue);
 
                     if (count != -1)
@@ -411,6 +415,7 @@ namespace WellaRia.ImportExportWizard
                     {
                         globalClass.UsedColumnListCollection.Add(e.Cell.Text.Trim());
                     }
+                    previousValue = e.Cell.Text.Trim();
                 }
             }
         }

@@ -60,6 +60,10 @@ namespace WellaRia.ImportExportWizard
                     // identity group on every other column.
                     if (item.isIdentity)
                         _IsIdentityKeySet = true;
+                    // The table's own key columns are counted, so a tick on one more makes the
+                    // key composite.
+                    if (item.isPrimaryKey)
+                        NumberOfPrimaryKey++;
                     listBoxColumn.Items.Add(item.columnName);
                 }
             }
@@ -72,9 +76,10 @@ namespace WellaRia.ImportExportWizard
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            // NumberOfPrimaryKey is the net count of Primary Key ticks made with the mouse since
-            // the form opened. For example, ticking two columns gives 2, which marks the table as
-            // having a composite key.
+            // NumberOfPrimaryKey is the table's primary key columns when the form opened plus the
+            // net count of Primary Key ticks made with the mouse since. For example, ticking one
+            // column of a table that has a key gives 2, which marks the table as having a
+            // composite key.
             if (NumberOfPrimaryKey > 1)
                 currentMappedTable.ContainsCompositeKey = true;
             else
@@ -145,7 +150,14 @@ namespace WellaRia.ImportExportWizard
                     return;
                 }
 
-                // Only the increment is checked for emptiness here.
+                if (string.IsNullOrEmpty(txtSeed.Text))
+                {
+                    MessageBox.Show("Seed value can not be empty.", "Message from Import Export Utility.",
+                       MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    e.Cancel = true;
+                    return;
+                }
+
                 if (string.IsNullOrEmpty(txtIncrement.Text))
                 {
                     MessageBox.Show("Increment value can not be empty.", "Message from Import Export Utility.",
@@ -337,7 +349,7 @@ namespace WellaRia.ImportExportWizard
         /// </summary>
         private void txtSeed_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(char.IsControl(e.KeyChar) || char.IsNumber(e.KeyChar)))
+            if (!(char.IsControl(e.KeyChar) || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 e.Handled = true;
         }
 
