@@ -155,8 +155,8 @@ namespace ImportExportWizard.Tests
                 Assert.Equal("Customers|Customers", added["SourceTableName"].InnerText + "|" + added["DestinationTableName"].InnerText);
                 var tables = saved.SelectSingleNode("//Destination").ChildNodes.Cast<XmlElement>();
                 Assert.Equal(new[] { "Customers", "Orders" }, tables.Select(t => t.NamespaceURI).OrderBy(n => n));
-                Assert.All(tables.SelectMany(t => t.GetElementsByTagName("Column", "*").Cast<XmlElement>()),
-                    column => Assert.Equal("System.String", column.GetElementsByTagName("DataType", "*")[0].InnerText));
+                Assert.Equal(new[] { "System.String", "System.String" },
+                    tables.SelectMany(t => t.GetElementsByTagName("DataType", t.NamespaceURI).Cast<XmlNode>()).Select(n => n.InnerText));
             }
         }
 

@@ -454,7 +454,9 @@ namespace WellaRia.ImportExportWizard
                     //Column
 
                     XmlElement childelement = frmSaveTable.saveElement(colmns.destinationColumnCollection, document);
-                    dtableName.AppendChild(childelement);
+                    // Read in as the element's content, so the columns take its namespace, as in
+                    // the file saveXML writes.
+                    dtableName.InnerXml = childelement.OuterXml;
                     // With a null reference node InsertAfter puts the element first, and with a
                     // fixed reference node each insert lands directly after it. Either way the
                     // tables end up in reverse order: A, B, C are stored as C, B, A.
