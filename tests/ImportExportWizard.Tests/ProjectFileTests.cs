@@ -130,7 +130,10 @@ namespace ImportExportWizard.Tests
             }
         }
 
-        /// <summary>In an open project of one text file per table, a restored table unticked stays unticked once saved.</summary>
+        /// <summary>
+        /// In an open project of one text file per table, the restored mode leaves the project
+        /// unchanged, and a restored table unticked stays unticked once saved.
+        /// </summary>
         [Fact]
         public void ARestoredTableUntickedIsSavedUnticked()
         {
@@ -150,6 +153,7 @@ namespace ImportExportWizard.Tests
 
                 form = FlatFileWizard.Open(box, project);
                 WizardFlow.ToMapping(box, form);
+                Assert.False(globalClass.IsChanged);
                 mapping = WizardFlow.Mapping<WellaRia.ImportExportWizard.Control.ctrlFlatDataSourceMapping>(form);
                 WizardFlow.ClickCell(Ui.Get<UltraGrid>(mapping, "ultraGridMappedTable"), 0, "SelectTableColumn");
                 Ui.Click(form, "btnCancel");
