@@ -71,6 +71,13 @@ namespace ImportExportWizard.Tests
                 Assert.Equal("sa", Ui.Get<TextBox>(page, "txtUserName").Text);
                 Assert.Equal("my pass-word!", Ui.Get<TextBox>(page, "txtPassword").Text);
                 Assert.True(Ui.Get<CheckBox>(page, "chkRememberMe").Checked);
+
+                // Issue 21 find 58: a login file that cannot be written is reported.
+                string missing = Path.Combine(box.Folder, "missing");
+                WellaRia.ImportExportWizard.Properties.Settings.Default.loginFilePath = Path.Combine(missing, "login.dat");
+                box.Dialogs.Clear();
+                Ui.Call(page, "ctrlSqlServer_Validating", page, new CancelEventArgs());
+                Assert.Contains(box.Dialogs, d => d.Contains(missing));
             }
         }
 
