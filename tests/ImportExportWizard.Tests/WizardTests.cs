@@ -110,6 +110,31 @@ namespace ImportExportWizard.Tests
             }
         }
 
+        /// <summary>
+        /// The Advanced preview reports a file it cannot load, a header naming a column twice or a
+        /// file gone before Refresh, and the program goes on.
+        /// </summary>
+        [Fact]
+        public void AdvancedPreviewReportsAFileItCannotLoad()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                string path = box.File("twice.csv", "id,id\r\n1,2\r\n");
+                var flat = WizardFlow.FlatFile(form, true, path, enumFileType.Text);
+                WizardFlow.InDialog<frmAdvanced>(box, () => Ui.Click(flat, "btnAdvance"), dialog =>
+                {
+                    File.Delete(path);
+                    Ui.Click(dialog, "btnRefresh");
+                    Assert.True(Ui.Get<frmPleaseWait>(dialog, "pleaseWait").IsDisposed);
+                });
+
+                Assert.Equal(2, box.Dialogs.Count);
+                Assert.Equal("A column named 'id' already belongs to this DataTable.", box.Dialogs[0]);
+                Assert.Contains(path, box.Dialogs[1]);
+            }
+        }
+
         [Fact]
         public void SettingsOkSetsTheImportConfiguration()
         {

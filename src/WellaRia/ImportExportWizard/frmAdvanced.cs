@@ -60,18 +60,31 @@ namespace WellaRia.ImportExportWizard
 
         /// <summary>
         /// The worker starts from Shown so the wait dialog exists before the worker closes it;
-        /// ShowDialog blocks until then.
+        /// ShowDialog blocks until then. A failed load closes the dialog too and is reported after.
         /// </summary>
         private void startLoading()
         {
+            string errorMessage = null;
             System.Threading.Thread ThrdGetData = new Thread(new System.Threading.ThreadStart(() =>
                 {
-                    loadRecordFromCsvFile();
+                    try
+                    {
+                        loadRecordFromCsvFile();
+                    }
+                    catch (Exception ex)
+                    {
+                        // E.g. a missing file, or a header line naming a column twice.
+                        errorMessage = ex.Message;
+                        pleaseWait.Invoke(new MethodInvoker(() => pleaseWait.Close()));
+                    }
                 }));
             pleaseWait = new frmPleaseWait();
             pleaseWait.TopMost = true;
             pleaseWait.Shown += (s, args) => ThrdGetData.Start();
             pleaseWait.ShowDialog();
+            pleaseWait.Dispose();
+            if (errorMessage != null)
+                MessageBox.Show(errorMessage, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void loadRecordFromCsvFile()
