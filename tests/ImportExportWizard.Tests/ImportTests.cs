@@ -31,9 +31,11 @@ namespace ImportExportWizard.Tests
                 {
                     WizardFlow.ClickCell(Ui.Get<UltraGrid>(binding, "ultraGridMappedTable"), 0, "SelectTableColumn");
                 }
-                WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
+                var import = WizardFlow.ToImport(form);
+                WizardFlow.RunImport(box, form, import);
 
                 Assert.Equal("id,item|1,pen|2,ink", Content(destination));
+                Assert.Equal("Processing table 1 of 1", Ui.Get<Label>(import, "lblTableProcessedInfo").Text);
             }
         }
 

@@ -96,6 +96,7 @@ namespace WellaRia.ImportExportWizard.Control
             {
                  txtLogFile.Text = folderBrowserDialog1.SelectedPath;
             }
+            folderBrowserDialog1.Dispose();
         }
         /// <summary>
         /// Only the log folder is checked: after trimming, it must be non-blank and must exist.
@@ -236,12 +237,12 @@ namespace WellaRia.ImportExportWizard.Control
             if (lblTableProcessedInfo.InvokeRequired)
             {
                 lblTableProcessedInfo.Invoke(new MethodInvoker(delegate {
-                    lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", (tableProcess + 1), (globalClass.globalMappedTableCollection.Count));
+                    lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", Math.Min(tableProcess + 1, globalClass.globalMappedTableCollection.Count), (globalClass.globalMappedTableCollection.Count));
                 }));
             }
             else
             {
-                lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", (tableProcess + 1), (globalClass.globalMappedTableCollection.Count));
+                lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", Math.Min(tableProcess + 1, globalClass.globalMappedTableCollection.Count), (globalClass.globalMappedTableCollection.Count));
             }
         }
         private void writeInitialTableInfo(string sourceTableName, string destinationTableName)
@@ -330,7 +331,8 @@ namespace WellaRia.ImportExportWizard.Control
 
                             objImportRecordOneByOne.importReord(dtData, mappedTableInfo);
                             // tableProcessed starts at 1 and showTableProgress adds one, so after
-                            // the first of three tables the label reads "Processing table 2 of 3".
+                            // the first of three tables the label reads "Processing table 2 of 3",
+                            // and after the last it stays at "3 of 3".
                             showTableProgress(tableProcessed++);
 
                             // Removing and reinserting at the same index stores the entry with its
