@@ -51,7 +51,7 @@ namespace WellaRia.ImportExportWizard
                         // identifier, e.g. a]b becomes [a]]b].
                         SqlCommand cmd = new SqlCommand(string.Format("create database [{0}]", txtDatabaseName.Text.Trim().Replace("]", "]]")), sqlCon);
                         cmd.ExecuteNonQuery();
-                        databaseName = txtDatabaseName.Text;
+                        databaseName = txtDatabaseName.Text.Trim();
                         this.Close();
                     }
                     catch (Exception ex)

@@ -14,8 +14,8 @@ namespace WellaRia.ImportExportWizard
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle r = this.ClientRectangle;
-            LinearGradientBrush b = new LinearGradientBrush(r, Color.SlateGray, Color.DarkGray, 30F);
-            e.Graphics.FillRectangle(b, r);
+            using (LinearGradientBrush b = new LinearGradientBrush(r, Color.SlateGray, Color.DarkGray, 30F))
+                e.Graphics.FillRectangle(b, r);
             base.OnPaint(e);
         }
     }

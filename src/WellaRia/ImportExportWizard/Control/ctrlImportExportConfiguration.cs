@@ -72,6 +72,7 @@ namespace WellaRia.ImportExportWizard.Control
             {
                 txtLogFile.Text = fbdOpenFolderDialog.SelectedPath;
             }
+            fbdOpenFolderDialog.Dispose();
         }
 
         /// <summary>
