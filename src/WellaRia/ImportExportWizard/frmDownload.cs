@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.IO;
@@ -10,13 +11,13 @@ namespace WellaRia.ImportExportWizard
     public partial class frmDownload : Form
     {
         WebClient webClient;
-        private string downloadLink = "http://www.productvendor.example/Product/ProductIEU.aspx";
+        private string downloadLink = "https://www.productvendor.example/Product/ProductIEU.aspx";
 
         public frmDownload()
         {
             InitializeComponent();
             this.webClient = new WebClient();
-            this.webClient.DownloadDataCompleted += new System.Net.DownloadDataCompletedEventHandler(webClient_DownloadCompleted);
+            this.webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(webClient_DownloadCompleted);
             this.webClient.DownloadProgressChanged += new System.Net.DownloadProgressChangedEventHandler(this.webClient_DownloadProgressChanged);
         }
 
@@ -25,7 +26,7 @@ namespace WellaRia.ImportExportWizard
             this.progressBarDownload.Value = e.ProgressPercentage;
         }
 
-        public void webClient_DownloadCompleted(object sender, DownloadDataCompletedEventArgs e)
+        public void webClient_DownloadCompleted(object sender, AsyncCompletedEventArgs e)
         {
             if (e.Error == null)
             {
@@ -37,8 +38,9 @@ namespace WellaRia.ImportExportWizard
                 {
                     Process.Start(tempDir);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
             else
@@ -75,11 +77,27 @@ namespace WellaRia.ImportExportWizard
                         Close();
                     }
                 }
+                else
+                {
+                    MessageBox.Show("Internet is disconnected.");
+                    Close();
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 Close();
             }
+        }
+
+        /// <summary>
+        /// A download still running when the form closes is cancelled.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            webClient.CancelAsync();
+            webClient.Dispose();
+            base.OnFormClosed(e);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
