@@ -120,6 +120,33 @@ namespace ImportExportWizard.Tests
             }
         }
 
+        /// <summary>
+        /// A source table that cannot be read, its header naming a column twice, is logged as an
+        /// error for either kind of destination file.
+        /// </summary>
+        [Theory]
+        [InlineData("out.txt")]
+        [InlineData("out.xml")]
+        public void AnUnreadableSourceTableEndsWithAnError(string destinationName)
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("twice.csv", "id,id\r\n1,2\r\n"), enumFileType.Text);
+                WizardFlow.FlatFile(form, false, Path.Combine(box.Folder, destinationName), Kind(destinationName));
+                WizardFlow.ToMapping(box, form);
+                if (Kind(destinationName) == enumFileType.XML)
+                {
+                    WizardFlow.ClickCell(Ui.Get<UltraGrid>(WizardFlow.Mapping<ctrlTableBinding>(form), "ultraGridMappedTable"), 0, "SelectTableColumn");
+                }
+                string log = WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
+
+                Assert.Contains("Total Error raised : 1", log);
+                Assert.Contains("Unable to initialize source table object.", log);
+                Assert.Contains("Process complete with error. \nPlease review log files for details.", box.Dialogs);
+            }
+        }
+
         static enumFileType Kind(string name)
         {
             return name.EndsWith(".xml") ? enumFileType.XML : enumFileType.Text;

@@ -26,6 +26,7 @@ namespace WellaRia.ImportExportWizard.Control
         {
             frmShowMappingConfiguration frm = new frmShowMappingConfiguration();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void ctrlImportRecordProgressView_Load(object sender, EventArgs e)
@@ -403,8 +404,8 @@ namespace WellaRia.ImportExportWizard.Control
                         DataTable dtData = ImportExportUtility.Class.ConnectionFactory.GetTableData(mappedTableInfo, out strErrorDesc, -1);
                         ImportExportUtility.Class.globalClass.SuccessRecord = 0;
                         ImportExportUtility.Class.globalClass.ErrorGenerated = 0;
-                        // A table whose data comes back null is skipped here, with no import, no
-                        // label update and no counts written back.
+                        // A table whose data comes back null is not imported; its failure is logged
+                        // and counted as one error.
                         if (dtData != null)
                         {
                             totalRows += dtData.Rows.Count;
@@ -429,6 +430,14 @@ namespace WellaRia.ImportExportWizard.Control
                                 
                                 ctrlImportProgress.Value = totalRows;
                             }
+                        }
+                        else
+                        {
+                            LogFileUtility.addLogInfo(enumMessageType.Error, mappedTableInfo.sourceTableName, "Unable to initialize source table object.", strErrorDesc);
+                            ImportExportUtility.Class.globalClass.ErrorGenerated++;
+                            globalClass.globalMappedTableCollection.RemoveAt(index);
+                            mappedTableInfo.ErrorRaised = ImportExportUtility.Class.globalClass.ErrorGenerated;
+                            globalClass.globalMappedTableCollection.Insert(index, mappedTableInfo);
                         }
                         if (ImportExportUtility.Class.globalClass.IsTerminateProcess)
                         {
@@ -468,6 +477,14 @@ namespace WellaRia.ImportExportWizard.Control
                             {
                                 ctrlImportProgress.Value = totalRows;
                             }
+                        }
+                        else
+                        {
+                            LogFileUtility.addLogInfo(enumMessageType.Error, mappedTableInfo.sourceTableName, "Unable to initialize source table object.", strErrorDesc);
+                            ImportExportUtility.Class.globalClass.ErrorGenerated++;
+                            globalClass.globalMappedTableCollection.RemoveAt(index);
+                            mappedTableInfo.ErrorRaised = ImportExportUtility.Class.globalClass.ErrorGenerated;
+                            globalClass.globalMappedTableCollection.Insert(index, mappedTableInfo);
                         }
                         
                         if (ImportExportUtility.Class.globalClass.IsTerminateProcess)
