@@ -32,9 +32,11 @@ namespace ImportExportWizard.Tests
                 {
                     WizardFlow.ClickCell(Ui.Get<UltraGrid>(binding, "ultraGridMappedTable"), 0, "SelectTableColumn");
                 }
-                WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
+                var import = WizardFlow.ToImport(form);
+                WizardFlow.RunImport(box, form, import);
 
                 Assert.Equal("id,item|1,pen|2,ink", Content(destination));
+                Assert.Equal("Processing table 1 of 1", Ui.Get<Label>(import, "lblTableProcessedInfo").Text);
             }
         }
 
@@ -143,6 +145,33 @@ namespace ImportExportWizard.Tests
                 structLogInfo log = LogFileUtility.getAllLogs().Single();
                 Assert.Equal("dbo.Orders: Unable to initialize destination connection object.", log.MessageSource + ": " + log.MessageText);
                 Assert.Equal(1, globalClass.ErrorGenerated);
+            }
+        }
+
+        /// <summary>
+        /// A source table that cannot be read, its header naming a column twice, is logged as an
+        /// error for either kind of destination file.
+        /// </summary>
+        [Theory]
+        [InlineData("out.txt")]
+        [InlineData("out.xml")]
+        public void AnUnreadableSourceTableEndsWithAnError(string destinationName)
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("twice.csv", "id,id\r\n1,2\r\n"), enumFileType.Text);
+                WizardFlow.FlatFile(form, false, Path.Combine(box.Folder, destinationName), Kind(destinationName));
+                WizardFlow.ToMapping(box, form);
+                if (Kind(destinationName) == enumFileType.XML)
+                {
+                    WizardFlow.ClickCell(Ui.Get<UltraGrid>(WizardFlow.Mapping<ctrlTableBinding>(form), "ultraGridMappedTable"), 0, "SelectTableColumn");
+                }
+                string log = WizardFlow.RunImport(box, form, WizardFlow.ToImport(form));
+
+                Assert.Contains("Total Error raised : 1", log);
+                Assert.Contains("Unable to initialize source table object.", log);
+                Assert.Contains("Process complete with error. \nPlease review log files for details.", box.Dialogs);
             }
         }
 

@@ -26,6 +26,7 @@ namespace WellaRia.ImportExportWizard.Control
         {
             frmShowMappingConfiguration frm = new frmShowMappingConfiguration();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void ctrlImportRecordProgressView_Load(object sender, EventArgs e)
@@ -96,6 +97,7 @@ namespace WellaRia.ImportExportWizard.Control
             {
                  txtLogFile.Text = folderBrowserDialog1.SelectedPath;
             }
+            folderBrowserDialog1.Dispose();
         }
         /// <summary>
         /// Only the log folder is checked: after trimming, it must be non-blank and must exist.
@@ -236,12 +238,12 @@ namespace WellaRia.ImportExportWizard.Control
             if (lblTableProcessedInfo.InvokeRequired)
             {
                 lblTableProcessedInfo.Invoke(new MethodInvoker(delegate {
-                    lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", (tableProcess + 1), (globalClass.globalMappedTableCollection.Count));
+                    lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", Math.Min(tableProcess + 1, globalClass.globalMappedTableCollection.Count), (globalClass.globalMappedTableCollection.Count));
                 }));
             }
             else
             {
-                lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", (tableProcess + 1), (globalClass.globalMappedTableCollection.Count));
+                lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", Math.Min(tableProcess + 1, globalClass.globalMappedTableCollection.Count), (globalClass.globalMappedTableCollection.Count));
             }
         }
         private void writeInitialTableInfo(string sourceTableName, string destinationTableName)
@@ -330,7 +332,8 @@ namespace WellaRia.ImportExportWizard.Control
 
                             objImportRecordOneByOne.importReord(dtData, mappedTableInfo);
                             // tableProcessed starts at 1 and showTableProgress adds one, so after
-                            // the first of three tables the label reads "Processing table 2 of 3".
+                            // the first of three tables the label reads "Processing table 2 of 3",
+                            // and after the last it stays at "3 of 3".
                             showTableProgress(tableProcessed++);
 
                             // Removing and reinserting at the same index stores the entry with its
@@ -401,8 +404,8 @@ namespace WellaRia.ImportExportWizard.Control
                         DataTable dtData = ImportExportUtility.Class.ConnectionFactory.GetTableData(mappedTableInfo, out strErrorDesc, -1);
                         ImportExportUtility.Class.globalClass.SuccessRecord = 0;
                         ImportExportUtility.Class.globalClass.ErrorGenerated = 0;
-                        // A table whose data comes back null is skipped here, with no import, no
-                        // label update and no counts written back.
+                        // A table whose data comes back null is not imported; its failure is logged
+                        // and counted as one error.
                         if (dtData != null)
                         {
                             totalRows += dtData.Rows.Count;
@@ -427,6 +430,14 @@ namespace WellaRia.ImportExportWizard.Control
                                 
                                 ctrlImportProgress.Value = totalRows;
                             }
+                        }
+                        else
+                        {
+                            LogFileUtility.addLogInfo(enumMessageType.Error, mappedTableInfo.sourceTableName, "Unable to initialize source table object.", strErrorDesc);
+                            ImportExportUtility.Class.globalClass.ErrorGenerated++;
+                            globalClass.globalMappedTableCollection.RemoveAt(index);
+                            mappedTableInfo.ErrorRaised = ImportExportUtility.Class.globalClass.ErrorGenerated;
+                            globalClass.globalMappedTableCollection.Insert(index, mappedTableInfo);
                         }
                         if (ImportExportUtility.Class.globalClass.IsTerminateProcess)
                         {
@@ -466,6 +477,14 @@ namespace WellaRia.ImportExportWizard.Control
                             {
                                 ctrlImportProgress.Value = totalRows;
                             }
+                        }
+                        else
+                        {
+                            LogFileUtility.addLogInfo(enumMessageType.Error, mappedTableInfo.sourceTableName, "Unable to initialize source table object.", strErrorDesc);
+                            ImportExportUtility.Class.globalClass.ErrorGenerated++;
+                            globalClass.globalMappedTableCollection.RemoveAt(index);
+                            mappedTableInfo.ErrorRaised = ImportExportUtility.Class.globalClass.ErrorGenerated;
+                            globalClass.globalMappedTableCollection.Insert(index, mappedTableInfo);
                         }
                         
                         if (ImportExportUtility.Class.globalClass.IsTerminateProcess)
