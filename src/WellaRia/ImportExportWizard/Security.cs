@@ -5,9 +5,10 @@ using System.Text;
 namespace WellaRia.ImportExportWizard
 {
     /// <summary>
-    /// Encrypts the passwords and custom connection strings kept in .mie project files. The text
-    /// is encrypted with AES under a key derived from the given key name, and written as base64 so
-    /// it fits in the XML. A null or empty text gives an empty text.
+    /// Encrypts the passwords and custom connection strings kept in .mie project files, and the
+    /// passwords of remembered logins. The text is encrypted with AES under a key derived from the
+    /// given key name, and written as base64 so it fits in the XML. A null or empty text gives an
+    /// empty text.
     /// </summary>
     internal static class Security
     {
