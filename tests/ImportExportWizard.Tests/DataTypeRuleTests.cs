@@ -51,6 +51,50 @@ namespace ImportExportWizard.Tests
         }
 
         /// <summary>
+        /// Apply Default, then edits on a new table: a name picked and changed again while the list
+        /// stays open is offered to other rows once more; on a row whose typed name has no entry,
+        /// the precision typed is copied into the scale and saving reports the row as left out;
+        /// the mapping opens again as the user's own, with Apply Default on.
+        /// </summary>
+        [Fact]
+        public void EditsAfterApplyDefaultAreSavedAsTheUsersMapping()
+        {
+            using (var box = new Sandbox())
+            {
+                string csv = box.File("orders.csv", "Id,Name,Note\r\n1,Ann,x\r\n");
+                globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.FlatFileSource, fileType = enumFileType.Text, FilePath = csv, IsFirstRowColumnName = true, RowSeperator = enumTextFileSeperator.CRLF, ColumnSeperator = enumTextFileSeperator.Comma };
+                globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.SqlServer };
+                var mapped = new structMappedTableInfo { sourceTableName = "orders.csv", destinationTableName = "orders" };
+                Assert.True(ColumnMappingClassInfo.mappDefaultMapping(ref mapped, null));
+                var form = new frmEditTableMapping(mapped, globalClass.list);
+                form.Show();
+                Ui.Pump();
+                var grid = Ui.Get<UltraGrid>(form, "ultraGridMappedTableInfo");
+                box.Answer = DialogResult.Yes;
+                WizardFlow.EditCell(grid, grid.Rows[2].Cells["DestinationColumnName"], "Ignore");
+                Ui.Click(form, "btnApplyDefault");
+
+                WizardFlow.EditCell(grid, grid.Rows[2].Cells["DestinationColumnName"], "Ignore");
+                WizardFlow.EditCell(grid, grid.Rows[1].Cells["DestinationColumnName"], "Note", "Ignore");
+                Ui.Call(grid, "Activate", grid.Rows[0], grid.Rows[0].Cells["DestinationColumnName"], false);
+                Assert.Equal(new[] { "Id", "Name", "Note", "Ignore" }, grid.Rows[0].Cells["DestinationColumnName"].ValueList.ValueListItems.Select(i => i.ToString()));
+
+                WizardFlow.EditCell(grid, grid.Rows[2].Cells["DestinationColumnName"], "Remark");
+                WizardFlow.EditCell(grid, grid.Rows[2].Cells["DataType"], "decimal");
+                WizardFlow.EditCell(grid, grid.Rows[2].Cells["Precision"], "10");
+                Assert.Equal("10 10", grid.Rows[2].Cells["Precision"].Text + " " + grid.Rows[2].Cells["Scale"].Text);
+                Ui.Click(form, "btnDone");
+                Assert.Contains(box.Dialogs, d => d.StartsWith("Note column is left out of the saved mapping"));
+                var saved = globalClass.globalMappedTableCollection.Single();
+                Assert.Equal(new[] { "Id" }, saved.destinationColumnCollection.Select(c => c.columnName));
+                var again = new frmEditTableMapping(saved, globalClass.list);
+                again.Show();
+                Ui.Pump();
+                Assert.True(Ui.Get<Button>(again, "btnApplyDefault").Enabled);
+            }
+        }
+
+        /// <summary>
         /// A name typed on an ignored row of a new table has no destination entry; managing the
         /// constraints then refreshes the rows without failing on it.
         /// </summary>
@@ -80,7 +124,8 @@ namespace ImportExportWizard.Tests
 
         /// <summary>
         /// The constraint dialog on a table whose Id is its key: Code becomes a second key column
-        /// and the identity, whose seed box may not be left empty.
+        /// and the identity, whose seed box takes no number other than digits, such as ½, and may
+        /// not be left empty.
         /// </summary>
         [Fact]
         public void ConstraintDialogAsksForTheSeedAndCountsTheTablesOwnKey()
@@ -103,6 +148,9 @@ namespace ImportExportWizard.Tests
                     Ui.Get<CheckBox>(dialog, check).Checked = true;
                 }
                 var seed = Ui.Get<TextBox>(dialog, "txtSeed");
+                var half = new KeyPressEventArgs('½');
+                Ui.Call(seed, "OnKeyPress", half);
+                Assert.True(half.Handled);
                 seed.Text = "";
                 var leave = new CancelEventArgs();
                 Ui.Call(dialog, "pnlCheckBoxContainer_Validating", null, leave);

@@ -140,6 +140,37 @@ namespace ImportExportWizard.Tests
         }
 
         /// <summary>
+        /// Text into an existing text file with a spare column. After Apply Default, a name picked
+        /// and changed again while the list stays open is offered to the other row once more, and
+        /// the edited mapping opens again as the user's own, with Apply Default on.
+        /// </summary>
+        [Fact]
+        public void EditsAfterApplyDefaultAreSavedAsTheUsersMapping()
+        {
+            using (var box = new Sandbox())
+            {
+                var form = WizardFlow.Open(box);
+                WizardFlow.FlatFile(form, true, box.File("orders.csv", "id,item\r\n1,pen\r\n"), enumFileType.Text);
+                WizardFlow.FlatFile(form, false, box.File("out.txt", "id,item,note\r\n"), enumFileType.Text);
+                WizardFlow.ToMapping(box, form);
+                var mapping = WizardFlow.Mapping<ctrlFlatDataSourceMapping>(form);
+                WizardFlow.InDialog<frmEditFlatFileMapping>(box, () => Ui.Click(mapping, "btnEditMapping"), dialog =>
+                {
+                    var grid = Ui.Get<UltraGrid>(dialog, "ultraGrid1");
+                    WizardFlow.EditCell(grid, grid.Rows[1].Cells["DestinationColumn"], "note");
+                    Ui.Click(dialog, "btnApplyDefault");
+                    WizardFlow.EditCell(grid, grid.Rows[1].Cells["DestinationColumn"], "note", "Ignore");
+                    Ui.Call(grid, "Activate", grid.Rows[0], grid.Rows[0].Cells["DestinationColumn"], false);
+                    Assert.Equal(new[] { "id", "item", "note", "Ignore" }, grid.Rows[0].Cells["DestinationColumn"].ValueList.ValueListItems.Select(i => i.ToString()));
+                    Ui.Click(dialog, "btnDone");
+                });
+
+                WizardFlow.InDialog<frmEditFlatFileMapping>(box, () => Ui.Click(mapping, "btnEditMapping"),
+                    dialog => Assert.True(Ui.Get<Button>(dialog, "btnApplyDefault").Enabled));
+            }
+        }
+
+        /// <summary>
         /// An XML table whose second column is mapped to the only column of an existing table,
         /// to drop and re-create it, opens again with its saved mapping.
         /// </summary>

@@ -99,21 +99,27 @@ namespace ImportExportWizard.Tests
             return log.Text;
         }
 
-        /// <summary>Clicks a grid cell, opens its list, picks or types text in its editor and leaves it, as a user does.</summary>
-        internal static void EditCell(UltraGrid grid, UltraGridCell cell, string text)
+        /// <summary>
+        /// Clicks a grid cell, opens its list, picks or types text in its editor and leaves it, as
+        /// a user does. More texts are picked in turn while the list stays open, as arrow keys do.
+        /// </summary>
+        internal static void EditCell(UltraGrid grid, UltraGridCell cell, params string[] texts)
         {
             Ui.Call(grid, "Activate", cell.Row, cell, false);
             Ui.Call(grid, "RaiseClickCell", cell);
             Ui.Call(grid, "BeginEditMode", cell, null, true);
             var editor = Ui.Get<Control>(grid, "editor");
             var combo = editor as ComboBox;
-            if (combo != null && combo.DropDownStyle == ComboBoxStyle.DropDownList)
+            foreach (string text in texts)
             {
-                combo.SelectedIndex = combo.FindStringExact(text);
-            }
-            else
-            {
-                editor.Text = text;
+                if (combo != null && combo.DropDownStyle == ComboBoxStyle.DropDownList)
+                {
+                    combo.SelectedIndex = combo.FindStringExact(text);
+                }
+                else
+                {
+                    editor.Text = text;
+                }
             }
             Ui.Call(grid, "ExitEditMode", true);
             Ui.Pump();
