@@ -27,9 +27,10 @@ namespace ImportExportWizard.Tests
     public class DatabaseTests
     {
         [Theory]
-        [InlineData(false, "Data Source=SRV01;Initial Catalog=Sales;Integrated Security=true")]
-        [InlineData(true, "Data Source=SRV01;Initial Catalog=Sales;User Id=sa;Password=pw")]
-        public void SqlServerPageConnectionString(bool sqlLogin, string expected)
+        [InlineData(false, "pw", "Data Source=SRV01;Initial Catalog=Sales;Integrated Security=true")]
+        [InlineData(true, "pw", "Data Source=SRV01;Initial Catalog=Sales;User Id=sa;Password=pw")]
+        [InlineData(true, "p;w ", "Data Source=SRV01;Initial Catalog=Sales;User Id=sa;Password=\"p;w \"")]
+        public void SqlServerPageConnectionString(bool sqlLogin, string password, string expected)
         {
             using (new Sandbox())
             using (new FakeProviders())
@@ -39,7 +40,7 @@ namespace ImportExportWizard.Tests
                 Ui.Get<ComboBox>(sql, "cmbServerName").Text = "SRV01";
                 Ui.Get<ComboBox>(sql, "cmbAuthenticationType").SelectedIndex = sqlLogin ? 1 : 0;
                 Ui.Get<TextBox>(sql, "txtUserName").Text = "sa";
-                Ui.Get<TextBox>(sql, "txtPassword").Text = "pw";
+                Ui.Get<TextBox>(sql, "txtPassword").Text = password;
                 Ui.Get<ComboBox>(sql, "cmbSelectDatabase").Text = "Sales";
 
                 Assert.True(page.validateConnectionInfo());
@@ -53,6 +54,7 @@ namespace ImportExportWizard.Tests
         [Theory]
         [InlineData("", "", false, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};")]
         [InlineData("admin", "pw", false, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Uid=admin;Password=pw")]
+        [InlineData("admin", "p;w=1", false, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Uid=admin;Password=\"p;w=1\"")]
         [InlineData("", "", true, "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};")]
         public void AccessPageConnectionString(string user, string password, bool noJet, string expected)
         {
@@ -70,6 +72,88 @@ namespace ImportExportWizard.Tests
                 Assert.True(page.validateConnectionInfo());
                 Assert.Equal(new[] { string.Format(expected, path) }, FakeDbConnection.Opened);
                 Assert.Equal(enumDataSource.Access, globalClass.sourceConnectionInfo.dataSourceType);
+            }
+        }
+
+        /// <summary>The Oracle control, which the data source list does not offer, keeps a password with a semicolon whole.</summary>
+        [Fact]
+        public void OracleConnectionStringQuotesThePassword()
+        {
+            using (var box = new Sandbox())
+            using (new FakeProviders())
+            {
+                WizardFlow.Open(box);
+                var oracle = new ctrlOracle();
+                Ui.Get<TextBox>(oracle, "txtDatabaseName").Text = "ORCL";
+                Ui.Get<TextBox>(oracle, "txtUserName").Text = "scott";
+                Ui.Get<TextBox>(oracle, "txtPassword").Text = "ti;ger";
+
+                Assert.True(oracle.saveConnectionInfo(true));
+                Assert.Equal(new[] { "Data Source=ORCL;User Id=scott;Password=\"ti;ger\";" }, FakeDbConnection.Opened);
+            }
+        }
+
+        /// <summary>The database list is fetched again for a server name typed over the listed one.</summary>
+        [Fact]
+        public void DatabaseListFollowsATypedServerName()
+        {
+            using (new Sandbox())
+            using (new FakeProviders())
+            {
+                Control sql = Child(Page(true, enumDataSource.SqlServer));
+                ComboBox databases = Ui.Get<ComboBox>(sql, "cmbSelectDatabase");
+                foreach (string server in new[] { "SRV01", "SRV02" })
+                {
+                    Ui.Get<ComboBox>(sql, "cmbServerName").Text = server;
+                    Ui.Call(sql, "cmbSelectDatabase_DropDown", databases, EventArgs.Empty);
+                    databases.DroppedDown = false;
+                }
+
+                Assert.Equal(new[] { "Data Source=SRV01;Initial Catalog=;Integrated Security=true", "Data Source=SRV02;Initial Catalog=;Integrated Security=true" }, FakeDbConnection.Opened);
+            }
+        }
+
+        /// <summary>
+        /// A reopened Excel source or destination keeps its connection usable. OLE DB is not here:
+        /// a SqlConnection stands in, which loses its string when disposed as OLE DB's does.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ReopenedExcelSideKeepsItsConnection(bool isSource)
+        {
+            using (var box = new Sandbox())
+            {
+                var page = Page(isSource, enumDataSource.Excel);
+                string text = "Data Source=" + box.File("book.xls", "");
+                var info = new structConnectionInfo { dataSourceType = enumDataSource.Excel, excelVersion = enumExcelVersion.Excel8, connectionObject = new SqlConnection(text) };
+                if (isSource)
+                    globalClass.sourceConnectionInfo = info;
+                else
+                    globalClass.destinationConnectionInfo = info;
+
+                Assert.True(page.validateConnectionInfo(enumDataSource.Excel, false, false, isSource));
+                Assert.Equal(text, (isSource ? globalClass.sourceConnectionInfo : globalClass.destinationConnectionInfo).connectionObject.ConnectionString);
+            }
+        }
+
+        /// <summary>A new type or the custom string box disposes the control it replaces; the custom string box is kept.</summary>
+        [Fact]
+        public void ReplacedConnectionControlIsDisposed()
+        {
+            using (new Sandbox())
+            {
+                var page = Page(true, enumDataSource.Access);
+                Control access = Child(page);
+                CheckBox custom = Ui.Get<CheckBox>(page, "chkCustomeConnectionString");
+                custom.Checked = true;
+                Control text = Child(page);
+                custom.Checked = false;
+                custom.Checked = true;
+
+                Assert.True(access.IsDisposed);
+                Assert.Same(text, Child(page));
+                Assert.False(text.IsDisposed);
             }
         }
 
@@ -149,6 +233,7 @@ namespace ImportExportWizard.Tests
         [InlineData(true, enumDataSource.Access, "missing.mdb", "Specified file does not exists.")]
         [InlineData(false, enumDataSource.Access, "out.txt", "Invalid file type is provided. Please check file name.")]
         [InlineData(false, enumDataSource.Excel, "out.txt", "Invalid file name or path is provided. Please check file name or path.")]
+        [InlineData(false, enumDataSource.FlatFileSource, null, "Missing destination file name")]
         public void ConnectionPageRefusesWithItsOwnMessage(bool isSource, enumDataSource kind, string file, string expected)
         {
             using (var box = new Sandbox())
@@ -262,6 +347,25 @@ namespace ImportExportWizard.Tests
 
                 Assert.False(page.validateConnectionInfo());
                 Assert.Equal(new[] { OpenError(new OdbcConnection("Dsn=SalesSystem;UID=;PWD=;")) }, box.Dialogs);
+            }
+        }
+
+        /// <summary>A DSN of another maker's SQL-named driver is not taken for SQL Server.</summary>
+        [Fact]
+        public void DsnOfAnotherSqlDriverIsNotTakenForSqlServer()
+        {
+            using (var box = new Sandbox())
+            using (new RegistryScope(box.Folder))
+            {
+                RegisterDsn(Registry.CurrentUser, "Shop", "MySQL ODBC 8.0 Unicode Driver");
+                var page = Page(true, enumDataSource.SqlServer);
+                Ui.Get<CheckBox>(page, "chkUseDsn").Checked = true;
+                Control dsn = Child(page);
+                Ui.Get<CheckBox>(dsn, "chkUserDSN").Checked = true;
+                Ui.Get<ComboBox>(dsn, "cmbSelectDsn").SelectedIndex = 0;
+
+                Assert.False(page.validateConnectionInfo());
+                Assert.Equal(new[] { "This DSN is not compatible with current database type." }, box.Dialogs);
             }
         }
 
@@ -414,8 +518,8 @@ namespace ImportExportWizard.Tests
         }
 
         /// <summary>
-        /// Stands FakeDbFactory in for the SQL Server and OLE DB providers while it lasts, with
-        /// nothing opened or run yet.
+        /// Stands FakeDbFactory in for the SQL Server, OLE DB and Oracle providers while it lasts,
+        /// with nothing opened or run yet.
         /// </summary>
         private sealed class FakeProviders : IDisposable
         {
@@ -426,7 +530,7 @@ namespace ImportExportWizard.Tests
                 FakeDbConnection.Opened = new List<string>();
                 FakeDbConnection.Executed = new List<string>();
                 FakeDbConnection.Refuses = text => false;
-                foreach (string name in new[] { "System.Data.SqlClient", "System.Data.OleDb" })
+                foreach (string name in new[] { "System.Data.SqlClient", "System.Data.OleDb", "System.Data.OracleClient" })
                 {
                     saved[name] = Swap(name, typeof(FakeDbFactory).AssemblyQualifiedName);
                 }

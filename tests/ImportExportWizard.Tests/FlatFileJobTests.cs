@@ -46,9 +46,11 @@ namespace ImportExportWizard.Tests
                 }
                 var form = WizardFlow.Open(box);
                 var flat = WizardFlow.FlatFile(form, true, box.File("items.csv", text.ToString()), enumFileType.Text);
+                frmAdvanced shown = null;
 
                 WizardFlow.InDialog<frmAdvanced>(box, () => Ui.Get<Button>(flat, "btnAdvance").PerformClick(), dialog =>
                 {
+                    shown = dialog;
                     var preview = Ui.Get<UltraGrid>(dialog, "ultraGridTextPreview");
                     Assert.Equal(50, preview.Rows.Count);
                     Assert.Equal("1", preview.Rows[0].Cells["id"].Text);
@@ -61,6 +63,7 @@ namespace ImportExportWizard.Tests
                 });
 
                 Assert.Equal(150, Ui.Get<NumericUpDown>(flat, "numUpDownHeaderRowskip").Value);
+                Assert.True(shown.IsDisposed);
             }
         }
 

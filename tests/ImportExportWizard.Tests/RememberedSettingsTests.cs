@@ -59,7 +59,7 @@ namespace ImportExportWizard.Tests
                 var form = StartOnConnectionPage(box);
                 var page = ChooseSqlServer(form, "SRV1");
                 Ui.Get<TextBox>(page, "txtUserName").Text = "sa";
-                Ui.Get<TextBox>(page, "txtPassword").Text = "pw";
+                Ui.Get<TextBox>(page, "txtPassword").Text = "pw ";
                 Ui.Get<CheckBox>(page, "chkRememberMe").Checked = true;
                 // What leaving the page does.
                 Ui.Call(page, "ctrlSqlServer_Validating", page, new CancelEventArgs());
@@ -67,7 +67,7 @@ namespace ImportExportWizard.Tests
 
                 page = ChooseSqlServer(StartOnConnectionPage(box), "SRV1");
                 Assert.Equal("sa", Ui.Get<TextBox>(page, "txtUserName").Text);
-                Assert.Equal("pw", Ui.Get<TextBox>(page, "txtPassword").Text);
+                Assert.Equal("pw ", Ui.Get<TextBox>(page, "txtPassword").Text);
                 Assert.True(Ui.Get<CheckBox>(page, "chkRememberMe").Checked);
             }
         }

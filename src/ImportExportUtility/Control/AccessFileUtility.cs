@@ -26,10 +26,14 @@ namespace ImportExportUtility.Control
             {
                 // Release the catalog's connection and then the catalog itself so the new file is
                 // not held open; any failure while releasing is ignored so that it cannot replace
-                // the result or the message.
+                // the result or the message, and a catalog with no connection is still released.
                 try
                 {
                     Marshal.FinalReleaseComObject(objCatalogClass.ActiveConnection);
+                }
+                catch { }
+                try
+                {
                     Marshal.FinalReleaseComObject(objCatalogClass);
                 }
                 catch { }

@@ -17,17 +17,17 @@ namespace ImportExportUtility.Control
         {
             List<string> systemDSN = new List<string>();
             // Each level is opened for reading and checked for null, so a missing key at any depth
-            // returns an empty list rather than throwing.
+            // returns an empty list rather than throwing. OpenChild closes each parent key.
             RegistryKey OpenKey = Registry.LocalMachine.OpenSubKey("Software", RegistryKeyPermissionCheck.ReadSubTree);
             if (OpenKey != null)
             {
-                OpenKey = OpenKey.OpenSubKey("ODBC");
+                OpenKey = OpenChild(OpenKey, "ODBC");
                 if (OpenKey != null)
                 {
-                    OpenKey = OpenKey.OpenSubKey("ODBC.INI");
+                    OpenKey = OpenChild(OpenKey, "ODBC.INI");
                     if (OpenKey != null)
                     {
-                        OpenKey = OpenKey.OpenSubKey("ODBC Data Sources");
+                        OpenKey = OpenChild(OpenKey, "ODBC Data Sources");
                         if (OpenKey != null)
                         {
                             // Each data source is a value name under "ODBC Data Sources", so only
@@ -56,13 +56,13 @@ namespace ImportExportUtility.Control
             RegistryKey regKey = Registry.CurrentUser.OpenSubKey("Software", RegistryKeyPermissionCheck.ReadSubTree);
             if (regKey != null)
             {
-                regKey = regKey.OpenSubKey("ODBC");
+                regKey = OpenChild(regKey, "ODBC");
                 if (regKey != null)
                 {
-                    regKey = regKey.OpenSubKey("ODBC.INI");
+                    regKey = OpenChild(regKey, "ODBC.INI");
                     if (regKey != null)
                     {
-                        regKey = regKey.OpenSubKey("ODBC Data Sources");
+                        regKey = OpenChild(regKey, "ODBC Data Sources");
                         if (regKey != null)
                         {
                             foreach (string dsnName in regKey.GetValueNames())
@@ -76,6 +76,17 @@ namespace ImportExportUtility.Control
                 }
             }
             return userDSN;
+        }
+
+        /// <summary>
+        /// Opens the named subkey of parent for reading, or gives null, and closes parent.
+        /// </summary>
+        private static RegistryKey OpenChild(RegistryKey parent, string name)
+        {
+            using (parent)
+            {
+                return parent.OpenSubKey(name);
+            }
         }
 
         /// <summary>

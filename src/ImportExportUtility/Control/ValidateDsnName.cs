@@ -31,12 +31,20 @@ namespace ImportExportUtility.Control
                 // FindDsnClass lists the System DSNs.
                 key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\ODBC\ODBC.INI\ODBC Data Sources", RegistryKeyPermissionCheck.ReadSubTree);
                 if (key == null || key.GetValue(dsnName) == null)
+                {
+                    if (key != null)
+                        key.Close();
                     key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\ODBC\ODBC.INI\ODBC Data Sources", RegistryKeyPermissionCheck.ReadSubTree);
+                }
                 if (key != null)
                 {
-                    // The value stored under the DSN name is the driver name. A missing DSN makes
-                    // GetValue return null, and the catch turns that into an empty driver name.
-                    driverName = key.GetValue(dsnName).ToString();
+                    using (key)
+                    {
+                        // The value stored under the DSN name is the driver name. A missing DSN
+                        // makes GetValue return null, and the catch turns that into an empty
+                        // driver name.
+                        driverName = key.GetValue(dsnName).ToString();
+                    }
                 }
             }
             catch
@@ -59,7 +67,7 @@ namespace ImportExportUtility.Control
                     {
                         isValidated = true;
                     }
-                    else if (driverName.IndexOf("Sql", StringComparison.OrdinalIgnoreCase) > -1)
+                    else if (driverName.IndexOf("Sql Native Client", StringComparison.OrdinalIgnoreCase) > -1)
                     {
                         isValidated = true;
                     }

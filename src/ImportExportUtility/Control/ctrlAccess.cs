@@ -190,8 +190,8 @@ namespace ImportExportUtility.Control
                 // ignored.
                 if (txtUserName.Text.Trim().Length > 0 && txtPassword.Text.Trim().Length > 0)
                 {
-                    connString = string.Format("Provider={0};Data Source={1};Uid={2};Password={3}",
-                        providerName, txtFileName.Text.Trim(), txtUserName.Text.Trim(), txtPassword.Text.Trim());
+                    connString = string.Format("Provider={0};Data Source={1};{2}",
+                        providerName, txtFileName.Text.Trim(), credentials());
                 }
 
                 if (System.Windows.Forms.DialogResult.Yes == System.Windows.Forms.MessageBox.Show(string.Format("Destination file will created at {0} with FileName {1}.\n Click Yes to continue or Click No to choose another file.",
@@ -218,7 +218,7 @@ namespace ImportExportUtility.Control
             string connStr = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};", txtFileName.Text.Trim());
             if (txtUserName.Text.Trim().Length > 0 && txtPassword.Text.Trim().Length > 0)
             {
-                connStr = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Uid={1};Password={2}", txtFileName.Text.Trim(), txtUserName.Text.Trim(), txtPassword.Text.Trim());
+                connStr = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};{1}", txtFileName.Text.Trim(), credentials());
             }
 
             DbConnection connection = ConnectionFactory.CreateConnectionObject("System.Data.OleDb", connStr, out error);
@@ -228,7 +228,7 @@ namespace ImportExportUtility.Control
                 connStr = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};", txtFileName.Text.Trim());
                 if (txtUserName.Text.Trim().Length > 0 && txtPassword.Text.Trim().Length > 0)
                 {
-                    connStr = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Uid={1};Password={2}", txtFileName.Text.Trim(), txtUserName.Text.Trim(), txtPassword.Text.Trim());
+                    connStr = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};{1}", txtFileName.Text.Trim(), credentials());
                 }
                 connection = ConnectionFactory.CreateConnectionObject("System.Data.OleDb", connStr, out error);
             }
@@ -269,6 +269,18 @@ namespace ImportExportUtility.Control
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// The Uid and Password pairs of the connection string, e.g. "Uid=admin;Password=pw". A
+        /// value holding a semicolon, quote, equals sign or space is quoted, so it stays one value.
+        /// </summary>
+        private string credentials()
+        {
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
+            builder["Uid"] = txtUserName.Text.Trim();
+            builder["Password"] = txtPassword.Text.Trim();
+            return builder.ConnectionString;
         }
 
         #endregion save Connection Info

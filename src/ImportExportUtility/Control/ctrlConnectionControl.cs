@@ -215,11 +215,17 @@ namespace ImportExportUtility.Control
         ctrlDsn dsn;
         /// <summary>
         /// The panel is cleared and a new child control is created on every call, so input in the
-        /// previous child is discarded. Only the field for the chosen type is reassigned; the
-        /// others keep their last instance. Types without a case leave the panel empty.
+        /// previous child is discarded and the child disposed; the custom string box is kept. Only
+        /// the field for the chosen type is reassigned; the others keep their last instance. Types
+        /// without a case leave the panel empty.
         /// </summary>
         private void addLoginControl()
         {
+            foreach (System.Windows.Forms.Control child in pnlDataSourceContainer.Controls.Cast<System.Windows.Forms.Control>().ToList())
+            {
+                if (child != txtCustomConnection)
+                    child.Dispose();
+            }
             pnlDataSourceContainer.Controls.Clear();
 
             if (chkUseDsn.Checked)

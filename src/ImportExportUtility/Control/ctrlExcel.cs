@@ -279,8 +279,8 @@ namespace ImportExportUtility.Control
 
         /// <summary>
         /// Reloads the controls from the stored global connection info and writes that info back to
-        /// the globals and the XML file. The stored connectionObject must not be null, because its
-        /// DataSource is read first.
+        /// the globals and the XML file, keeping the stored connection. The stored connectionObject
+        /// must not be null, because its DataSource is read first.
         /// </summary>
         internal bool saveConnectionInfo(bool isSource, enumDataSource dataSource)
         {
@@ -310,7 +310,6 @@ namespace ImportExportUtility.Control
                 };
 
                 txtFileName.Text = globalClass.sourceConnectionInfo.connectionObject.DataSource;
-                disposeConnection(ImportExportUtility.Class.globalClass.sourceConnectionInfo.connectionObject);
                 //set to global connection object.
                 globalClass.sourceConnectionInfo = _connectionInfo;
                 //For saving informatin to XmlFile.
@@ -339,7 +338,6 @@ namespace ImportExportUtility.Control
                     IsFirstRowColumnName = chkFirstRowColumnName.Checked
                 };
 
-                disposeConnection(ImportExportUtility.Class.globalClass.destinationConnectionInfo.connectionObject);
                 //set to global connection object.
                 globalClass.destinationConnectionInfo = _connectionInfo;
                 //For saving informatin to XmlFile.

@@ -172,7 +172,7 @@ namespace ImportExportUtility.Control
             //check for source file name 
             structConnectionInfo tempConnectionInfo = new structConnectionInfo();
             // A source file must exist. A missing destination file is accepted once the user
-            // confirms it will be created.
+            // confirms it will be created; either needs a name.
             if (txtFileName.Text.Trim().Length == 0 || !File.Exists(txtFileName.Text.Trim()))
             {
                 if (isSource)
@@ -189,6 +189,11 @@ namespace ImportExportUtility.Control
                 }
                 else
                 {
+                    if (txtFileName.Text.Trim().Length == 0)
+                    {
+                        MessageBox.Show("Missing destination file name", "WellaRia Import/Export Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
+                    }
                     if (DialogResult.Yes != MessageBox.Show(string.Format("Destination file will created at {0} with FileName {1}.\n Click Yes to continue or Click No to choose another file.", Path.GetDirectoryName(txtFileName.Text), Path.GetFileName(txtFileName.Text)), "Message from Import Export Utility.", MessageBoxButtons.YesNo, MessageBoxIcon.Information))
                     {
                         return false;
@@ -417,6 +422,7 @@ namespace ImportExportUtility.Control
                     // The box takes the dialog's 0 to 10,000,000 range.
                     numUpDownHeaderRowskip.Value = frmAdvance.RowsToSkip;
                     chkFirstRow.Checked = frmAdvance.FirstRowColumnName;
+                    frmAdvance.Dispose();
                 }
                 else
                 {

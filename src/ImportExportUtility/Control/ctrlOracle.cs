@@ -34,9 +34,12 @@ namespace ImportExportUtility.Control
             }
             string errorString = string.Empty;
             // All three values are trimmed, so leading or trailing spaces in the password are not
-            // sent.
-            string connString = string.Format("Data Source={0};User Id={1};Password={2};",
-                txtDatabaseName.Text.Trim(), txtUserName.Text.Trim(), txtPassword.Text.Trim());
+            // sent. The builder quotes a value holding a semicolon, quote, equals sign or space.
+            System.Data.Common.DbConnectionStringBuilder builder = new System.Data.Common.DbConnectionStringBuilder();
+            builder["Data Source"] = txtDatabaseName.Text.Trim();
+            builder["User Id"] = txtUserName.Text.Trim();
+            builder["Password"] = txtPassword.Text.Trim();
+            string connString = builder.ConnectionString + ";";
             // A null result means failure, and errorString then holds the text shown to the user.
             System.Data.Common.DbConnection connObj = Class.ConnectionFactory.CreateConnectionObject("System.Data.OracleClient", connString, out errorString);
             if (connObj != null)

@@ -195,8 +195,9 @@ namespace ImportExportUtility.Control
 
         /// <summary>
         /// Builds the SqlClient connection string from the controls. The database name is trimmed
-        /// and the server name is not. Example: server SRV01, database Sales and Windows login give
-        /// "Data Source=SRV01;Initial Catalog=Sales;Integrated Security=true". With no database
+        /// and the server name is not; the SQL login's password is sent as typed, quoted where it
+        /// holds a semicolon, quote, equals sign or space. Example: server SRV01, database Sales
+        /// and Windows login give "Data Source=SRV01;Initial Catalog=Sales;Integrated Security=true". With no database
         /// chosen the catalog is empty, and that is the string passed to frmCreateDatabase and used
         /// to list databases.
         /// </summary>
@@ -213,9 +214,11 @@ namespace ImportExportUtility.Control
                 }
                 else
                 {
-                    strconnString = String.Format("Data Source={0};Initial Catalog={1};User Id={2};Password={3}", cmbServerName.Text,
-                   cmbSelectDatabase.Text.Trim(),
-                   txtUserName.Text.Trim(), txtPassword.Text.Trim());
+                    DbConnectionStringBuilder login = new DbConnectionStringBuilder();
+                    login["User Id"] = txtUserName.Text.Trim();
+                    login["Password"] = txtPassword.Text;
+                    strconnString = String.Format("Data Source={0};Initial Catalog={1};{2}", cmbServerName.Text,
+                   cmbSelectDatabase.Text.Trim(), login.ConnectionString);
                 }
                 return strconnString;
             }
@@ -481,18 +484,19 @@ namespace ImportExportUtility.Control
             {
                 if (chkRememberMe.Checked)
                 {
-                    globalClass.addRemoveUserInfo(txtUserName.Text.Trim(), txtPassword.Text.Trim(), cmbServerName.Text.Trim(), enumDataSource.SqlServer.ToString(), true);
+                    globalClass.addRemoveUserInfo(txtUserName.Text.Trim(), txtPassword.Text, cmbServerName.Text.Trim(), enumDataSource.SqlServer.ToString(), true);
                 }
                 else
                 {
-                    globalClass.addRemoveUserInfo(txtUserName.Text.Trim(), txtPassword.Text.Trim(), cmbServerName.Text.Trim(), enumDataSource.SqlServer.ToString(), false);
+                    globalClass.addRemoveUserInfo(txtUserName.Text.Trim(), txtPassword.Text, cmbServerName.Text.Trim(), enumDataSource.SqlServer.ToString(), false);
                 }
             }
         }
 
         private void cmbServerName_TextChanged(object sender, EventArgs e)
         {
-           
+            // A typed server name is another server, so its databases are listed again.
+            IsPopulated = false;
         }
 
         private void cmbSelectDatabase_Enter(object sender, EventArgs e)
