@@ -59,7 +59,7 @@ namespace ImportExportWizard.Tests
                 var form = StartOnConnectionPage(box);
                 var page = ChooseSqlServer(form, "SRV1");
                 Ui.Get<TextBox>(page, "txtUserName").Text = "sa";
-                Ui.Get<TextBox>(page, "txtPassword").Text = "my pass-word!";
+                Ui.Get<TextBox>(page, "txtPassword").Text = "my pass-word! ";
                 Ui.Get<CheckBox>(page, "chkRememberMe").Checked = true;
                 // What leaving the page does.
                 Ui.Call(page, "ctrlSqlServer_Validating", page, new CancelEventArgs());
@@ -69,7 +69,7 @@ namespace ImportExportWizard.Tests
 
                 page = ChooseSqlServer(StartOnConnectionPage(box), "SRV1");
                 Assert.Equal("sa", Ui.Get<TextBox>(page, "txtUserName").Text);
-                Assert.Equal("my pass-word!", Ui.Get<TextBox>(page, "txtPassword").Text);
+                Assert.Equal("my pass-word! ", Ui.Get<TextBox>(page, "txtPassword").Text);
                 Assert.True(Ui.Get<CheckBox>(page, "chkRememberMe").Checked);
 
                 // Issue 21 find 58: a login file that cannot be written is reported.
