@@ -329,7 +329,10 @@ namespace ImportExportWizard.Tests
             }
         }
 
-        /// <summary>Issue 9 item 3: a System DSN (HKLM) chosen on the DSN page gets as far as the ODBC open.</summary>
+        /// <summary>
+        /// Issue 9 item 3: a System DSN (HKLM) chosen on the DSN page gets as far as the ODBC open.
+        /// A password holding a semicolon and an equals sign stays one value in the DSN's string.
+        /// </summary>
         [Fact]
         public void SystemDsnIsAcceptedUpToTheOdbcOpen()
         {
@@ -339,14 +342,18 @@ namespace ImportExportWizard.Tests
                 RegisterDsn(Registry.LocalMachine, "SalesSystem", "SQL Server");
                 var page = Page(true, enumDataSource.SqlServer);
                 Ui.Get<CheckBox>(page, "chkUseDsn").Checked = true;
-                Control dsn = Child(page);
+                var dsn = (ctrlDsn)Child(page);
                 Ui.Get<CheckBox>(dsn, "chkSystemDSN").Checked = true;
                 var names = Ui.Get<ComboBox>(dsn, "cmbSelectDsn");
                 Assert.Equal(new[] { "SalesSystem" }, names.Items.Cast<object>().Select(item => item.ToString()));
                 names.SelectedIndex = 0;
+                Ui.Get<TextBox>(dsn, "txtUserName").Text = "bob";
+                Ui.Get<TextBox>(dsn, "txtPassword").Text = "p;w=1";
 
                 Assert.False(page.validateConnectionInfo());
-                Assert.Equal(new[] { OpenError(new OdbcConnection("Dsn=SalesSystem;UID=;PWD=;")) }, box.Dialogs);
+                string connection = "Dsn=SalesSystem;UID=bob;PWD={p;w=1};";
+                Assert.Equal(new[] { OpenError(new OdbcConnection(connection)) }, box.Dialogs);
+                Assert.Equal(connection, dsn.getConnectionString(out string error));
             }
         }
 

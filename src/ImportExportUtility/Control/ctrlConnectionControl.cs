@@ -545,14 +545,14 @@ namespace ImportExportUtility.Control
                 {
                     // For example, DSN "Sales", user "sa" and password "x" give
                     // "Dsn=Sales;UID=sa;PWD=x;".
-                    connectionString = string.Format("Dsn={0};UID={1};PWD={2};", globalClass.dsnNameSource, globalClass.SqlUsernameSource, globalClass.SqlPasswordSource);
+                    connectionString = ctrlDsn.dsnConnectionString(globalClass.dsnNameSource, globalClass.SqlUsernameSource, globalClass.SqlPasswordSource);
                 }
             }
             else
             {
                 if (!string.IsNullOrEmpty(globalClass.dsnNameDestination))
                 {
-                    connectionString = string.Format("Dsn={0};UID={1};PWD={2};", globalClass.dsnNameDestination, globalClass.SqlUsernameDestination, globalClass.SqlPasswordDestination);
+                    connectionString = ctrlDsn.dsnConnectionString(globalClass.dsnNameDestination, globalClass.SqlUsernameDestination, globalClass.SqlPasswordDestination);
                 }
             }
             // errorMessage is still empty here, so the message box shows only a title.
@@ -683,7 +683,7 @@ namespace ImportExportUtility.Control
                     }
                     else
                     {
-                        connectionString = string.Format("Data Source={0}; Initial Catalog={1}; User Id={2}; Password={3}", dataSourceName, databaseName, user, password);
+                        connectionString = string.Format("Data Source={0}; Initial Catalog={1}; User Id={2}; Password={3}", dataSourceName, databaseName, quote(user), quote(password));
                     }
                     break;
                 case enumDataSource.Access:
@@ -693,7 +693,7 @@ namespace ImportExportUtility.Control
                     }
                     else
                     {
-                        connectionString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Uid={1};Password={2}", dataSourceName, user, password);
+                        connectionString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Uid={1};Password={2}", dataSourceName, quote(user), quote(password));
                     }
                     break;
                 case enumDataSource.Oracle:
@@ -702,7 +702,7 @@ namespace ImportExportUtility.Control
                         errorMessage = "Please provide User Id and Password";
                         return null;
                     }
-                    connectionString = string.Format("Data Source={0}; User Id={1}; Password={2}", dataSourceName, user, password);
+                    connectionString = string.Format("Data Source={0}; User Id={1}; Password={2}", dataSourceName, quote(user), quote(password));
                     break;
                 case enumDataSource.Excel:
                     connectionString = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source='{0}';Extended Properties='Excel 12.0 Xml;HDR={1};'", dataSourceName, "Yes");
@@ -714,22 +714,35 @@ namespace ImportExportUtility.Control
         }
 
         /// <summary>
-        /// This returns the value of the first "key=value" pair whose key matches exactly and
-        /// case-sensitively. "Uid", "User Id" or " UID" with a leading space do not match. A
-        /// missing key, a pair with no '=', or a null string all give an empty string. The value is
-        /// cut at a second '=': "PWD=p=q" yields "p".
+        /// This returns the value of a key, read by the ODBC rules that ctrlDsn.dsnConnectionString
+        /// writes by, so "PWD={p;q}" and "PWD=p=q" yield the whole password. Keys match in any case;
+        /// "User Id" does not match "UID". A missing key, an empty value, a string that does not
+        /// parse, or a null string all give an empty string.
         /// </summary>
         private string getString(string findString, string connString)
         {
             string retVal = string.Empty;
             try
             {
-                string[] parameters = connString.Split(';');
-                retVal = (from s in parameters where s.Split('=')[0].Equals(findString) select s).ToArray()[0].Split('=')[1];
+                DbConnectionStringBuilder builder = new DbConnectionStringBuilder(true);
+                builder.ConnectionString = connString;
+                retVal = builder[findString].ToString();
             }
             catch
             { }
             return retVal;
+        }
+
+        /// <summary>
+        /// A login value as a native connection string must hold it: quoted by
+        /// DbConnectionStringBuilder where it holds a semicolon, quote, equals sign or space, else
+        /// as it is. sa stays sa, and p;w becomes "p;w" with its quotes.
+        /// </summary>
+        private static string quote(string value)
+        {
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
+            builder["v"] = value;
+            return builder.ConnectionString.Substring("v=".Length);
         }
 
         #endregion

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
 using WellaRia.ImportExportWizard;
@@ -60,23 +61,38 @@ namespace ImportExportUtility.Control
                     // When a file name is set, the string is built from the stored globals that
                     // getCredentials wrote, not from the controls. The empty-name check above
                     // still reads the combo box. Example: "Dsn=Sales;UID=bob;PWD=pw;".
-                    connectionString = string.Format("Dsn={0};UID={1};PWD={2};",Class.globalClass.dsnNameSource,
+                    connectionString = dsnConnectionString(Class.globalClass.dsnNameSource,
                         Class.globalClass.SqlUsernameSource,Class.globalClass.SqlPasswordSource);
                 }
                 else
                 {
-                    connectionString = string.Format("Dsn={0};UID={1};PWD={2};",Class.globalClass.dsnNameDestination,
+                    connectionString = dsnConnectionString(Class.globalClass.dsnNameDestination,
                         Class.globalClass.SqlUsernameDestination,
                         Class.globalClass.SqlPasswordDestination);
                 }
             }
             else
             {
-                connectionString = string.Format("Dsn={0};UID={1};PWD={2};",
+                // The password is sent as typed, as the stored globals send it.
+                connectionString = dsnConnectionString(
                     this.cmbSelectDsn.Text.Trim(), this.txtUserName.Text.Trim(),
-                    this.txtPassword.Text.Trim());
+                    this.txtPassword.Text);
             }
             return connectionString;
+        }
+
+        /// <summary>
+        /// The ODBC string for a DSN and its login, e.g. "Dsn=Sales;UID=bob;PWD=pw;". The builder
+        /// keeps to the ODBC rules, so a value holding a semicolon is braced: password "p;w" gives
+        /// "PWD={p;w}". A null value is written empty, as "UID=".
+        /// </summary>
+        internal static string dsnConnectionString(string dsn, string user, string password)
+        {
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder(true);
+            builder["Dsn"] = dsn ?? string.Empty;
+            builder["UID"] = user ?? string.Empty;
+            builder["PWD"] = password ?? string.Empty;
+            return builder.ConnectionString + ";";
         }
 
         private void ctrlDsn_Load(object sender, EventArgs e)
@@ -105,12 +121,12 @@ namespace ImportExportUtility.Control
             {
                 // The last argument picks whether the login is saved or removed for this DSN.
                 Class.globalClass.addRemoveUserInfo(this.txtUserName.Text.Trim(),
-                    this.txtPassword.Text.Trim(), this.cmbSelectDsn.Text.Trim(), "Dsn", true);
+                    this.txtPassword.Text, this.cmbSelectDsn.Text.Trim(), "Dsn", true);
             }
             else
             {
                 Class.globalClass.addRemoveUserInfo(this.txtUserName.Text.Trim(),
-                    this.txtPassword.Text.Trim(), this.cmbSelectDsn.Text.Trim(), "Dsn", false);
+                    this.txtPassword.Text, this.cmbSelectDsn.Text.Trim(), "Dsn", false);
             }
             if (changed)
                 Class.globalClass.IsChanged = true;            
@@ -152,11 +168,12 @@ namespace ImportExportUtility.Control
             string data = string.Empty;
             try
             {
-                string[] connectionParts = connString.Split(';');
-                // Keys must match exactly, including case. For "Dsn=Sales;UID=bob;" and "UID" the
-                // result is "bob". A missing key throws, and the catch turns that into an empty
-                // string.
-                data = connectionParts.Where(s => s.Split('=')[0].Equals(findString)).ToArray()[0].Split('=')[1];
+                // Read by the same builder as dsnConnectionString writes, so a braced value stays
+                // whole; keys match in any case. For "Dsn=Sales;UID=bob;" and "UID" the result is
+                // "bob". A missing key throws, and the catch turns that into an empty string.
+                DbConnectionStringBuilder builder = new DbConnectionStringBuilder(true);
+                builder.ConnectionString = connString;
+                data = builder[findString].ToString();
             }
             catch { }
 
@@ -178,7 +195,7 @@ namespace ImportExportUtility.Control
             if (_IsSource)
             {
                 // This stores the raw text without trimming, unlike the manual branch of
-                // getConnectionString.
+                // getConnectionString, which trims the DSN and user names.
                 Class.globalClass.dsnNameSource = this.cmbSelectDsn.Text;
                 Class.globalClass.SqlUsernameSource = this.txtUserName.Text;
                 Class.globalClass.SqlPasswordSource = this.txtPassword.Text;

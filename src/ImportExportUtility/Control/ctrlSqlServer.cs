@@ -102,6 +102,7 @@ namespace ImportExportUtility.Control
                     // which then only updates the change flag.
                     chkCreateNewDatabase.Checked = false;
                 }
+                frmCreateDatabase.Dispose();
             }
 
             // changed stays false until the control is first shown, so setup done in code does not
@@ -138,6 +139,7 @@ namespace ImportExportUtility.Control
                     // entry does not stay selected. Changing the index fires this handler again.
                     cmbServerName.SelectedIndex = 0;
                 }
+                frmBrowseSqlServer.Dispose();
             }
             if (changed)
             {
@@ -250,9 +252,11 @@ namespace ImportExportUtility.Control
                         if (!string.IsNullOrEmpty(frmCreateDatabase.databaseName))
                         {
                             cmbSelectDatabase.Text = frmCreateDatabase.databaseName;
+                            frmCreateDatabase.Dispose();
                         }
                         else
                         {
+                            frmCreateDatabase.Dispose();
                             return false;
                         }
                     }
@@ -411,9 +415,11 @@ namespace ImportExportUtility.Control
                         if (!string.IsNullOrEmpty(frmCreateDatabase.databaseName))
                         {
                             cmbSelectDatabase.Text = frmCreateDatabase.databaseName;
+                            frmCreateDatabase.Dispose();
                         }
                         else
                         {
+                            frmCreateDatabase.Dispose();
                             return false;
                         }
                     }
