@@ -23,15 +23,7 @@ namespace ImportExportWizard.Tests
         {
             using (var box = new Sandbox())
             {
-                string csv = box.File("orders.csv", "Id,Name,Note\r\n1,Ann,x\r\n");
-                globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.FlatFileSource, fileType = enumFileType.Text, FilePath = csv, IsFirstRowColumnName = true, RowSeperator = enumTextFileSeperator.CRLF, ColumnSeperator = enumTextFileSeperator.Comma };
-                globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.SqlServer };
-                var mapped = new structMappedTableInfo { sourceTableName = "orders.csv", destinationTableName = "orders" };
-                Assert.True(ColumnMappingClassInfo.mappDefaultMapping(ref mapped, null));
-
-                var form = new frmEditTableMapping(mapped, globalClass.list);
-                form.Show();
-                Ui.Pump();
+                var form = OpenEditMapping(box);
                 var grid = Ui.Get<UltraGrid>(form, "ultraGridMappedTableInfo");
                 Assert.Equal(new[] { "Id|Id|text", "Name|Name|text", "Note|Note|text" },
                     grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["SourceColumnName"].Text + "|" + r.Cells["DestinationColumnName"].Text + "|" + r.Cells["DataType"].Text));
@@ -61,14 +53,7 @@ namespace ImportExportWizard.Tests
         {
             using (var box = new Sandbox())
             {
-                string csv = box.File("orders.csv", "Id,Name,Note\r\n1,Ann,x\r\n");
-                globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.FlatFileSource, fileType = enumFileType.Text, FilePath = csv, IsFirstRowColumnName = true, RowSeperator = enumTextFileSeperator.CRLF, ColumnSeperator = enumTextFileSeperator.Comma };
-                globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.SqlServer };
-                var mapped = new structMappedTableInfo { sourceTableName = "orders.csv", destinationTableName = "orders" };
-                Assert.True(ColumnMappingClassInfo.mappDefaultMapping(ref mapped, null));
-                var form = new frmEditTableMapping(mapped, globalClass.list);
-                form.Show();
-                Ui.Pump();
+                var form = OpenEditMapping(box);
                 var grid = Ui.Get<UltraGrid>(form, "ultraGridMappedTableInfo");
                 box.Answer = DialogResult.Yes;
                 WizardFlow.EditCell(grid, grid.Rows[2].Cells["DestinationColumnName"], "Ignore");
@@ -103,14 +88,7 @@ namespace ImportExportWizard.Tests
         {
             using (var box = new Sandbox())
             {
-                string csv = box.File("orders.csv", "Id,Name,Note\r\n1,Ann,x\r\n");
-                globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.FlatFileSource, fileType = enumFileType.Text, FilePath = csv, IsFirstRowColumnName = true, RowSeperator = enumTextFileSeperator.CRLF, ColumnSeperator = enumTextFileSeperator.Comma };
-                globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.SqlServer };
-                var mapped = new structMappedTableInfo { sourceTableName = "orders.csv", destinationTableName = "orders" };
-                Assert.True(ColumnMappingClassInfo.mappDefaultMapping(ref mapped, null));
-                var form = new frmEditTableMapping(mapped, globalClass.list);
-                form.Show();
-                Ui.Pump();
+                var form = OpenEditMapping(box);
                 var grid = Ui.Get<UltraGrid>(form, "ultraGridMappedTableInfo");
                 WizardFlow.EditCell(grid, grid.Rows[2].Cells["DestinationColumnName"], "Ignore");
                 WizardFlow.EditCell(grid, grid.Rows[2].Cells["DestinationColumnName"], "Remark");
@@ -400,12 +378,29 @@ namespace ImportExportWizard.Tests
 
         private static bool MapWithProjectFile(Sandbox box, string content, out structMappedTableInfo mapped)
         {
+            mapped = OrdersIntoSqlServer(box);
+            globalClass.Filename = box.File("project.mie", content.StartsWith("<") ? "<TableMapping>" + content + "</TableMapping>" : content);
+            return ColumnMappingClassInfo.mappDefaultMapping(ref mapped, null);
+        }
+
+        /// <summary>orders.csv (Id, Name, Note) as the source and SQL Server as the destination; its table, unmapped.</summary>
+        private static structMappedTableInfo OrdersIntoSqlServer(Sandbox box)
+        {
             string csv = box.File("orders.csv", "Id,Name,Note\r\n1,Ann,x\r\n");
             globalClass.sourceConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.FlatFileSource, fileType = enumFileType.Text, FilePath = csv, IsFirstRowColumnName = true, RowSeperator = enumTextFileSeperator.CRLF, ColumnSeperator = enumTextFileSeperator.Comma };
             globalClass.destinationConnectionInfo = new structConnectionInfo { dataSourceType = enumDataSource.SqlServer };
-            globalClass.Filename = box.File("project.mie", content.StartsWith("<") ? "<TableMapping>" + content + "</TableMapping>" : content);
-            mapped = new structMappedTableInfo { sourceTableName = "orders.csv", destinationTableName = "orders" };
-            return ColumnMappingClassInfo.mappDefaultMapping(ref mapped, null);
+            return new structMappedTableInfo { sourceTableName = "orders.csv", destinationTableName = "orders" };
+        }
+
+        /// <summary>The edit column mapping dialog, shown, for orders.csv's default mapping into a new SQL Server table.</summary>
+        private static frmEditTableMapping OpenEditMapping(Sandbox box)
+        {
+            var mapped = OrdersIntoSqlServer(box);
+            Assert.True(ColumnMappingClassInfo.mappDefaultMapping(ref mapped, null));
+            var form = new frmEditTableMapping(mapped, globalClass.list);
+            form.Show();
+            Ui.Pump();
+            return form;
         }
 
         /// <summary>A table's entry in a project file's Destination node, with int columns of the given length.</summary>
