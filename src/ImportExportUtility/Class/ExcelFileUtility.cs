@@ -28,7 +28,7 @@ namespace ImportExportUtility.Class
         /// <param name="version">Excel version; Excel12 gives .xlsx, the others .xls</param>
         /// <param name="error">Why the file could not be created; empty on success</param>
         /// <returns>true when the file was created; otherwise false</returns>
-        internal static bool CreateAccessFile(string path, enumExcelVersion version, out string error)
+        internal static bool CreateExcelFile(string path, enumExcelVersion version, out string error)
         {
             error = string.Empty;
             if (string.IsNullOrEmpty(path) || path.Trim().Length == 0)

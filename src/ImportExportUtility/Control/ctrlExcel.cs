@@ -153,7 +153,7 @@ namespace ImportExportUtility.Control
                         chkFirstRowColumnName.Checked = true;
                         // The file is created in the format of the version currently selected in
                         // the combo.
-                        if (!ExcelFileUtility.CreateAccessFile(txtFileName.Text.Trim(), (enumExcelVersion)cmbExcelVersion.SelectedValue, out strError))
+                        if (!ExcelFileUtility.CreateExcelFile(txtFileName.Text.Trim(), (enumExcelVersion)cmbExcelVersion.SelectedValue, out strError))
                         {
                             MessageBox.Show(strError, "Message from Import Export Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return false;
