@@ -439,9 +439,8 @@ namespace ImportExportUtility.Class
                 ReadXmlSafely(ds, globalClass.sourceConnectionInfo.FilePath);
                 return ds;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string errMsg = ex.Message;
                 return null;
             }
             finally
@@ -520,9 +519,8 @@ namespace ImportExportUtility.Class
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string errorMessage = ex.Message;
                 return null;
 
             }
@@ -1502,9 +1500,8 @@ namespace ImportExportUtility.Class
                 {
                     currentConnectionInfo.connectionObject.Open();
                 }
-                string command = query;
                 DbCommand cmd = currentConnectionInfo.connectionObject.CreateCommand();
-                cmd.CommandText = command;
+                cmd.CommandText = query;
                 if (currentConnectionInfo.dataSourceType == enumDataSource.SqlServer)
                 {
                     DbParameter schemaParameter = cmd.CreateParameter();
@@ -1686,10 +1683,9 @@ namespace ImportExportUtility.Class
                     rowCount = 0;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 rowCount = 0;
-                string exMessage = ex.Message;
             }
             finally
             {
