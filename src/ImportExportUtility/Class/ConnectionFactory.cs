@@ -1297,17 +1297,17 @@ namespace ImportExportUtility.Class
                     ExcelFileUtility objExcelFileUtility = new ExcelFileUtility();
                     // The connection string is saved before Dispose so the same object can be
                     // reopened after the sheet is created.
-                    string sss = connection.ConnectionString;
+                    string connectionString = connection.ConnectionString;
                     if (connection.State == ConnectionState.Open)
                     {
                         connection.Close();
                         connection.Dispose();
                     }
-                    List<string> lstSourceIDs = new List<string>();
-                    objExcelFileUtility.CreateSheet(globalClass.destinationConnectionInfo.FilePath, currentMappedTable.destinationTableName, globalClass.destinationConnectionInfo.excelVersion, lstSourceIDs, out errorMessage);
+                    List<string> lstColumnNames = new List<string>();
+                    objExcelFileUtility.CreateSheet(globalClass.destinationConnectionInfo.FilePath, currentMappedTable.destinationTableName, globalClass.destinationConnectionInfo.excelVersion, lstColumnNames, out errorMessage);
                     try
                     {
-                        connection.ConnectionString = sss;
+                        connection.ConnectionString = connectionString;
                         connection.Open();
                     }
                     catch (Exception ex)
