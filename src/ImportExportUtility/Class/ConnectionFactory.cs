@@ -1098,30 +1098,30 @@ namespace ImportExportUtility.Class
                 {
                     return false;
                 }
-                string isTableNameExists = string.Empty;
-                isTableNameExists = tableCollection.Find(delegate(string m)
+                string foundTableName = string.Empty;
+                foundTableName = tableCollection.Find(delegate(string m)
                 {
                     return m.ToLower().Equals(tableName.ToLower());
                 });
-                if (string.IsNullOrEmpty(isTableNameExists))
+                if (string.IsNullOrEmpty(foundTableName))
                 {
                     switch (currentConnectionInfo.dataSourceType)
                     {
                         case enumDataSource.SqlServer:
 
                             // A bare name such as "Orders" matches "dbo.Orders".
-                            isTableNameExists = tableCollection.Find(m => m.ToLower().Equals(string.Format("dbo.{0}", tableName).ToLower()));
+                            foundTableName = tableCollection.Find(m => m.ToLower().Equals(string.Format("dbo.{0}", tableName).ToLower()));
                             break;
                         case enumDataSource.Oracle:
                             // This runs a query on the connection, which must already be open.
-                            isTableNameExists = tableCollection.Find(m => m.ToLower().Equals(string.Format("{0}.{1}", GetDefaultSchemaNameForOracle(currentConnectionInfo.connectionObject), tableName).ToLower()));
+                            foundTableName = tableCollection.Find(m => m.ToLower().Equals(string.Format("{0}.{1}", GetDefaultSchemaNameForOracle(currentConnectionInfo.connectionObject), tableName).ToLower()));
                             break;
                         default:
                             break;
                     }
 
                 }
-                if (string.IsNullOrEmpty(isTableNameExists))
+                if (string.IsNullOrEmpty(foundTableName))
                 {
                     return false;
                 }
