@@ -374,7 +374,7 @@ namespace ImportExportUtility.Control
 
                 if (tableInfo != null)
                 {
-                    if (tableInfo.DataSourceTypeId == 1)
+                    if (tableInfo.DataSourceTypeId == (int)enumDataSource.Access)
                     {
                         string connString = tableInfo.ConnectionString;
                         if (!string.IsNullOrEmpty(connString))

@@ -494,7 +494,7 @@ namespace ImportExportUtility.Control
                     {
                         txtFileName.Text = temprowConnectionInfo.FilePath;
                         cmbFileType.SelectedValue = (enumFileType)temprowConnectionInfo.FileType;
-                        if (temprowConnectionInfo.FileType != 1)
+                        if (temprowConnectionInfo.FileType != (int)enumFileType.XML)
                         {
                             cmbRowSeperator.SelectedValue = (enumTextFileSeperator)temprowConnectionInfo.RowSeperator;
                             cmbColumnSeperator.SelectedValue = (enumTextFileSeperator)temprowConnectionInfo.ColSeperator;

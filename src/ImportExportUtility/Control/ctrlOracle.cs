@@ -115,13 +115,13 @@ namespace ImportExportUtility.Control
         {
             if (Class.globalClass.tableUserConfigInfo != null)
             {
-                // The filter and the check below both use type id 3; only the first matching row
-                // is used.
-                WellaRia.ImportExportWizard.userConfigurationInfo.tblConnectionInfoRow connectionInfo = (from p in Class.globalClass.tableUserConfigInfo.tblConnectionInfo.Select("DataSourceTypeId = " + 3)
+                // The filter and the check below both use the Oracle type id; only the first
+                // matching row is used.
+                WellaRia.ImportExportWizard.userConfigurationInfo.tblConnectionInfoRow connectionInfo = (from p in Class.globalClass.tableUserConfigInfo.tblConnectionInfo.Select("DataSourceTypeId = " + (int)Class.enumDataSource.Oracle)
                                                                              select p).FirstOrDefault() as WellaRia.ImportExportWizard.userConfigurationInfo.tblConnectionInfoRow;
                 if (connectionInfo != null)
                 {
-                    if (connectionInfo.DataSourceTypeId == 3)
+                    if (connectionInfo.DataSourceTypeId == (int)Class.enumDataSource.Oracle)
                     {
                         string connectionString = connectionInfo.ConnectionString;
                         if (!string.IsNullOrEmpty(connectionString))
