@@ -131,7 +131,7 @@ namespace ImportExportUtility.Control
             if (changed)
                 Class.globalClass.IsChanged = true;            
         }
-        void showExcelInfo()
+        void showDsnInfo()
         {
             if (Class.globalClass.tableUserConfigInfo != null)
             {
@@ -140,11 +140,11 @@ namespace ImportExportUtility.Control
                 userConfigurationInfo.tblConnectionInfoRow row = (userConfigurationInfo.tblConnectionInfoRow)Class.globalClass.tableUserConfigInfo.tblConnectionInfo.Select("IsSource = " + _IsSource).FirstOrDefault();
                 if (row != null)
                 {
-                    string SQlConnectionString = row.ConnectionString;
-                    if (!string.IsNullOrEmpty(SQlConnectionString))
+                    string connectionString = row.ConnectionString;
+                    if (!string.IsNullOrEmpty(connectionString))
                     {
-                        this.cmbSelectDsn.Text = getString("Dsn", SQlConnectionString);
-                        this.txtUserName.Text = getString("UID", SQlConnectionString);
+                        this.cmbSelectDsn.Text = getString("Dsn", connectionString);
+                        this.txtUserName.Text = getString("UID", connectionString);
                     }
                 }
             }
@@ -185,7 +185,7 @@ namespace ImportExportUtility.Control
             if (this.Visible)
             {
                 // Saved settings are reloaded each time the panel is shown.
-                showExcelInfo();
+                showDsnInfo();
             }
 
         }
