@@ -231,7 +231,7 @@ namespace ImportExportUtility.Control
             if (connection != null)
             {
                 //for saving information ConnectionInfo
-                var _connectionInfo = new structConnectionInfo()
+                var connectionInfo = new structConnectionInfo()
                 {
                     FilePath = txtFileName.Text.Trim(),
                     connectionObject = connection,
@@ -248,17 +248,17 @@ namespace ImportExportUtility.Control
                     // persist it.
                     disposeConnection(ImportExportUtility.Class.globalClass.sourceConnectionInfo.connectionObject);
                     //set to global connection object.
-                    ImportExportUtility.Class.globalClass.sourceConnectionInfo = _connectionInfo;
+                    ImportExportUtility.Class.globalClass.sourceConnectionInfo = connectionInfo;
                     //For saving informatin to XmlFile.
-                    XmlFileUtility.addConnectionInfo(_connectionInfo, true);
+                    XmlFileUtility.addConnectionInfo(connectionInfo, true);
                 }
                 else
                 {
                     disposeConnection(ImportExportUtility.Class.globalClass.destinationConnectionInfo.connectionObject);
                     //set to global connection object.
-                    ImportExportUtility.Class.globalClass.destinationConnectionInfo = _connectionInfo;
+                    ImportExportUtility.Class.globalClass.destinationConnectionInfo = connectionInfo;
                     //For saving informatin to XmlFile.
-                    XmlFileUtility.addConnectionInfo(_connectionInfo, false);
+                    XmlFileUtility.addConnectionInfo(connectionInfo, false);
                 }
                 return true;
             }
@@ -299,7 +299,7 @@ namespace ImportExportUtility.Control
                     chkFirstRowColumnName.Checked = false;
                 }
                 //for saving information ConnectionInfo
-                var _connectionInfo = new structConnectionInfo()
+                var connectionInfo = new structConnectionInfo()
                 {
                     FilePath = txtFileName.Text.Trim(),
                     connectionObject = ImportExportUtility.Class.globalClass.sourceConnectionInfo.connectionObject,
@@ -311,9 +311,9 @@ namespace ImportExportUtility.Control
 
                 txtFileName.Text = globalClass.sourceConnectionInfo.connectionObject.DataSource;
                 //set to global connection object.
-                globalClass.sourceConnectionInfo = _connectionInfo;
+                globalClass.sourceConnectionInfo = connectionInfo;
                 //For saving informatin to XmlFile.
-                XmlFileUtility.addConnectionInfo(_connectionInfo, true);
+                XmlFileUtility.addConnectionInfo(connectionInfo, true);
             }
             else
             {
@@ -328,7 +328,7 @@ namespace ImportExportUtility.Control
                     chkFirstRowColumnName.Checked = false;
                 }
                 //for saving information ConnectionInfo
-                var _connectionInfo = new structConnectionInfo()
+                var connectionInfo = new structConnectionInfo()
                 {
                     FilePath = txtFileName.Text.Trim(),
                     connectionObject = ImportExportUtility.Class.globalClass.destinationConnectionInfo.connectionObject,
@@ -339,9 +339,9 @@ namespace ImportExportUtility.Control
                 };
 
                 //set to global connection object.
-                globalClass.destinationConnectionInfo = _connectionInfo;
+                globalClass.destinationConnectionInfo = connectionInfo;
                 //For saving informatin to XmlFile.
-                XmlFileUtility.addConnectionInfo(_connectionInfo, false);
+                XmlFileUtility.addConnectionInfo(connectionInfo, false);
             }
             return true;
         }
@@ -349,11 +349,11 @@ namespace ImportExportUtility.Control
         /// <summary>
         /// select excel version according to version name.
         /// </summary>
-        private void selectExcelVersion(string str)
+        private void selectExcelVersion(string versionName)
         {
             // This relies on the texts from getAllExcelVersion matching these strings exactly. A
             // name not listed leaves the selection unchanged.
-            switch (str)
+            switch (versionName)
             {
                 case "Excel3":
                     cmbExcelVersion.Text = "Excel 3.0";
