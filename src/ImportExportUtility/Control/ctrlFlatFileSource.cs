@@ -99,7 +99,7 @@ namespace ImportExportUtility.Control
 
             cmbColumnSeperator.ValueMember = "SeperatorID";
             cmbColumnSeperator.DisplayMember = "SeperatorText";
-            cmbColumnSeperator.DataSource = globalClass.getAllSeperator(); ;
+            cmbColumnSeperator.DataSource = globalClass.getAllSeperator();
         }
 
         /// <summary>
@@ -285,9 +285,9 @@ namespace ImportExportUtility.Control
         /// items returned by globalClass.getAllFileType. Any other name leaves the selection
         /// unchanged.
         /// </summary>
-        private void selectFileType(string str)
+        private void selectFileType(string fileTypeName)
         {
-            switch (str)
+            switch (fileTypeName)
             {
                 case "Text":
                     {
@@ -310,9 +310,9 @@ namespace ImportExportUtility.Control
         /// Indexes must follow the order of the items returned by globalClass.getAllSeperator.
         /// Unknown names leave the selection unchanged.
         /// </summary>
-        private void selectRowSeparator(string str)
+        private void selectRowSeparator(string separatorName)
         {
-            switch (str)
+            switch (separatorName)
             {
                 case "CRLF":
                     cmbRowSeperator.SelectedIndex = 0;
@@ -357,9 +357,9 @@ namespace ImportExportUtility.Control
         /// Uses the same fixed positions as selectRowSeparator, because both combo boxes are filled
         /// from globalClass.getAllSeperator.
         /// </summary>
-        private void selectColumnSeparator(string str)
+        private void selectColumnSeparator(string separatorName)
         {
-            switch (str)
+            switch (separatorName)
             {
                 case "CRLF":
                     cmbColumnSeperator.SelectedIndex = 0;
@@ -485,23 +485,23 @@ namespace ImportExportUtility.Control
             {
                 // Boolean ToString gives "True" or "False", which the DataTable expression reads
                 // as a boolean literal. Only the first matching row is used.
-                WellaRia.ImportExportWizard.userConfigurationInfo.tblConnectionInfoRow temprowConnectionInfo = (WellaRia.ImportExportWizard.userConfigurationInfo.tblConnectionInfoRow)globalClass.tableUserConfigInfo.tblConnectionInfo.Select("IsSource = " + _IsSource).FirstOrDefault();
-                if (temprowConnectionInfo != null)
+                WellaRia.ImportExportWizard.userConfigurationInfo.tblConnectionInfoRow connectionInfoRow = (WellaRia.ImportExportWizard.userConfigurationInfo.tblConnectionInfoRow)globalClass.tableUserConfigInfo.tblConnectionInfo.Select("IsSource = " + _IsSource).FirstOrDefault();
+                if (connectionInfoRow != null)
                 {
                     // Rows saved for another data source type are ignored, and the fields keep
                     // their current values.
-                    if (temprowConnectionInfo.DataSourceTypeId == (int)enumDataSource.FlatFileSource)
+                    if (connectionInfoRow.DataSourceTypeId == (int)enumDataSource.FlatFileSource)
                     {
-                        txtFileName.Text = temprowConnectionInfo.FilePath;
-                        cmbFileType.SelectedValue = (enumFileType)temprowConnectionInfo.FileType;
-                        if (temprowConnectionInfo.FileType != (int)enumFileType.XML)
+                        txtFileName.Text = connectionInfoRow.FilePath;
+                        cmbFileType.SelectedValue = (enumFileType)connectionInfoRow.FileType;
+                        if (connectionInfoRow.FileType != (int)enumFileType.XML)
                         {
-                            cmbRowSeperator.SelectedValue = (enumTextFileSeperator)temprowConnectionInfo.RowSeperator;
-                            cmbColumnSeperator.SelectedValue = (enumTextFileSeperator)temprowConnectionInfo.ColSeperator;
+                            cmbRowSeperator.SelectedValue = (enumTextFileSeperator)connectionInfoRow.RowSeperator;
+                            cmbColumnSeperator.SelectedValue = (enumTextFileSeperator)connectionInfoRow.ColSeperator;
                             // NumericUpDown throws ArgumentOutOfRangeException outside its Minimum
                             // and Maximum, 0 and 10,000,000 as in the Advance dialog.
-                            numUpDownHeaderRowskip.Value = temprowConnectionInfo.RowsToSkip;
-                            chkFirstRow.Checked = temprowConnectionInfo.FirstRowColumnName;
+                            numUpDownHeaderRowskip.Value = connectionInfoRow.RowsToSkip;
+                            chkFirstRow.Checked = connectionInfoRow.FirstRowColumnName;
                         }
                     }
                 }
@@ -525,35 +525,35 @@ namespace ImportExportUtility.Control
         /// set tool tip to combobox enum values
         /// </summary>
         /// <param name="currentTextFileSeperator"></param>
-        /// <param name="tempCompbBox"></param>
-        private void setToolTipOnDropDownList(enumTextFileSeperator currentTextFileSeperator, ComboBox tempCompbBox)
+        /// <param name="comboBox"></param>
+        private void setToolTipOnDropDownList(enumTextFileSeperator currentTextFileSeperator, ComboBox comboBox)
         {
             // Values not listed leave the previous tooltip in place.
             switch (currentTextFileSeperator)
             {
                 case enumTextFileSeperator.CRLF:
-                    toolTip1.SetToolTip(tempCompbBox, "New line with carriage return");
+                    toolTip1.SetToolTip(comboBox, "New line with carriage return");
                     break;
                 case enumTextFileSeperator.CR:
-                    toolTip1.SetToolTip(tempCompbBox, "Carriage return");
+                    toolTip1.SetToolTip(comboBox, "Carriage return");
                     break;
                 case enumTextFileSeperator.LF:
-                    toolTip1.SetToolTip(tempCompbBox, "New line");
+                    toolTip1.SetToolTip(comboBox, "New line");
                     break;
                 case enumTextFileSeperator.Semicolon:
-                    toolTip1.SetToolTip(tempCompbBox, "Semicolon");
+                    toolTip1.SetToolTip(comboBox, "Semicolon");
                     break;
                 case enumTextFileSeperator.Colon:
-                    toolTip1.SetToolTip(tempCompbBox, "Colon");
+                    toolTip1.SetToolTip(comboBox, "Colon");
                     break;
                 case enumTextFileSeperator.Comma:
-                    toolTip1.SetToolTip(tempCompbBox, "Comma");
+                    toolTip1.SetToolTip(comboBox, "Comma");
                     break;
                 case enumTextFileSeperator.Tab:
-                    toolTip1.SetToolTip(tempCompbBox, "Tab");
+                    toolTip1.SetToolTip(comboBox, "Tab");
                     break;
                 case enumTextFileSeperator.VerticalBar:
-                    toolTip1.SetToolTip(tempCompbBox, "Vertical Bar");
+                    toolTip1.SetToolTip(comboBox, "Vertical Bar");
                     break;
                 default:
                     break;
