@@ -290,8 +290,6 @@ namespace ImportExportUtility.Control
         /// </summary>
         internal bool validateConnectionInfo()
         {
-            string errorMessage = string.Empty;
-
             // The first list entry is treated as "no type chosen".
             if (cmbSelectDataSourceType.SelectedIndex == 0)
             {
@@ -340,7 +338,6 @@ namespace ImportExportUtility.Control
         /// </summary>
         internal bool validateConnectionInfo(enumDataSource dataSource, bool IsCustomConnection, bool IsDSN, bool Source)
         {
-            string errorMessage = string.Empty;
             cmbSelectDataSourceType.SelectedValue = dataSource;
             IsSource = Source;
             bool canSave = false;
@@ -708,9 +705,7 @@ namespace ImportExportUtility.Control
                     connectionString = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source='{0}';Extended Properties='Excel 12.0 Xml;HDR={1};'", dataSourceName, "Yes");
                     break;
             }
-            DbConnection adoConnection = null;
-            adoConnection = ConnectionFactory.CreateConnectionObject(providerName, connectionString, out errorMessage);
-            return adoConnection;
+            return ConnectionFactory.CreateConnectionObject(providerName, connectionString, out errorMessage);
         }
 
         /// <summary>
