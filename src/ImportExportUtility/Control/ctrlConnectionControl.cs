@@ -363,28 +363,28 @@ namespace ImportExportUtility.Control
             string connectionString = string.Empty;
             string providerName = string.Empty;
             string errorMessage = string.Empty;
-            string ADOPROVIDER = string.Empty;
-            // Types outside these four cases leave providerName and ADOPROVIDER empty and
+            string adoProviderName = string.Empty;
+            // Types outside these four cases leave providerName and adoProviderName empty and
             // databaseType as Access.
             enumDataSource databaseType = enumDataSource.Access;
             switch ((enumDataSource)cmbSelectDataSourceType.SelectedValue)
             {
                 case enumDataSource.Access:
-                    // ADOPROVIDER keeps the managed provider for the rebuilt connection, while
+                    // adoProviderName keeps the managed provider for the rebuilt connection, while
                     // providerName may later be replaced by Odbc for a DSN.
-                    providerName = ADOPROVIDER = "System.Data.OleDb";
+                    providerName = adoProviderName = "System.Data.OleDb";
                     databaseType = enumDataSource.Access;
                     break;
                 case enumDataSource.SqlServer:
-                    providerName = ADOPROVIDER = "System.Data.SqlClient";
+                    providerName = adoProviderName = "System.Data.SqlClient";
                     databaseType = enumDataSource.SqlServer;
                     break;
                 case enumDataSource.Oracle:
-                    providerName = ADOPROVIDER = "System.Data.OracleClient";
+                    providerName = adoProviderName = "System.Data.OracleClient";
                     databaseType = enumDataSource.Oracle;
                     break;
                 case enumDataSource.Excel:
-                    providerName = ADOPROVIDER = "System.Data.OleDb";
+                    providerName = adoProviderName = "System.Data.OleDb";
                     databaseType = enumDataSource.Excel;
                     break;
             }
@@ -426,8 +426,8 @@ namespace ImportExportUtility.Control
             DbConnection adoConnection = ConnectionFactory.CreateConnectionObject(providerName, connectionString, out errorMessage);
             if (adoConnection != null)
             {
-                DbConnection syntax_Connection = adoConnection;
-                adoConnection = retriveADOConnectionObject(ADOPROVIDER, databaseType, connectionString, adoConnection.DataSource, adoConnection.Database, out errorMessage);
+                DbConnection enteredConnection = adoConnection;
+                adoConnection = retriveADOConnectionObject(adoProviderName, databaseType, connectionString, adoConnection.DataSource, adoConnection.Database, out errorMessage);
                 if (adoConnection != null)
                 {
                     structConnectionInfo cnnInfo = new structConnectionInfo()
@@ -446,7 +446,7 @@ namespace ImportExportUtility.Control
                         // For the source side, the as-entered connection replaces the rebuilt one
                         // before cnnInfo is written to the XML file. The destination side writes
                         // the rebuilt connection.
-                        cnnInfo.connectionObject = syntax_Connection;
+                        cnnInfo.connectionObject = enteredConnection;
                         WellaRia.ImportExportWizard.Class.XmlFileUtility.addConnectionInfo(cnnInfo, true);
                     }
                     else
@@ -489,27 +489,27 @@ namespace ImportExportUtility.Control
             string connectionString = string.Empty;
             string providerName = string.Empty;
             string errorMessage = string.Empty;
-            string ADOPROVIDER = string.Empty;
+            string adoProviderName = string.Empty;
             enumDataSource databaseType = dataSource;
             DbConnection adoConnection;
-            DbConnection syntax_Connection;
+            DbConnection enteredConnection;
             structConnectionInfo cnnInfo;
             switch (dataSource)
             {
                 case enumDataSource.Access:
-                    providerName = ADOPROVIDER = "System.Data.OleDb";
+                    providerName = adoProviderName = "System.Data.OleDb";
                     databaseType = enumDataSource.Access;
                     break;
                 case enumDataSource.SqlServer:
-                    providerName = ADOPROVIDER = "System.Data.SqlClient";
+                    providerName = adoProviderName = "System.Data.SqlClient";
                     databaseType = enumDataSource.SqlServer;
                     break;
                 case enumDataSource.Oracle:
-                    providerName = ADOPROVIDER = "System.Data.OracleClient";
+                    providerName = adoProviderName = "System.Data.OracleClient";
                     databaseType = enumDataSource.Oracle;
                     break;
                 case enumDataSource.Excel:
-                    providerName = ADOPROVIDER = "System.Data.OleDb";
+                    providerName = adoProviderName = "System.Data.OleDb";
                     databaseType = enumDataSource.Excel;
                     break;
             }
@@ -585,8 +585,8 @@ namespace ImportExportUtility.Control
             }
             if (adoConnection != null)
             {
-                syntax_Connection = adoConnection;
-                adoConnection = retriveADOConnectionObject(ADOPROVIDER, databaseType, connectionString, adoConnection.DataSource, adoConnection.Database, out errorMessage);
+                enteredConnection = adoConnection;
+                adoConnection = retriveADOConnectionObject(adoProviderName, databaseType, connectionString, adoConnection.DataSource, adoConnection.Database, out errorMessage);
                 if (adoConnection != null)
                 {
                     cnnInfo = new structConnectionInfo()
@@ -622,7 +622,7 @@ namespace ImportExportUtility.Control
                     if (IsSource)
                     {
                         globalClass.sourceConnectionInfo = cnnInfo;
-                        cnnInfo.connectionObject = syntax_Connection;
+                        cnnInfo.connectionObject = enteredConnection;
                         WellaRia.ImportExportWizard.Class.XmlFileUtility.addConnectionInfo(cnnInfo, true);
                     }
                     else
