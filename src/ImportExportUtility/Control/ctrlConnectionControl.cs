@@ -413,8 +413,7 @@ namespace ImportExportUtility.Control
                      "Error in destination connection string.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                bool validateDsn = ValidateDsnName.validateDsn(connectionString, (enumDataSource)cmbSelectDataSourceType.SelectedValue);
-                if (!validateDsn)
+                if (!ValidateDsnName.validateDsn(connectionString, (enumDataSource)cmbSelectDataSourceType.SelectedValue))
                 {
                     MessageBox.Show("This DSN is not compatible with current database type.", "Message from Import Export Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -566,8 +565,7 @@ namespace ImportExportUtility.Control
             // The DSN compatibility check runs when the side being validated has a DSN name.
             if (!string.IsNullOrEmpty(Source ? globalClass.dsnNameSource : globalClass.dsnNameDestination))
             {
-                bool validateDsn = ValidateDsnName.validateDsn(connectionString, dataSource);
-                if (!validateDsn)
+                if (!ValidateDsnName.validateDsn(connectionString, dataSource))
                 {
                     MessageBox.Show("This DSN is not compatible with current database type.", "Message from Import Export Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
