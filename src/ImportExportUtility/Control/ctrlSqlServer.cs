@@ -567,8 +567,8 @@ namespace ImportExportUtility.Control
             string stringValue = string.Empty;
             try
             {
-                string[] stringSeprator = connString.Split(new char[] { ';' });
-                stringValue = stringSeprator.Where(s => s.Split(new char[] { '=' })[0].Equals(findString)).ToArray()[0].Split(new char[] { '=' })[1];
+                string[] pairs = connString.Split(new char[] { ';' });
+                stringValue = pairs.Where(s => s.Split(new char[] { '=' })[0].Equals(findString)).ToArray()[0].Split(new char[] { '=' })[1];
             }
             catch
             {
@@ -594,7 +594,6 @@ namespace ImportExportUtility.Control
         {
             if (!IsPopulated)
             {
-                string DatabaseName = cmbSelectDatabase.Text.Trim();
                 this.Cursor = Cursors.WaitCursor;
                 string message = string.Empty;
                 // A bound ComboBox rejects Items.Clear, so the DataSource has to be dropped first.
@@ -613,10 +612,10 @@ namespace ImportExportUtility.Control
                     sqlConnection.Open();
                     // For SqlClient the "Databases" schema collection names its column
                     // database_name, which the two member bindings below rely on.
-                    DataTable DATABASES = sqlConnection.GetSchema("Databases");
+                    DataTable databases = sqlConnection.GetSchema("Databases");
                     cmbSelectDatabase.ValueMember = "database_name";
                     cmbSelectDatabase.DisplayMember = "database_name";
-                    cmbSelectDatabase.DataSource = DATABASES;
+                    cmbSelectDatabase.DataSource = databases;
                     if (!string.IsNullOrEmpty(cmbServerName.Text.Trim()))
                     {
                         XmlFileUtility.addServerInfo(cmbServerName.Text.Trim());
