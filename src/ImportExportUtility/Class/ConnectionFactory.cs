@@ -439,9 +439,8 @@ namespace ImportExportUtility.Class
                 ReadXmlSafely(ds, globalClass.sourceConnectionInfo.FilePath);
                 return ds;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string errMsg = ex.Message;
                 return null;
             }
             finally
@@ -520,9 +519,8 @@ namespace ImportExportUtility.Class
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string errorMessage = ex.Message;
                 return null;
 
             }
@@ -1100,30 +1098,30 @@ namespace ImportExportUtility.Class
                 {
                     return false;
                 }
-                string isTableNameExists = string.Empty;
-                isTableNameExists = tableCollection.Find(delegate(string m)
+                string foundTableName = string.Empty;
+                foundTableName = tableCollection.Find(delegate(string m)
                 {
                     return m.ToLower().Equals(tableName.ToLower());
                 });
-                if (string.IsNullOrEmpty(isTableNameExists))
+                if (string.IsNullOrEmpty(foundTableName))
                 {
                     switch (currentConnectionInfo.dataSourceType)
                     {
                         case enumDataSource.SqlServer:
 
                             // A bare name such as "Orders" matches "dbo.Orders".
-                            isTableNameExists = tableCollection.Find(m => m.ToLower().Equals(string.Format("dbo.{0}", tableName).ToLower()));
+                            foundTableName = tableCollection.Find(m => m.ToLower().Equals(string.Format("dbo.{0}", tableName).ToLower()));
                             break;
                         case enumDataSource.Oracle:
                             // This runs a query on the connection, which must already be open.
-                            isTableNameExists = tableCollection.Find(m => m.ToLower().Equals(string.Format("{0}.{1}", GetDefaultSchemaNameForOracle(currentConnectionInfo.connectionObject), tableName).ToLower()));
+                            foundTableName = tableCollection.Find(m => m.ToLower().Equals(string.Format("{0}.{1}", GetDefaultSchemaNameForOracle(currentConnectionInfo.connectionObject), tableName).ToLower()));
                             break;
                         default:
                             break;
                     }
 
                 }
-                if (string.IsNullOrEmpty(isTableNameExists))
+                if (string.IsNullOrEmpty(foundTableName))
                 {
                     return false;
                 }
@@ -1299,17 +1297,17 @@ namespace ImportExportUtility.Class
                     ExcelFileUtility objExcelFileUtility = new ExcelFileUtility();
                     // The connection string is saved before Dispose so the same object can be
                     // reopened after the sheet is created.
-                    string sss = connection.ConnectionString;
+                    string connectionString = connection.ConnectionString;
                     if (connection.State == ConnectionState.Open)
                     {
                         connection.Close();
                         connection.Dispose();
                     }
-                    List<string> lstSourceIDs = new List<string>();
-                    objExcelFileUtility.CreateSheet(globalClass.destinationConnectionInfo.FilePath, currentMappedTable.destinationTableName, globalClass.destinationConnectionInfo.excelVersion, lstSourceIDs, out errorMessage);
+                    List<string> lstColumnNames = new List<string>();
+                    objExcelFileUtility.CreateSheet(globalClass.destinationConnectionInfo.FilePath, currentMappedTable.destinationTableName, globalClass.destinationConnectionInfo.excelVersion, lstColumnNames, out errorMessage);
                     try
                     {
-                        connection.ConnectionString = sss;
+                        connection.ConnectionString = connectionString;
                         connection.Open();
                     }
                     catch (Exception ex)
@@ -1502,9 +1500,8 @@ namespace ImportExportUtility.Class
                 {
                     currentConnectionInfo.connectionObject.Open();
                 }
-                string command = query;
                 DbCommand cmd = currentConnectionInfo.connectionObject.CreateCommand();
-                cmd.CommandText = command;
+                cmd.CommandText = query;
                 if (currentConnectionInfo.dataSourceType == enumDataSource.SqlServer)
                 {
                     DbParameter schemaParameter = cmd.CreateParameter();
@@ -1686,10 +1683,9 @@ namespace ImportExportUtility.Class
                     rowCount = 0;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 rowCount = 0;
-                string exMessage = ex.Message;
             }
             finally
             {

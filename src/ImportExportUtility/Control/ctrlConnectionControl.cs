@@ -290,8 +290,6 @@ namespace ImportExportUtility.Control
         /// </summary>
         internal bool validateConnectionInfo()
         {
-            string errorMessage = string.Empty;
-
             // The first list entry is treated as "no type chosen".
             if (cmbSelectDataSourceType.SelectedIndex == 0)
             {
@@ -340,7 +338,6 @@ namespace ImportExportUtility.Control
         /// </summary>
         internal bool validateConnectionInfo(enumDataSource dataSource, bool IsCustomConnection, bool IsDSN, bool Source)
         {
-            string errorMessage = string.Empty;
             cmbSelectDataSourceType.SelectedValue = dataSource;
             IsSource = Source;
             bool canSave = false;
@@ -366,28 +363,28 @@ namespace ImportExportUtility.Control
             string connectionString = string.Empty;
             string providerName = string.Empty;
             string errorMessage = string.Empty;
-            string ADOPROVIDER = string.Empty;
-            // Types outside these four cases leave providerName and ADOPROVIDER empty and
+            string adoProviderName = string.Empty;
+            // Types outside these four cases leave providerName and adoProviderName empty and
             // databaseType as Access.
             enumDataSource databaseType = enumDataSource.Access;
             switch ((enumDataSource)cmbSelectDataSourceType.SelectedValue)
             {
                 case enumDataSource.Access:
-                    // ADOPROVIDER keeps the managed provider for the rebuilt connection, while
+                    // adoProviderName keeps the managed provider for the rebuilt connection, while
                     // providerName may later be replaced by Odbc for a DSN.
-                    providerName = ADOPROVIDER = "System.Data.OleDb";
+                    providerName = adoProviderName = "System.Data.OleDb";
                     databaseType = enumDataSource.Access;
                     break;
                 case enumDataSource.SqlServer:
-                    providerName = ADOPROVIDER = "System.Data.SqlClient";
+                    providerName = adoProviderName = "System.Data.SqlClient";
                     databaseType = enumDataSource.SqlServer;
                     break;
                 case enumDataSource.Oracle:
-                    providerName = ADOPROVIDER = "System.Data.OracleClient";
+                    providerName = adoProviderName = "System.Data.OracleClient";
                     databaseType = enumDataSource.Oracle;
                     break;
                 case enumDataSource.Excel:
-                    providerName = ADOPROVIDER = "System.Data.OleDb";
+                    providerName = adoProviderName = "System.Data.OleDb";
                     databaseType = enumDataSource.Excel;
                     break;
             }
@@ -416,8 +413,7 @@ namespace ImportExportUtility.Control
                      "Error in destination connection string.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                bool validateDsn = ValidateDsnName.validateDsn(connectionString, (enumDataSource)cmbSelectDataSourceType.SelectedValue);
-                if (!validateDsn)
+                if (!ValidateDsnName.validateDsn(connectionString, (enumDataSource)cmbSelectDataSourceType.SelectedValue))
                 {
                     MessageBox.Show("This DSN is not compatible with current database type.", "Message from Import Export Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -429,8 +425,8 @@ namespace ImportExportUtility.Control
             DbConnection adoConnection = ConnectionFactory.CreateConnectionObject(providerName, connectionString, out errorMessage);
             if (adoConnection != null)
             {
-                DbConnection syntax_Connection = adoConnection;
-                adoConnection = retriveADOConnectionObject(ADOPROVIDER, databaseType, connectionString, adoConnection.DataSource, adoConnection.Database, out errorMessage);
+                DbConnection enteredConnection = adoConnection;
+                adoConnection = retriveADOConnectionObject(adoProviderName, databaseType, connectionString, adoConnection.DataSource, adoConnection.Database, out errorMessage);
                 if (adoConnection != null)
                 {
                     structConnectionInfo cnnInfo = new structConnectionInfo()
@@ -449,7 +445,7 @@ namespace ImportExportUtility.Control
                         // For the source side, the as-entered connection replaces the rebuilt one
                         // before cnnInfo is written to the XML file. The destination side writes
                         // the rebuilt connection.
-                        cnnInfo.connectionObject = syntax_Connection;
+                        cnnInfo.connectionObject = enteredConnection;
                         WellaRia.ImportExportWizard.Class.XmlFileUtility.addConnectionInfo(cnnInfo, true);
                     }
                     else
@@ -492,27 +488,27 @@ namespace ImportExportUtility.Control
             string connectionString = string.Empty;
             string providerName = string.Empty;
             string errorMessage = string.Empty;
-            string ADOPROVIDER = string.Empty;
+            string adoProviderName = string.Empty;
             enumDataSource databaseType = dataSource;
             DbConnection adoConnection;
-            DbConnection syntax_Connection;
+            DbConnection enteredConnection;
             structConnectionInfo cnnInfo;
             switch (dataSource)
             {
                 case enumDataSource.Access:
-                    providerName = ADOPROVIDER = "System.Data.OleDb";
+                    providerName = adoProviderName = "System.Data.OleDb";
                     databaseType = enumDataSource.Access;
                     break;
                 case enumDataSource.SqlServer:
-                    providerName = ADOPROVIDER = "System.Data.SqlClient";
+                    providerName = adoProviderName = "System.Data.SqlClient";
                     databaseType = enumDataSource.SqlServer;
                     break;
                 case enumDataSource.Oracle:
-                    providerName = ADOPROVIDER = "System.Data.OracleClient";
+                    providerName = adoProviderName = "System.Data.OracleClient";
                     databaseType = enumDataSource.Oracle;
                     break;
                 case enumDataSource.Excel:
-                    providerName = ADOPROVIDER = "System.Data.OleDb";
+                    providerName = adoProviderName = "System.Data.OleDb";
                     databaseType = enumDataSource.Excel;
                     break;
             }
@@ -569,8 +565,7 @@ namespace ImportExportUtility.Control
             // The DSN compatibility check runs when the side being validated has a DSN name.
             if (!string.IsNullOrEmpty(Source ? globalClass.dsnNameSource : globalClass.dsnNameDestination))
             {
-                bool validateDsn = ValidateDsnName.validateDsn(connectionString, dataSource);
-                if (!validateDsn)
+                if (!ValidateDsnName.validateDsn(connectionString, dataSource))
                 {
                     MessageBox.Show("This DSN is not compatible with current database type.", "Message from Import Export Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -588,8 +583,8 @@ namespace ImportExportUtility.Control
             }
             if (adoConnection != null)
             {
-                syntax_Connection = adoConnection;
-                adoConnection = retriveADOConnectionObject(ADOPROVIDER, databaseType, connectionString, adoConnection.DataSource, adoConnection.Database, out errorMessage);
+                enteredConnection = adoConnection;
+                adoConnection = retriveADOConnectionObject(adoProviderName, databaseType, connectionString, adoConnection.DataSource, adoConnection.Database, out errorMessage);
                 if (adoConnection != null)
                 {
                     cnnInfo = new structConnectionInfo()
@@ -625,7 +620,7 @@ namespace ImportExportUtility.Control
                     if (IsSource)
                     {
                         globalClass.sourceConnectionInfo = cnnInfo;
-                        cnnInfo.connectionObject = syntax_Connection;
+                        cnnInfo.connectionObject = enteredConnection;
                         WellaRia.ImportExportWizard.Class.XmlFileUtility.addConnectionInfo(cnnInfo, true);
                     }
                     else
@@ -708,9 +703,7 @@ namespace ImportExportUtility.Control
                     connectionString = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source='{0}';Extended Properties='Excel 12.0 Xml;HDR={1};'", dataSourceName, "Yes");
                     break;
             }
-            DbConnection adoConnection = null;
-            adoConnection = ConnectionFactory.CreateConnectionObject(providerName, connectionString, out errorMessage);
-            return adoConnection;
+            return ConnectionFactory.CreateConnectionObject(providerName, connectionString, out errorMessage);
         }
 
         /// <summary>
