@@ -26,7 +26,7 @@ namespace WellaRia.ImportExportWizard.Class
         /// <param name="message">message telling whether data type is matched or mismathed</param>
         internal static void ComapreDataType(structDataTypeInfo sourceDataType, structDataTypeInfo destinationDataType, out enumMessageType message)
         {
-            WellaRia.ImportExportWizard.CompareDataTypeInfo.CompareDataTypeUtility obj = new WellaRia.ImportExportWizard.CompareDataTypeInfo.CompareDataTypeUtility();
+            WellaRia.ImportExportWizard.CompareDataTypeInfo.CompareDataTypeUtility objCompareDataType = new WellaRia.ImportExportWizard.CompareDataTypeInfo.CompareDataTypeUtility();
             // Success is the default result, because several branches below never assign message.
             message = enumMessageType.Success;
 
@@ -41,11 +41,11 @@ namespace WellaRia.ImportExportWizard.Class
                         break;
                     case enumDataSource.SqlServer:
 
-                        obj.compareSqlToSql(sourceDataType, destinationDataType, out message);
+                        objCompareDataType.compareSqlToSql(sourceDataType, destinationDataType, out message);
                         break;
                     case enumDataSource.Access:
                     case enumDataSource.Excel:
-                        obj.compareJetToJetDataType(sourceDataType, destinationDataType, out message);
+                        objCompareDataType.compareJetToJetDataType(sourceDataType, destinationDataType, out message);
                         break;
                 }
             }
@@ -64,7 +64,7 @@ namespace WellaRia.ImportExportWizard.Class
                             // Access and Excel both go through the Jet/OLE DB comparison, since
                             // both are reached through OLE DB.
                             case enumDataSource.Excel:
-                                obj.compareSqlToJetOleDb(sourceDataType, destinationDataType, out message);
+                                objCompareDataType.compareSqlToJetOleDb(sourceDataType, destinationDataType, out message);
                                 break;
 
                         }
@@ -74,11 +74,11 @@ namespace WellaRia.ImportExportWizard.Class
                         switch (globalClass.destinationConnectionInfo.dataSourceType)
                         {
                             case enumDataSource.SqlServer:
-                                obj.compareJetOleDbToSqlServer(sourceDataType, destinationDataType, out message);
+                                objCompareDataType.compareJetOleDbToSqlServer(sourceDataType, destinationDataType, out message);
                                 break;
                             case enumDataSource.Access:
                             case enumDataSource.Excel:
-                                obj.compareJetToJetDataType(sourceDataType, destinationDataType, out message);
+                                objCompareDataType.compareJetToJetDataType(sourceDataType, destinationDataType, out message);
                                 break;
                             case enumDataSource.Oracle:
                                 break;
