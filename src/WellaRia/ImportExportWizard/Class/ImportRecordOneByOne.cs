@@ -849,10 +849,10 @@ namespace WellaRia.ImportExportWizard.Class
 
             // The folder is created when missing. This happens outside the try, so a failure here
             // is thrown to the caller instead of being returned as errorMessage.
-            string sPartedStr = Path.GetDirectoryName(path);
-            if (!Directory.Exists(sPartedStr))
+            string directoryName = Path.GetDirectoryName(path);
+            if (!Directory.Exists(directoryName))
             {
-                Directory.CreateDirectory(sPartedStr);
+                Directory.CreateDirectory(directoryName);
             }
             StreamWriter sw = null;
             try
@@ -861,8 +861,8 @@ namespace WellaRia.ImportExportWizard.Class
                 sw = new StreamWriter(path, !CreateNew);
                 sw.AutoFlush = true;
 
-                string strrSow = globalClass.GetSeperator(RowSeprator);
-                string strcSow = globalClass.GetSeperator(ColSeperator);
+                string rowSeparatorText = globalClass.GetSeperator(RowSeprator);
+                string columnSeparatorText = globalClass.GetSeperator(ColSeperator);
 
                 int totalRows = 0;
 
@@ -870,7 +870,7 @@ namespace WellaRia.ImportExportWizard.Class
 
                 // A row separator goes before the first line too, so appended output starts on a
                 // new record after whatever the file already holds.
-                sw.Write(strrSow);
+                sw.Write(rowSeparatorText);
                 if (IsFirstRowColName)
                 {
                     foreach (DataColumn dc in sourceTable.Columns)
@@ -884,10 +884,10 @@ namespace WellaRia.ImportExportWizard.Class
                         }
                         else
                         {
-                            sw.Write(String.Format("{0}{1}", dc.ColumnName, strcSow));
+                            sw.Write(String.Format("{0}{1}", dc.ColumnName, columnSeparatorText));
                         }
                     }
-                    sw.Write(strrSow);
+                    sw.Write(rowSeparatorText);
                     sw.Flush();
                     globalClass.importRecordProgressView.writeTableProgress(enumMessageType.Success, totalRows++);
                 }
@@ -905,10 +905,10 @@ namespace WellaRia.ImportExportWizard.Class
                         }
                         else
                         {
-                            sw.Write(obj + strcSow);
+                            sw.Write(obj + columnSeparatorText);
                         }
                     }
-                    sw.Write(strrSow);
+                    sw.Write(rowSeparatorText);
                     globalClass.SuccessRecord++;
                     globalClass.importRecordProgressView.writeTableProgress(enumMessageType.Success, totalRows++);
                 }
