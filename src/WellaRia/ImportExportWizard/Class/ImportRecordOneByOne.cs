@@ -415,9 +415,6 @@ namespace WellaRia.ImportExportWizard.Class
         /// </summary>
         public static void OnSqlRowsCopied(object sender, SqlRowsCopiedEventArgs e)
         {
-            
-
-            long count = e.RowsCopied;
             globalClass.importRecordProgressView.writeTableProgress(enumMessageType.Success, (int)e.RowsCopied);
             // Adds a fixed 100 per call, matching NotifyAfter = 100. Changing one needs the other
             // changed too.
