@@ -443,9 +443,9 @@ namespace WellaRia.ImportExportWizard.Class
                     }
                     else if (dr[j].GetType().Name.Equals("Byte[]", StringComparison.OrdinalIgnoreCase))
                     {
-                        OleDbParameter sqlDate = new OleDbParameter(String.Format("@{0}", currentMappedTable.destinationColumnCollection.ElementAt(j).columnName.Replace(" ", "")), OleDbType.Binary);
-                        sqlDate.Value = dr[j];
-                        cmd.Parameters.Add(sqlDate);
+                        OleDbParameter binaryParam = new OleDbParameter(String.Format("@{0}", currentMappedTable.destinationColumnCollection.ElementAt(j).columnName.Replace(" ", "")), OleDbType.Binary);
+                        binaryParam.Value = dr[j];
+                        cmd.Parameters.Add(binaryParam);
                     }
                     else
                     {
