@@ -25,42 +25,42 @@ namespace WellaRia.ImportExportWizard.Class
             {
                 // A bool formats as True or False, which the DataTable filter reads as a boolean
                 // literal.
-                userConfigurationInfo.tblConnectionInfoRow rowToDelete = (userConfigurationInfo.tblConnectionInfoRow)globalClass.tableUserConfigInfo.tblConnectionInfo.Select("IsSource = " + IsSource).FirstOrDefault();
+                userConfigurationInfo.tblConnectionInfoRow connectionRow = (userConfigurationInfo.tblConnectionInfoRow)globalClass.tableUserConfigInfo.tblConnectionInfo.Select("IsSource = " + IsSource).FirstOrDefault();
 
-                if (rowToDelete != null)                
+                if (connectionRow != null)                
                 {
-                    globalClass.tableUserConfigInfo.tblConnectionInfo.Rows.Remove(rowToDelete);
+                    globalClass.tableUserConfigInfo.tblConnectionInfo.Rows.Remove(connectionRow);
                 }
 
-                rowToDelete = globalClass.tableUserConfigInfo.tblConnectionInfo.NewtblConnectionInfoRow();
-                rowToDelete.DataSourceTypeId = (int)connectionInfo.dataSourceType;
+                connectionRow = globalClass.tableUserConfigInfo.tblConnectionInfo.NewtblConnectionInfoRow();
+                connectionRow.DataSourceTypeId = (int)connectionInfo.dataSourceType;
 
                 // With no connection object, ConnectionString is left unset on the new row.
                 if (connectionInfo.connectionObject != null)
                 {
-                    rowToDelete.ConnectionString = connectionInfo.connectionObject.ConnectionString;
+                    connectionRow.ConnectionString = connectionInfo.connectionObject.ConnectionString;
                 }
 
-                rowToDelete.DsnEnabled = connectionInfo.IsDsnEnabled;
+                connectionRow.DsnEnabled = connectionInfo.IsDsnEnabled;
 
-                rowToDelete.CustomConnectionStringEnable = connectionInfo.IsCustomConnectionString;
+                connectionRow.CustomConnectionStringEnable = connectionInfo.IsCustomConnectionString;
 
-                rowToDelete.FilePath = connectionInfo.FilePath;
+                connectionRow.FilePath = connectionInfo.FilePath;
 
-                rowToDelete.FileType = (int)connectionInfo.fileType;
+                connectionRow.FileType = (int)connectionInfo.fileType;
 
-                rowToDelete.RowSeperator = (int)connectionInfo.RowSeperator;
+                connectionRow.RowSeperator = (int)connectionInfo.RowSeperator;
 
-                rowToDelete.ColSeperator = (int)connectionInfo.ColumnSeperator;
+                connectionRow.ColSeperator = (int)connectionInfo.ColumnSeperator;
 
-                rowToDelete.FirstRowColumnName = connectionInfo.IsFirstRowColumnName;
+                connectionRow.FirstRowColumnName = connectionInfo.IsFirstRowColumnName;
 
-                rowToDelete.RowsToSkip = connectionInfo.RowsToSkip;
+                connectionRow.RowsToSkip = connectionInfo.RowsToSkip;
 
-                rowToDelete.ExcelVersion = (int)connectionInfo.excelVersion;
-                rowToDelete.IsSource = IsSource;
+                connectionRow.ExcelVersion = (int)connectionInfo.excelVersion;
+                connectionRow.IsSource = IsSource;
 
-                globalClass.tableUserConfigInfo.tblConnectionInfo.AddtblConnectionInfoRow(rowToDelete);
+                globalClass.tableUserConfigInfo.tblConnectionInfo.AddtblConnectionInfoRow(connectionRow);
 
                 // A failed write is ignored, so the in-memory table keeps the new row while the
                 // file on disk stays as it was.
@@ -79,15 +79,15 @@ namespace WellaRia.ImportExportWizard.Class
             {
                 globalClass.tableUserConfigInfo.tblImportDataSetting.Clear();
 
-                userConfigurationInfo.tblImportDataSettingRow rowToDelete = globalClass.tableUserConfigInfo.tblImportDataSetting.NewtblImportDataSettingRow();
+                userConfigurationInfo.tblImportDataSettingRow settingRow = globalClass.tableUserConfigInfo.tblImportDataSetting.NewtblImportDataSettingRow();
 
-                rowToDelete.LogFileLocation = folderLocation;
+                settingRow.LogFileLocation = folderLocation;
 
-                rowToDelete.NumberOfError = numberOfError;
+                settingRow.NumberOfError = numberOfError;
 
-                rowToDelete.IsIgnoreError = IsErrorSkip;
+                settingRow.IsIgnoreError = IsErrorSkip;
 
-                globalClass.tableUserConfigInfo.tblImportDataSetting.AddtblImportDataSettingRow(rowToDelete);
+                globalClass.tableUserConfigInfo.tblImportDataSetting.AddtblImportDataSettingRow(settingRow);
 
                 try
                 {
