@@ -134,20 +134,20 @@ namespace WellaRia.ImportExportWizard.Class
         /// </summary>
         internal static List<string> getServerList()
         {
-            List<string> strChunks = new List<string>();
+            List<string> serverList = new List<string>();
 
             // Select() with no filter returns every row.
             List<DataRow> selectedRows = globalClass.tableUserConfigInfo.tblServerInformation.Select().ToList();
 
             foreach (userConfigurationInfo.tblServerInformationRow ServerInformation in selectedRows)
-                strChunks.Add(ServerInformation.ServerName);
+                serverList.Add(ServerInformation.ServerName);
 
-            if (!strChunks.Contains("(local)"))
-                strChunks.Add("(local)");
+            if (!serverList.Contains("(local)"))
+                serverList.Add("(local)");
 
-            strChunks.Add("<Browse For More>");
+            serverList.Add("<Browse For More>");
 
-            return strChunks;
+            return serverList;
         }
         #endregion
 
