@@ -415,9 +415,6 @@ namespace WellaRia.ImportExportWizard.Class
         /// </summary>
         public static void OnSqlRowsCopied(object sender, SqlRowsCopiedEventArgs e)
         {
-            
-
-            long count = e.RowsCopied;
             globalClass.importRecordProgressView.writeTableProgress(enumMessageType.Success, (int)e.RowsCopied);
             // Adds a fixed 100 per call, matching NotifyAfter = 100. Changing one needs the other
             // changed too.
@@ -446,9 +443,9 @@ namespace WellaRia.ImportExportWizard.Class
                     }
                     else if (dr[j].GetType().Name.Equals("Byte[]", StringComparison.OrdinalIgnoreCase))
                     {
-                        OleDbParameter sqlDate = new OleDbParameter(String.Format("@{0}", currentMappedTable.destinationColumnCollection.ElementAt(j).columnName.Replace(" ", "")), OleDbType.Binary);
-                        sqlDate.Value = dr[j];
-                        cmd.Parameters.Add(sqlDate);
+                        OleDbParameter binaryParam = new OleDbParameter(String.Format("@{0}", currentMappedTable.destinationColumnCollection.ElementAt(j).columnName.Replace(" ", "")), OleDbType.Binary);
+                        binaryParam.Value = dr[j];
+                        cmd.Parameters.Add(binaryParam);
                     }
                     else
                     {
@@ -849,10 +846,10 @@ namespace WellaRia.ImportExportWizard.Class
 
             // The folder is created when missing. This happens outside the try, so a failure here
             // is thrown to the caller instead of being returned as errorMessage.
-            string sPartedStr = Path.GetDirectoryName(path);
-            if (!Directory.Exists(sPartedStr))
+            string directoryName = Path.GetDirectoryName(path);
+            if (!Directory.Exists(directoryName))
             {
-                Directory.CreateDirectory(sPartedStr);
+                Directory.CreateDirectory(directoryName);
             }
             StreamWriter sw = null;
             try
@@ -861,8 +858,8 @@ namespace WellaRia.ImportExportWizard.Class
                 sw = new StreamWriter(path, !CreateNew);
                 sw.AutoFlush = true;
 
-                string strrSow = globalClass.GetSeperator(RowSeprator);
-                string strcSow = globalClass.GetSeperator(ColSeperator);
+                string rowSeparatorText = globalClass.GetSeperator(RowSeprator);
+                string columnSeparatorText = globalClass.GetSeperator(ColSeperator);
 
                 int totalRows = 0;
 
@@ -870,7 +867,7 @@ namespace WellaRia.ImportExportWizard.Class
 
                 // A row separator goes before the first line too, so appended output starts on a
                 // new record after whatever the file already holds.
-                sw.Write(strrSow);
+                sw.Write(rowSeparatorText);
                 if (IsFirstRowColName)
                 {
                     foreach (DataColumn dc in sourceTable.Columns)
@@ -884,10 +881,10 @@ namespace WellaRia.ImportExportWizard.Class
                         }
                         else
                         {
-                            sw.Write(String.Format("{0}{1}", dc.ColumnName, strcSow));
+                            sw.Write(String.Format("{0}{1}", dc.ColumnName, columnSeparatorText));
                         }
                     }
-                    sw.Write(strrSow);
+                    sw.Write(rowSeparatorText);
                     sw.Flush();
                     globalClass.importRecordProgressView.writeTableProgress(enumMessageType.Success, totalRows++);
                 }
@@ -905,10 +902,10 @@ namespace WellaRia.ImportExportWizard.Class
                         }
                         else
                         {
-                            sw.Write(obj + strcSow);
+                            sw.Write(obj + columnSeparatorText);
                         }
                     }
-                    sw.Write(strrSow);
+                    sw.Write(rowSeparatorText);
                     globalClass.SuccessRecord++;
                     globalClass.importRecordProgressView.writeTableProgress(enumMessageType.Success, totalRows++);
                 }
