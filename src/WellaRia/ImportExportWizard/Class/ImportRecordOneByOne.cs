@@ -310,7 +310,7 @@ namespace WellaRia.ImportExportWizard.Class
                         globalClass.SuccessRecord++;
                         cmd.Dispose();
                     }
-                    catch (System.Threading.ThreadAbortException exa)
+                    catch (System.Threading.ThreadAbortException)
                     { }
                     catch (Exception exe)
                     {
@@ -460,7 +460,7 @@ namespace WellaRia.ImportExportWizard.Class
                     globalClass.SuccessRecord++;
                     cmd.Dispose();
                 }
-                catch (System.Threading.ThreadAbortException exa)
+                catch (System.Threading.ThreadAbortException)
                 { }
                 catch (Exception exe)
                 {
@@ -526,7 +526,7 @@ namespace WellaRia.ImportExportWizard.Class
                     globalClass.SuccessRecord++;
                     cmd.Dispose();
                 }
-                catch (System.Threading.ThreadAbortException exa)
+                catch (System.Threading.ThreadAbortException)
                 { }
                 catch (Exception exe)
                 {
@@ -590,7 +590,7 @@ namespace WellaRia.ImportExportWizard.Class
                     globalClass.SuccessRecord++;
                     cmd.Dispose();
                 }
-                catch (System.Threading.ThreadAbortException exa)
+                catch (System.Threading.ThreadAbortException)
                 { }
                 catch (Exception exe)
                 {
@@ -774,7 +774,7 @@ namespace WellaRia.ImportExportWizard.Class
 
                 dsCurDataSet.WriteXml(globalClass.destinationConnectionInfo.FilePath);
             }
-            catch (System.Threading.ThreadAbortException exa)
+            catch (System.Threading.ThreadAbortException)
             { }
             catch (Exception ex)
             {
@@ -915,7 +915,7 @@ namespace WellaRia.ImportExportWizard.Class
                 //overall success
                 return true;
             }
-            catch (System.Threading.ThreadAbortException exa)
+            catch (System.Threading.ThreadAbortException)
             {
                 // An aborted thread counts as success here. The abort exception is still raised
                 // again by the runtime when this catch block ends.
