@@ -126,9 +126,9 @@ namespace WellaRia.ImportExportWizard.Control
             // Date and time parts are not zero-padded. For example, 3 July 2024 at 09:05:04 gives
             // "MSIEU732024954.log".
             filePath = strFilePath + string.Format("\\MSIEU{0}{1}{2}{3}{4}{5}.log", DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Year, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
-            // Despite its name, this list holds only Success-type messages. Those messages are
-            // printed under the table they belong to.
-            List<structLogInfo> errorLogList = LogFileUtility.getAllLogs().FindAll(delegate(structLogInfo m) { return (m.MessageType == enumMessageType.Success); });
+            // This list holds only Success-type messages. Those messages are printed under the
+            // table they belong to.
+            List<structLogInfo> successLogList = LogFileUtility.getAllLogs().FindAll(delegate(structLogInfo m) { return (m.MessageType == enumMessageType.Success); });
             TextWriter tw = null;
             try
             {
@@ -149,7 +149,7 @@ namespace WellaRia.ImportExportWizard.Control
 
                         // A message belongs to a table when its MessageSource equals the trimmed
                         // destination table name, ignoring case.
-                        foreach (structLogInfo msg in errorLogList.FindAll(delegate(structLogInfo m) { return m.MessageSource.Equals(currentMappedTable.destinationTableName.Trim(), StringComparison.OrdinalIgnoreCase); }))
+                        foreach (structLogInfo msg in successLogList.FindAll(delegate(structLogInfo m) { return m.MessageSource.Equals(currentMappedTable.destinationTableName.Trim(), StringComparison.OrdinalIgnoreCase); }))
                         {
                             tw.WriteLine(msg.MessageText);
                         }
@@ -167,7 +167,7 @@ namespace WellaRia.ImportExportWizard.Control
                         tw.WriteLine(string.Format("Source Table Name : {0}", currentMappedTable.sourceTableName));
                         tw.WriteLine(string.Format("Destination Table Name : {0}", currentMappedTable.destinationTableName));
 
-                        foreach (structLogInfo msg in errorLogList.FindAll(delegate(structLogInfo m) { return m.MessageSource.Equals(currentMappedTable.destinationTableName.Trim(), StringComparison.OrdinalIgnoreCase); }))
+                        foreach (structLogInfo msg in successLogList.FindAll(delegate(structLogInfo m) { return m.MessageSource.Equals(currentMappedTable.destinationTableName.Trim(), StringComparison.OrdinalIgnoreCase); }))
                         {
                             tw.WriteLine(msg.MessageText);
                         }
