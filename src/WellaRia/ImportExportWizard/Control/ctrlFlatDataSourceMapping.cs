@@ -579,7 +579,7 @@ namespace WellaRia.ImportExportWizard.Control
             TableStatus tblStatus;
             string tooltipmessage;
             bool rowchecked = true;
-            string toolTip = string.Empty; string destinationTableName = string.Empty;
+            string sourceTableName = string.Empty; string destinationTableName = string.Empty;
 
             this.Cursor = Cursors.WaitCursor;
             structMappedTableInfo mappedTable;
@@ -601,8 +601,7 @@ namespace WellaRia.ImportExportWizard.Control
                 {
                     if (Boolean.Parse(row.Cells["SelectTableColumn"].Text))
                     {
-                        // toolTip holds the source table name here.
-                        toolTip = row.Cells["SourceTableColumn"].Text.Trim();
+                        sourceTableName = row.Cells["SourceTableColumn"].Text.Trim();
                         destinationTableName = row.Cells["DestinationTableColumn"].Text.Trim();
                         if (string.IsNullOrEmpty(destinationTableName))
                         {
@@ -630,7 +629,7 @@ namespace WellaRia.ImportExportWizard.Control
                             {
                                 row.Tag = null;
                                 getMappedTable(
-                                   toolTip,
+                                   sourceTableName,
                                     destinationTableName
                                     , out mappedTable);
                             }
