@@ -117,7 +117,7 @@ namespace WellaRia.ImportExportWizard.Control
                                 rw.Cells[2].IgnoreRowColActivation = true;
                                 rw.Cells[2].Activation = Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
                                 rw.Cells[3].IgnoreRowColActivation = true;
-                                rw.Cells[3].Activation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly; ;
+                                rw.Cells[3].Activation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
                             }
                         }
                     }
@@ -395,8 +395,7 @@ namespace WellaRia.ImportExportWizard.Control
 
         private void getMappedTable(string sourceTableName, string destinationTableName, out structMappedTableInfo mappedTable)
         {
-            string destinationPath;
-            destinationPath = string.Empty;
+            string destinationPath = string.Empty;
             if (this.rdbSingleFileMapping.Checked)
             {
                 destinationPath = ImportExportUtility.Class.globalClass.destinationConnectionInfo.FilePath;
@@ -465,7 +464,6 @@ namespace WellaRia.ImportExportWizard.Control
 
         private void ultraGridMappedTable_ClickCellButton(object sender, CellEventArgs e)
         {
-            Infragistics.Win.UltraWinGrid.UltraGridBand band = this.ultraGridMappedTable.DisplayLayout.Bands[0];
             UltraGridRow row = e.Cell.Row;
             // Only checked rows open the editor. Validation runs first, then the empty-name check
             // that the pattern lets through.
