@@ -324,8 +324,8 @@ namespace WellaRia.ImportExportWizard.Control
                         // case-insensitively) into SQL Server use the overload that does not take
                         // the loaded DataTable, the only destination it copies to. Their rows are
                         // not added to totalRows, so the bar is not set from them.
-                        structDataTypeInfo strImageDataType = mappedTableInfo.sourceColumnCollection.Find(m => m.dataTypeName.ToLower() == "image");
-                        if (strImageDataType == null || globalClass.destinationConnectionInfo.dataSourceType != ImportExportUtility.Class.enumDataSource.SqlServer)
+                        structDataTypeInfo imageColumn = mappedTableInfo.sourceColumnCollection.Find(m => m.dataTypeName.ToLower() == "image");
+                        if (imageColumn == null || globalClass.destinationConnectionInfo.dataSourceType != ImportExportUtility.Class.enumDataSource.SqlServer)
                         {
                             totalRows += dtData.Rows.Count;
                             writeInitialTableInfo(mappedTableInfo.sourceTableName, mappedTableInfo.destinationTableName);
