@@ -92,7 +92,7 @@ namespace WellaRia.ImportExportWizard.Control
         {
             FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
             folderBrowserDialog1.RootFolder = Environment.SpecialFolder.Desktop;
-            folderBrowserDialog1.ShowNewFolderButton = true; ;
+            folderBrowserDialog1.ShowNewFolderButton = true;
             if (DialogResult.OK == folderBrowserDialog1.ShowDialog())
             {
                  txtLogFile.Text = folderBrowserDialog1.SelectedPath;
@@ -118,7 +118,6 @@ namespace WellaRia.ImportExportWizard.Control
             }
            
 
-            int ErrorNumbers = (int)numErrorNumber.Value;
             return true;
         }
         /// <summary>
@@ -176,8 +175,7 @@ namespace WellaRia.ImportExportWizard.Control
                 gpbDataTransferReport.Enabled = true;
 
                 // The worker advances this label after each table.
-                string strWrite = string.Format("Processing table {0} of {1}", (1), (globalClass.globalMappedTableCollection.Count));
-                lblTableProcessedInfo.Text = strWrite;
+                lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", 1, globalClass.globalMappedTableCollection.Count);
 
                 if(globalClass.globalForm != null)
                 {
@@ -238,12 +236,12 @@ namespace WellaRia.ImportExportWizard.Control
             if (lblTableProcessedInfo.InvokeRequired)
             {
                 lblTableProcessedInfo.Invoke(new MethodInvoker(delegate {
-                    lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", Math.Min(tableProcess + 1, globalClass.globalMappedTableCollection.Count), (globalClass.globalMappedTableCollection.Count));
+                    lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", Math.Min(tableProcess + 1, globalClass.globalMappedTableCollection.Count), globalClass.globalMappedTableCollection.Count);
                 }));
             }
             else
             {
-                lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", Math.Min(tableProcess + 1, globalClass.globalMappedTableCollection.Count), (globalClass.globalMappedTableCollection.Count));
+                lblTableProcessedInfo.Text = string.Format("Processing table {0} of {1}", Math.Min(tableProcess + 1, globalClass.globalMappedTableCollection.Count), globalClass.globalMappedTableCollection.Count);
             }
         }
         private void writeInitialTableInfo(string sourceTableName, string destinationTableName)
