@@ -47,22 +47,22 @@ namespace WellaRia.ImportExportWizard.Control
             ultraGridMappedTable.Hide();
 
             //Get Table Names List from Source.And add to grid
-            List<string> dataTable = ConnectionFactory.GetTableNameCollection(globalClass.sourceConnectionInfo, out errorMessage);
+            List<string> tableNames = ConnectionFactory.GetTableNameCollection(globalClass.sourceConnectionInfo, out errorMessage);
             // With no list the grid stays empty, and the reason, when there is one, is shown.
-            if (dataTable == null)
+            if (tableNames == null)
             {
                 if (!string.IsNullOrEmpty(errorMessage))
                 {
                     MessageBox.Show(errorMessage, "Message from Import Export Utility", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
-                dataTable = new List<string>();
+                tableNames = new List<string>();
             }
             UltraGridBand gridBand = ultraGridMappedTable.DisplayLayout.Bands[0];
             // MaxRows equal to the number of source tables keeps the band from holding more rows
             // than were added.
-            gridBand.MaxRows = dataTable.Count;
+            gridBand.MaxRows = tableNames.Count;
             UltraGridRow row;
-            foreach (string tableName in dataTable)
+            foreach (string tableName in tableNames)
             {
                 row = gridBand.AddNew();
                 row.Cells[1].Value = tableName;
@@ -95,30 +95,30 @@ namespace WellaRia.ImportExportWizard.Control
             {
                 try
                 {
-                    XmlDocument doc2 = new XmlDocument();
-                    doc2.Load(globalClass.Filename);
+                    XmlDocument document = new XmlDocument();
+                    document.Load(globalClass.Filename);
 
-                    XmlNode settings = doc2.SelectSingleNode(".//TableInformation");
+                    XmlNode settings = document.SelectSingleNode(".//TableInformation");
 
                     for (int i = 0; i < ultraGridMappedTable.Rows.Count; i++)
                     {
-                        var admin1 = ultraGridMappedTable.Rows[i];
+                        var gridRow = ultraGridMappedTable.Rows[i];
                         for (int j = 0; j < settings.ChildNodes.Count; j++)
                         {
                             // Cells are addressed by position, following the designer's column
                             // order: 0 tick, 1 source, 2 destination, 3 Edit Mapping.
-                            if (admin1.Cells[1].Text.ToLower() == settings.ChildNodes[j].ChildNodes[0].InnerText.ToLower() && settings.ChildNodes[j].ChildNodes[2].InnerText.ToLower() == "true")
+                            if (gridRow.Cells[1].Text.ToLower() == settings.ChildNodes[j].ChildNodes[0].InnerText.ToLower() && settings.ChildNodes[j].ChildNodes[2].InnerText.ToLower() == "true")
                             {
-                                admin1.Appearance.BackColor = Color.AliceBlue;                                
-                                admin1.Cells[0].Value = true;
-                                admin1.Cells[2].Value = settings.ChildNodes[j].ChildNodes[1].InnerText;
+                                gridRow.Appearance.BackColor = Color.AliceBlue;                                
+                                gridRow.Cells[0].Value = true;
+                                gridRow.Cells[2].Value = settings.ChildNodes[j].ChildNodes[1].InnerText;
                                 // IgnoreRowColActivation lets the cell's own Activation override
                                 // the column-level Disabled set in the constructor. Without it the
                                 // restored destination stays locked.
-                                admin1.Cells[2].IgnoreRowColActivation = true;
-                                admin1.Cells[2].Activation = Activation.AllowEdit;
-                                admin1.Cells[3].IgnoreRowColActivation = true;
-                                admin1.Cells[3].Activation = Activation.NoEdit;
+                                gridRow.Cells[2].IgnoreRowColActivation = true;
+                                gridRow.Cells[2].Activation = Activation.AllowEdit;
+                                gridRow.Cells[3].IgnoreRowColActivation = true;
+                                gridRow.Cells[3].Activation = Activation.NoEdit;
                             }
                         }
                     }
@@ -141,11 +141,11 @@ namespace WellaRia.ImportExportWizard.Control
 
             string errorMessage = string.Empty;
             // With no list, the column gets no value list and the destination can only be typed.
-            List<string> dataTable = ConnectionFactory.GetTableNameCollection(globalClass.destinationConnectionInfo, out errorMessage);
-            if (dataTable != null)
+            List<string> tableNames = ConnectionFactory.GetTableNameCollection(globalClass.destinationConnectionInfo, out errorMessage);
+            if (tableNames != null)
             {
                 ValueList vl = new ValueList();
-                foreach (string tableName in dataTable)
+                foreach (string tableName in tableNames)
                 {
                     vl.ValueListItems.Add(tableName);
                 }
@@ -719,25 +719,25 @@ namespace WellaRia.ImportExportWizard.Control
                     {
                         try
                         {
-                            XmlDocument doc2 = new XmlDocument();
-                            doc2.Load(globalClass.Filename);
+                            XmlDocument document = new XmlDocument();
+                            document.Load(globalClass.Filename);
 
-                            XmlNode settings = doc2.SelectSingleNode(".//TableInformation");
+                            XmlNode settings = document.SelectSingleNode(".//TableInformation");
 
                             for (int i = 0; i < ultraGridMappedTable.Rows.Count; i++)
                             {
-                                var admin1 = ultraGridMappedTable.Rows[i];
+                                var gridRow = ultraGridMappedTable.Rows[i];
                                 for (int j = 0; j < settings.ChildNodes.Count; j++)
                                 {
-                                    if (admin1.Cells[1].Text.ToLower() == settings.ChildNodes[j].ChildNodes[0].InnerText.ToLower() && settings.ChildNodes[j].ChildNodes[2].InnerText.ToLower() == "true")
+                                    if (gridRow.Cells[1].Text.ToLower() == settings.ChildNodes[j].ChildNodes[0].InnerText.ToLower() && settings.ChildNodes[j].ChildNodes[2].InnerText.ToLower() == "true")
                                     {
-                                        admin1.Appearance.BackColor = Color.AliceBlue;
-                                        admin1.Cells[0].Value = true;
-                                        admin1.Cells[2].Value = settings.ChildNodes[j].ChildNodes[1].InnerText;
-                                        admin1.Cells[2].IgnoreRowColActivation = true;
-                                        admin1.Cells[2].Activation = Activation.AllowEdit;
-                                        admin1.Cells[3].IgnoreRowColActivation = true;
-                                        admin1.Cells[3].Activation = Activation.NoEdit;
+                                        gridRow.Appearance.BackColor = Color.AliceBlue;
+                                        gridRow.Cells[0].Value = true;
+                                        gridRow.Cells[2].Value = settings.ChildNodes[j].ChildNodes[1].InnerText;
+                                        gridRow.Cells[2].IgnoreRowColActivation = true;
+                                        gridRow.Cells[2].Activation = Activation.AllowEdit;
+                                        gridRow.Cells[3].IgnoreRowColActivation = true;
+                                        gridRow.Cells[3].Activation = Activation.NoEdit;
                                     }
                                 }
                             }
