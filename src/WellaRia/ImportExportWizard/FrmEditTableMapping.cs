@@ -664,7 +664,7 @@ namespace WellaRia.ImportExportWizard
                         if (!string.IsNullOrEmpty(sourceDataInfo.columnName))
                         {
                             destinationDataInfo.columnName = currentRow.Cells["DestinationColumnName"].Text.Trim();
-                            destinationDataInfo.dataTypeName = ((object)currentRow.Cells["DataType"].Value).ToString();
+                            destinationDataInfo.dataTypeName = currentRow.Cells["DataType"].Value.ToString();
 
                             if (!string.IsNullOrEmpty(currentRow.Cells["Length"].Text.Trim()))
                             {
@@ -1004,7 +1004,7 @@ namespace WellaRia.ImportExportWizard
         /// </summary>
         private void ultraGridMappedTableInfo_AfterCellUpdate(object sender, CellEventArgs e)
         {
-            if ((object)e.Cell == (object)e.Cell.Row.Cells["Scale"])
+            if (e.Cell == e.Cell.Row.Cells["Scale"])
             {
                 if (!string.IsNullOrEmpty(e.Cell.Row.Cells["Precision"].Text.Trim()) && !string.IsNullOrEmpty(e.Cell.Row.Cells["Scale"].Text.Trim()))
                 {
@@ -1074,13 +1074,13 @@ namespace WellaRia.ImportExportWizard
         {
             // During CellChange the cell's Value still holds the committed value while Text holds
             // the edited text. This keeps the value to restore if a check rejects the edit.
-            string currentCellOldValue = (e.Cell.Value).ToString();
+            string currentCellOldValue = e.Cell.Value.ToString();
 
-            if ((object)e.Cell == (object)e.Cell.Row.Cells["IsNullable"])
+            if (e.Cell == e.Cell.Row.Cells["IsNullable"])
             {
                 checkNullableColumn(e.Cell.Row);
             }
-            else if ((object)e.Cell == (object)e.Cell.Row.Cells["DataType"])
+            else if (e.Cell == e.Cell.Row.Cells["DataType"])
             {
                 if (checkColumnDataType(e.Cell.Row, e.Cell, currentCellOldValue))
                 {
@@ -1089,13 +1089,13 @@ namespace WellaRia.ImportExportWizard
                     setDefaultDataType_Value(e.Cell.Row);
                 }
             }
-            else if ((object)e.Cell == (object)e.Cell.Row.Cells["Length"])
+            else if (e.Cell == e.Cell.Row.Cells["Length"])
             {
                 // The length is checked against the unique-key rules. A rejected length is set
                 // back inside checkColumnDataType.
                 checkColumnDataType(e.Cell.Row, e.Cell, currentCellOldValue);
             }
-            else if ((object)e.Cell == (object)e.Cell.Row.Cells["Precision"])
+            else if (e.Cell == e.Cell.Row.Cells["Precision"])
             {
                 // Editing the precision copies the same value into the scale. For example,
                 // precision 10 makes the scale 10. The edited text is copied, as Value still holds
@@ -1170,7 +1170,7 @@ namespace WellaRia.ImportExportWizard
             {
                 bool showWarning = false;
 
-                if ((object)currentCell == (object)currentRow.Cells["Length"])
+                if (currentCell == currentRow.Cells["Length"])
                 {
                     // A cleared length passes without a check.
                     if (string.IsNullOrEmpty(currentCell.Text.Trim()))
@@ -1263,7 +1263,7 @@ namespace WellaRia.ImportExportWizard
             if (!previousValue_ColumnText.Equals(currentCell.Text.Trim(), StringComparison.OrdinalIgnoreCase))
             {
                 //if IsNewlyCreated Destination ComboBox Item is Added
-                if ((object)currentCell == (object)currentRow.Cells["DestinationColumnName"])
+                if (currentCell == currentRow.Cells["DestinationColumnName"])
                 {
                     IndexOfCurrentRow = globalClass.lstDestinationColumnCollection.FindIndex(m => m.columnName.Equals(currentCell.Text.Trim(), StringComparison.OrdinalIgnoreCase));
                     if (IndexOfCurrentRow == -1)
@@ -1279,7 +1279,7 @@ namespace WellaRia.ImportExportWizard
 
             if (selectUsingOldValue)
             {
-                if ((object)currentCell == (object)currentRow.Cells["DestinationColumnName"]
+                if (currentCell == currentRow.Cells["DestinationColumnName"]
                     && !currentCell.Text.Trim().Equals(previousValue_ColumnText, StringComparison.OrdinalIgnoreCase))
                 {
                     IndexOfCurrentRow = globalClass.lstDestinationColumnCollection.FindIndex(m => m.columnName.Equals(previousValue_ColumnText, StringComparison.OrdinalIgnoreCase));
@@ -1484,8 +1484,8 @@ namespace WellaRia.ImportExportWizard
         private void ultraGridMappedTableInfo_BeforeEnterEditMode(object sender, CancelEventArgs e)
         {
             UltraGridCell currentCell = ultraGridMappedTableInfo.ActiveCell;
-            if (currentCell != null && (object)currentCell.Column ==
-                (object)ultraGridMappedTableInfo.DisplayLayout.Bands[0].Columns["DestinationColumnName"])
+            if (currentCell != null && currentCell.Column ==
+                ultraGridMappedTableInfo.DisplayLayout.Bands[0].Columns["DestinationColumnName"])
             {
                 previousValue_ColumnText = currentCell.Text.Trim();
             }
