@@ -877,12 +877,12 @@ namespace WellaRia.ImportExportWizard
         /// Writes a label in maroon and a value in blue, then sets the colour back to black for
         /// whatever is appended next.
         /// </summary>
-        private void setCustomMessage(string columnName, string columnValue)
+        private void setCustomMessage(string label, string value)
         {
             rtbMappedDescription.SelectionColor = Color.Maroon;
-            rtbMappedDescription.AppendText(columnName + " : ");
+            rtbMappedDescription.AppendText(label + " : ");
             rtbMappedDescription.SelectionColor = Color.Blue;
-            rtbMappedDescription.AppendText(columnValue);
+            rtbMappedDescription.AppendText(value);
             rtbMappedDescription.SelectionColor = Color.Black;
         }
 
@@ -920,12 +920,12 @@ namespace WellaRia.ImportExportWizard
                     // fetched.
                     xmldoc.XmlResolver = null;
                     xmldoc.Load(globalClass.Filename);
-                    System.Xml.XmlNode DestinationNodeList = xmldoc.SelectSingleNode(".//Destination");
-                    for (int b = 0; b < DestinationNodeList.ChildNodes.Count; b++)
+                    System.Xml.XmlNode destinationNode = xmldoc.SelectSingleNode(".//Destination");
+                    for (int tableIndex = 0; tableIndex < destinationNode.ChildNodes.Count; tableIndex++)
                     {
                         // The saved table is found by comparing the destination table name with
                         // each child's NamespaceURI, ignoring case.
-                        if (currentMappedTable.destinationTableName.ToLower() == DestinationNodeList.ChildNodes[b].NamespaceURI.ToLower())
+                        if (currentMappedTable.destinationTableName.ToLower() == destinationNode.ChildNodes[tableIndex].NamespaceURI.ToLower())
                         {
                             for (int i = 0; i < ultraGridMappedTableInfo.Rows.Count; i++)
                             {
@@ -940,7 +940,7 @@ namespace WellaRia.ImportExportWizard
                                         // The old text is recorded first so saveColumnValue can
                                         // find a renamed destination entry by its previous name.
                                         previousValue_ColumnText = Row.Cells[j + 1].Text;
-                                        Row.Cells[j + 1].Value = DestinationNodeList.ChildNodes[b].ChildNodes[0].ChildNodes[i].ChildNodes[j].InnerText;
+                                        Row.Cells[j + 1].Value = destinationNode.ChildNodes[tableIndex].ChildNodes[0].ChildNodes[i].ChildNodes[j].InnerText;
                                         saveColumnValue(Row.Cells[j + 1], Row);
                                     }
                                     catch { }
@@ -1008,12 +1008,12 @@ namespace WellaRia.ImportExportWizard
             {
                 if (!string.IsNullOrEmpty(e.Cell.Row.Cells["Precision"].Text.Trim()) && !string.IsNullOrEmpty(e.Cell.Row.Cells["Scale"].Text.Trim()))
                 {
-                    int pre = Convert.ToInt32(e.Cell.Row.Cells["Precision"].Text);
+                    int precision = Convert.ToInt32(e.Cell.Row.Cells["Precision"].Text);
                     int scale = Convert.ToInt32(e.Cell.Row.Cells["Scale"].Value);
-                    if (pre < scale)
+                    if (precision < scale)
                     {
                         MessageBox.Show(@"Scale value can not be greater than Precision value. Scale value reset to its max possible value.", "Message from Import Export Utility.", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        e.Cell.Value = pre;
+                        e.Cell.Value = precision;
                     }
                 }
             }
@@ -1255,7 +1255,7 @@ namespace WellaRia.ImportExportWizard
             if (currentCell == null || currentRow == null)
                 return;
 
-            int IndexOfCurrentRow = -1;
+            int indexDestinationColumn = -1;
             bool selectUsingOldValue = false;
             //If Newly Destination Column Created.
             //Find With Old Value
@@ -1265,8 +1265,8 @@ namespace WellaRia.ImportExportWizard
                 //if IsNewlyCreated Destination ComboBox Item is Added
                 if (currentCell == currentRow.Cells["DestinationColumnName"])
                 {
-                    IndexOfCurrentRow = globalClass.lstDestinationColumnCollection.FindIndex(m => m.columnName.Equals(currentCell.Text.Trim(), StringComparison.OrdinalIgnoreCase));
-                    if (IndexOfCurrentRow == -1)
+                    indexDestinationColumn = globalClass.lstDestinationColumnCollection.FindIndex(m => m.columnName.Equals(currentCell.Text.Trim(), StringComparison.OrdinalIgnoreCase));
+                    if (indexDestinationColumn == -1)
                     {
                         selectUsingOldValue = true;
                     }
@@ -1282,87 +1282,87 @@ namespace WellaRia.ImportExportWizard
                 if (currentCell == currentRow.Cells["DestinationColumnName"]
                     && !currentCell.Text.Trim().Equals(previousValue_ColumnText, StringComparison.OrdinalIgnoreCase))
                 {
-                    IndexOfCurrentRow = globalClass.lstDestinationColumnCollection.FindIndex(m => m.columnName.Equals(previousValue_ColumnText, StringComparison.OrdinalIgnoreCase));
+                    indexDestinationColumn = globalClass.lstDestinationColumnCollection.FindIndex(m => m.columnName.Equals(previousValue_ColumnText, StringComparison.OrdinalIgnoreCase));
                 }
                 else
                 {
-                    IndexOfCurrentRow = globalClass.lstDestinationColumnCollection.FindIndex(m => m.columnName.Equals(currentRow.Cells["DestinationColumnName"].Text.Trim(), StringComparison.OrdinalIgnoreCase));
+                    indexDestinationColumn = globalClass.lstDestinationColumnCollection.FindIndex(m => m.columnName.Equals(currentRow.Cells["DestinationColumnName"].Text.Trim(), StringComparison.OrdinalIgnoreCase));
                 }
 
                 // A row whose entry can't be found is left unsaved.
-                if (IndexOfCurrentRow == -1)
+                if (indexDestinationColumn == -1)
                     return;
 
                 switch (currentCell.Column.Key.ToLower())
                 {
                     case "destinationcolumnname":
-                        globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].columnName = currentRow.Cells["DestinationColumnName"].Text.Trim();
+                        globalClass.lstDestinationColumnCollection[indexDestinationColumn].columnName = currentRow.Cells["DestinationColumnName"].Text.Trim();
                         previousValue_ColumnText = currentRow.Cells["DestinationColumnName"].Text.Trim();
                         break;
                     case "isnullable":
-                        globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].allowDBNull = Convert.ToBoolean(currentRow.Cells["IsNullable"].Text.Trim());
+                        globalClass.lstDestinationColumnCollection[indexDestinationColumn].allowDBNull = Convert.ToBoolean(currentRow.Cells["IsNullable"].Text.Trim());
                         break;
 
                     case "datatype":
-                        globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].dataTypeName = currentRow.Cells["DataType"].Text.Trim();
+                        globalClass.lstDestinationColumnCollection[indexDestinationColumn].dataTypeName = currentRow.Cells["DataType"].Text.Trim();
 
                         if (!string.IsNullOrEmpty(currentRow.Cells["Length"].Text.Trim()))
                         {
-                            globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].length = Convert.ToInt32(currentRow.Cells["Length"].Text.Trim());
+                            globalClass.lstDestinationColumnCollection[indexDestinationColumn].length = Convert.ToInt32(currentRow.Cells["Length"].Text.Trim());
                         }
                         else
                         {
                             // Cleared numeric cells are stored as 0.
-                            globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].length = 0;
+                            globalClass.lstDestinationColumnCollection[indexDestinationColumn].length = 0;
                         }
 
                         if (!string.IsNullOrEmpty(currentRow.Cells["Precision"].Text.Trim()))
                         {
-                            globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].numericPrecesion = Convert.ToInt32(currentRow.Cells["Precision"].Text.Trim());
+                            globalClass.lstDestinationColumnCollection[indexDestinationColumn].numericPrecesion = Convert.ToInt32(currentRow.Cells["Precision"].Text.Trim());
                         }
                         else
                         {
-                            globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].numericPrecesion = 0;
+                            globalClass.lstDestinationColumnCollection[indexDestinationColumn].numericPrecesion = 0;
                         }
 
                         if (!string.IsNullOrEmpty(currentRow.Cells["Scale"].Text.Trim()))
                         {
-                            globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].numericScale = Convert.ToInt32(currentRow.Cells["Scale"].Text.Trim());
+                            globalClass.lstDestinationColumnCollection[indexDestinationColumn].numericScale = Convert.ToInt32(currentRow.Cells["Scale"].Text.Trim());
                         }
                         else
                         {
-                            globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].numericScale = 0;
+                            globalClass.lstDestinationColumnCollection[indexDestinationColumn].numericScale = 0;
                         }
                         break;
 
                     case "length":
                         if (!string.IsNullOrEmpty(currentRow.Cells["Length"].Text.Trim()))
                         {
-                            globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].length = Convert.ToInt32(currentRow.Cells["Length"].Text.Trim());
+                            globalClass.lstDestinationColumnCollection[indexDestinationColumn].length = Convert.ToInt32(currentRow.Cells["Length"].Text.Trim());
                         }
                         else
                         {
-                            globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].length = 0;
+                            globalClass.lstDestinationColumnCollection[indexDestinationColumn].length = 0;
                         }
                         break;
                     case "precision":
                         if (!string.IsNullOrEmpty(currentRow.Cells["Precision"].Text.Trim()))
                         {
-                            globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].numericPrecesion = Convert.ToInt32(currentRow.Cells["Precision"].Text.Trim());
+                            globalClass.lstDestinationColumnCollection[indexDestinationColumn].numericPrecesion = Convert.ToInt32(currentRow.Cells["Precision"].Text.Trim());
                         }
                         else
                         {
-                            globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].numericPrecesion = 0;
+                            globalClass.lstDestinationColumnCollection[indexDestinationColumn].numericPrecesion = 0;
                         }
                         break;
                     case "scale":
                         if (!string.IsNullOrEmpty(currentRow.Cells["Scale"].Text.Trim()))
                         {
-                            globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].numericScale = Convert.ToInt32(currentRow.Cells["Scale"].Text.Trim());
+                            globalClass.lstDestinationColumnCollection[indexDestinationColumn].numericScale = Convert.ToInt32(currentRow.Cells["Scale"].Text.Trim());
                         }
                         else
                         {
-                            globalClass.lstDestinationColumnCollection[IndexOfCurrentRow].numericScale = 0;
+                            globalClass.lstDestinationColumnCollection[indexDestinationColumn].numericScale = 0;
                         }
                         break;
                 }
@@ -1496,10 +1496,10 @@ namespace WellaRia.ImportExportWizard
         /// </summary>
         private void ultraGridMappedTableInfo_AfterSelectChange(object sender, AfterSelectChangeEventArgs e)
         {
-            SelectedRowsCollection selectedRow = ultraGridMappedTableInfo.Selected.Rows;
-            if (selectedRow != null && selectedRow.Count > 0)
+            SelectedRowsCollection selectedRows = ultraGridMappedTableInfo.Selected.Rows;
+            if (selectedRows != null && selectedRows.Count > 0)
             {
-                enumMessageType messageType = compareDataTypeInfo(selectedRow[0]);
+                enumMessageType messageType = compareDataTypeInfo(selectedRows[0]);
                 WriteMessage(messageType);
             }
         }
