@@ -120,7 +120,6 @@ namespace WellaRia.ImportExportWizard
         private void bindDataTypeInDataTypeColumn()
         {
             UltraGridColumn dataTypeColumn = ultraGridMappedTableInfo.DisplayLayout.Bands[0].Columns["DataType"];
-            ValueList dataTypes = new ValueList();
 
             switch (globalClass.destinationConnectionInfo.dataSourceType)
             {
@@ -1160,7 +1159,6 @@ namespace WellaRia.ImportExportWizard
             bool checkStatus = true;
 
             string currentSelectedDataType = currentRow.Cells["DataType"].Text.Trim();
-            string currentSelectedDestinationColumn = currentCell.Text.Trim();
             structDataTypeInfo currentDestinationField = globalClass.
                 lstDestinationColumnCollection.Find(m => m.columnName.Equals(currentRow.Cells["DestinationColumnName"].Text.Trim()));
 
