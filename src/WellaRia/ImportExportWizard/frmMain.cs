@@ -759,101 +759,101 @@ namespace WellaRia.ImportExportWizard
                         // separator, 15 rows to skip, 16 column separator, 17 user name, 18
                         // password, 19 DSN name, 20 custom string. Positions 1 to 3 are not read.
                         // The destination node below uses the same layout.
-                        System.Xml.XmlNode sourceConnectinString = xmlDoc.SelectSingleNode(".//SourceConnectionStringInfo");
+                        System.Xml.XmlNode sourceConnectionNode = xmlDoc.SelectSingleNode(".//SourceConnectionStringInfo");
 
                         // Only "sqlserver", "access" and "excel" get a new connection object;
                         // other types keep whatever object was there. The test is on lower-cased
                         // text, and Enum.Parse below also ignores case.
-                        if (sourceConnectinString.ChildNodes[4].InnerText.ToLower() == "sqlserver")
+                        if (sourceConnectionNode.ChildNodes[4].InnerText.ToLower() == "sqlserver")
                         {
-                            globalClass.sourceConnectionInfo.connectionObject = new System.Data.SqlClient.SqlConnection(sourceConnectinString.ChildNodes[0].InnerText.ToString());
+                            globalClass.sourceConnectionInfo.connectionObject = new System.Data.SqlClient.SqlConnection(sourceConnectionNode.ChildNodes[0].InnerText);
                         }
                         else
-                            if (sourceConnectinString.ChildNodes[4].InnerText.ToLower() == "access" || sourceConnectinString.ChildNodes[4].InnerText.ToLower() == "excel")
+                            if (sourceConnectionNode.ChildNodes[4].InnerText.ToLower() == "access" || sourceConnectionNode.ChildNodes[4].InnerText.ToLower() == "excel")
                             {
-                                globalClass.sourceConnectionInfo.connectionObject = new System.Data.OleDb.OleDbConnection(sourceConnectinString.ChildNodes[0].InnerText);
+                                globalClass.sourceConnectionInfo.connectionObject = new System.Data.OleDb.OleDbConnection(sourceConnectionNode.ChildNodes[0].InnerText);
                             }
 
-                        globalClass.sourceConnectionInfo.dataSourceType = (enumDataSource)Enum.Parse(typeof(enumDataSource), sourceConnectinString.ChildNodes[4].InnerText, true);
-                        globalClass.sourceConnectionInfo.DirectoryLocation = sourceConnectinString.ChildNodes[5].InnerText;
-                        globalClass.sourceConnectionInfo.excelVersion = (enumExcelVersion)Enum.Parse(typeof(enumExcelVersion), sourceConnectinString.ChildNodes[6].InnerText, true);
-                        globalClass.sourceConnectionInfo.FilePath = sourceConnectinString.ChildNodes[7].InnerText;
-                        globalClass.sourceConnectionInfo.fileType = (enumFileType)Enum.Parse(typeof(enumFileType), sourceConnectinString.ChildNodes[8].InnerText, true);
-                        globalClass.sourceConnectionInfo.IsCustomConnectionString = Convert.ToBoolean(sourceConnectinString.ChildNodes[9].InnerText);
-                        globalClass.sourceConnectionInfo.IsDsnEnabled = Convert.ToBoolean(sourceConnectinString.ChildNodes[10].InnerText);
-                        globalClass.sourceConnectionInfo.IsFirstRowColumnName = Convert.ToBoolean(sourceConnectinString.ChildNodes[11].InnerText);
-                        globalClass.sourceConnectionInfo.IsNewFile = Convert.ToBoolean(sourceConnectinString.ChildNodes[12].InnerText);
-                        globalClass.sourceConnectionInfo.providerName = sourceConnectinString.ChildNodes[13].InnerText;
-                        globalClass.sourceConnectionInfo.RowSeperator = (enumTextFileSeperator)Enum.Parse(typeof(enumTextFileSeperator), sourceConnectinString.ChildNodes[14].InnerText, true);
-                        globalClass.sourceConnectionInfo.RowsToSkip = Convert.ToInt32(sourceConnectinString.ChildNodes[15].InnerText);
-                        globalClass.sourceConnectionInfo.ColumnSeperator = (enumTextFileSeperator)Enum.Parse(typeof(enumTextFileSeperator), sourceConnectinString.ChildNodes[16].InnerText, true);
-                        globalClass.SqlUsernameSource = sourceConnectinString.ChildNodes[17].InnerText;
+                        globalClass.sourceConnectionInfo.dataSourceType = (enumDataSource)Enum.Parse(typeof(enumDataSource), sourceConnectionNode.ChildNodes[4].InnerText, true);
+                        globalClass.sourceConnectionInfo.DirectoryLocation = sourceConnectionNode.ChildNodes[5].InnerText;
+                        globalClass.sourceConnectionInfo.excelVersion = (enumExcelVersion)Enum.Parse(typeof(enumExcelVersion), sourceConnectionNode.ChildNodes[6].InnerText, true);
+                        globalClass.sourceConnectionInfo.FilePath = sourceConnectionNode.ChildNodes[7].InnerText;
+                        globalClass.sourceConnectionInfo.fileType = (enumFileType)Enum.Parse(typeof(enumFileType), sourceConnectionNode.ChildNodes[8].InnerText, true);
+                        globalClass.sourceConnectionInfo.IsCustomConnectionString = Convert.ToBoolean(sourceConnectionNode.ChildNodes[9].InnerText);
+                        globalClass.sourceConnectionInfo.IsDsnEnabled = Convert.ToBoolean(sourceConnectionNode.ChildNodes[10].InnerText);
+                        globalClass.sourceConnectionInfo.IsFirstRowColumnName = Convert.ToBoolean(sourceConnectionNode.ChildNodes[11].InnerText);
+                        globalClass.sourceConnectionInfo.IsNewFile = Convert.ToBoolean(sourceConnectionNode.ChildNodes[12].InnerText);
+                        globalClass.sourceConnectionInfo.providerName = sourceConnectionNode.ChildNodes[13].InnerText;
+                        globalClass.sourceConnectionInfo.RowSeperator = (enumTextFileSeperator)Enum.Parse(typeof(enumTextFileSeperator), sourceConnectionNode.ChildNodes[14].InnerText, true);
+                        globalClass.sourceConnectionInfo.RowsToSkip = Convert.ToInt32(sourceConnectionNode.ChildNodes[15].InnerText);
+                        globalClass.sourceConnectionInfo.ColumnSeperator = (enumTextFileSeperator)Enum.Parse(typeof(enumTextFileSeperator), sourceConnectionNode.ChildNodes[16].InnerText, true);
+                        globalClass.SqlUsernameSource = sourceConnectionNode.ChildNodes[17].InnerText;
                         // An empty value is stored as is; only non-empty text goes through
                         // DecryptString.
-                        if (!string.IsNullOrEmpty(sourceConnectinString.ChildNodes[18].InnerText))
+                        if (!string.IsNullOrEmpty(sourceConnectionNode.ChildNodes[18].InnerText))
                         {
-                            globalClass.SqlPasswordSource = Security.DecryptString(sourceConnectinString.ChildNodes[18].InnerText, "Password");
+                            globalClass.SqlPasswordSource = Security.DecryptString(sourceConnectionNode.ChildNodes[18].InnerText, "Password");
                         }
                         else
                         {
-                            globalClass.SqlPasswordSource = sourceConnectinString.ChildNodes[18].InnerText;
+                            globalClass.SqlPasswordSource = sourceConnectionNode.ChildNodes[18].InnerText;
                         }
 
 
-                        globalClass.dsnNameSource = sourceConnectinString.ChildNodes[19].InnerText;
-                        if (!string.IsNullOrEmpty(sourceConnectinString.ChildNodes[20].InnerText))
+                        globalClass.dsnNameSource = sourceConnectionNode.ChildNodes[19].InnerText;
+                        if (!string.IsNullOrEmpty(sourceConnectionNode.ChildNodes[20].InnerText))
                         {
-                            globalClass.customConnectionStringSource = Security.DecryptString(sourceConnectinString.ChildNodes[20].InnerText, "CustomString");
+                            globalClass.customConnectionStringSource = Security.DecryptString(sourceConnectionNode.ChildNodes[20].InnerText, "CustomString");
                         }
                         else
                         {
-                            globalClass.customConnectionStringSource = sourceConnectinString.ChildNodes[20].InnerText;
+                            globalClass.customConnectionStringSource = sourceConnectionNode.ChildNodes[20].InnerText;
                         }
 
-                        System.Xml.XmlNode destinationConnectinString = xmlDoc.SelectSingleNode(".//DestinationConnectionStringInfo");
+                        System.Xml.XmlNode destinationConnectionNode = xmlDoc.SelectSingleNode(".//DestinationConnectionStringInfo");
 
-                        if (destinationConnectinString.ChildNodes[4].InnerText.ToLower() == "sqlserver")
+                        if (destinationConnectionNode.ChildNodes[4].InnerText.ToLower() == "sqlserver")
                         {
-                            globalClass.destinationConnectionInfo.connectionObject = new System.Data.SqlClient.SqlConnection(destinationConnectinString.ChildNodes[0].InnerText.ToString());
+                            globalClass.destinationConnectionInfo.connectionObject = new System.Data.SqlClient.SqlConnection(destinationConnectionNode.ChildNodes[0].InnerText);
                         }
                         else
-                            if (destinationConnectinString.ChildNodes[4].InnerText.ToLower() == "access" || destinationConnectinString.ChildNodes[4].InnerText.ToLower() == "excel")
+                            if (destinationConnectionNode.ChildNodes[4].InnerText.ToLower() == "access" || destinationConnectionNode.ChildNodes[4].InnerText.ToLower() == "excel")
                             {
-                                globalClass.destinationConnectionInfo.connectionObject = new System.Data.OleDb.OleDbConnection(destinationConnectinString.ChildNodes[0].InnerText.ToString());
+                                globalClass.destinationConnectionInfo.connectionObject = new System.Data.OleDb.OleDbConnection(destinationConnectionNode.ChildNodes[0].InnerText);
                             }
 
-                        globalClass.destinationConnectionInfo.dataSourceType = (enumDataSource)Enum.Parse(typeof(enumDataSource), destinationConnectinString.ChildNodes[4].InnerText, true);
-                        globalClass.destinationConnectionInfo.DirectoryLocation = destinationConnectinString.ChildNodes[5].InnerText;
-                        globalClass.destinationConnectionInfo.excelVersion = (enumExcelVersion)Enum.Parse(typeof(enumExcelVersion), destinationConnectinString.ChildNodes[6].InnerText, true);
-                        globalClass.destinationConnectionInfo.FilePath = destinationConnectinString.ChildNodes[7].InnerText;
-                        globalClass.destinationConnectionInfo.fileType = (enumFileType)Enum.Parse(typeof(enumFileType), destinationConnectinString.ChildNodes[8].InnerText, true);
-                        globalClass.destinationConnectionInfo.IsCustomConnectionString = Convert.ToBoolean(destinationConnectinString.ChildNodes[9].InnerText);
-                        globalClass.destinationConnectionInfo.IsDsnEnabled = Convert.ToBoolean(destinationConnectinString.ChildNodes[10].InnerText);
-                        globalClass.destinationConnectionInfo.IsFirstRowColumnName = Convert.ToBoolean(destinationConnectinString.ChildNodes[11].InnerText);
-                        globalClass.destinationConnectionInfo.IsNewFile = Convert.ToBoolean(destinationConnectinString.ChildNodes[12].InnerText);
-                        globalClass.destinationConnectionInfo.providerName = destinationConnectinString.ChildNodes[13].InnerText;
-                        globalClass.destinationConnectionInfo.RowSeperator = (enumTextFileSeperator)Enum.Parse(typeof(enumTextFileSeperator), destinationConnectinString.ChildNodes[14].InnerText, true);
-                        globalClass.destinationConnectionInfo.RowsToSkip = Convert.ToInt32(destinationConnectinString.ChildNodes[15].InnerText);
-                        globalClass.destinationConnectionInfo.ColumnSeperator = (enumTextFileSeperator)Enum.Parse(typeof(enumTextFileSeperator), destinationConnectinString.ChildNodes[16].InnerText, true);
-                        globalClass.SqlUsernameDestination = destinationConnectinString.ChildNodes[17].InnerText;
-                        if (!string.IsNullOrEmpty(destinationConnectinString.ChildNodes[18].InnerText))
+                        globalClass.destinationConnectionInfo.dataSourceType = (enumDataSource)Enum.Parse(typeof(enumDataSource), destinationConnectionNode.ChildNodes[4].InnerText, true);
+                        globalClass.destinationConnectionInfo.DirectoryLocation = destinationConnectionNode.ChildNodes[5].InnerText;
+                        globalClass.destinationConnectionInfo.excelVersion = (enumExcelVersion)Enum.Parse(typeof(enumExcelVersion), destinationConnectionNode.ChildNodes[6].InnerText, true);
+                        globalClass.destinationConnectionInfo.FilePath = destinationConnectionNode.ChildNodes[7].InnerText;
+                        globalClass.destinationConnectionInfo.fileType = (enumFileType)Enum.Parse(typeof(enumFileType), destinationConnectionNode.ChildNodes[8].InnerText, true);
+                        globalClass.destinationConnectionInfo.IsCustomConnectionString = Convert.ToBoolean(destinationConnectionNode.ChildNodes[9].InnerText);
+                        globalClass.destinationConnectionInfo.IsDsnEnabled = Convert.ToBoolean(destinationConnectionNode.ChildNodes[10].InnerText);
+                        globalClass.destinationConnectionInfo.IsFirstRowColumnName = Convert.ToBoolean(destinationConnectionNode.ChildNodes[11].InnerText);
+                        globalClass.destinationConnectionInfo.IsNewFile = Convert.ToBoolean(destinationConnectionNode.ChildNodes[12].InnerText);
+                        globalClass.destinationConnectionInfo.providerName = destinationConnectionNode.ChildNodes[13].InnerText;
+                        globalClass.destinationConnectionInfo.RowSeperator = (enumTextFileSeperator)Enum.Parse(typeof(enumTextFileSeperator), destinationConnectionNode.ChildNodes[14].InnerText, true);
+                        globalClass.destinationConnectionInfo.RowsToSkip = Convert.ToInt32(destinationConnectionNode.ChildNodes[15].InnerText);
+                        globalClass.destinationConnectionInfo.ColumnSeperator = (enumTextFileSeperator)Enum.Parse(typeof(enumTextFileSeperator), destinationConnectionNode.ChildNodes[16].InnerText, true);
+                        globalClass.SqlUsernameDestination = destinationConnectionNode.ChildNodes[17].InnerText;
+                        if (!string.IsNullOrEmpty(destinationConnectionNode.ChildNodes[18].InnerText))
                         {
-                            globalClass.SqlPasswordDestination = Security.DecryptString(destinationConnectinString.ChildNodes[18].InnerText, "Password");
+                            globalClass.SqlPasswordDestination = Security.DecryptString(destinationConnectionNode.ChildNodes[18].InnerText, "Password");
                         }
                         else
                         {
-                            globalClass.SqlPasswordDestination = destinationConnectinString.ChildNodes[18].InnerText;
+                            globalClass.SqlPasswordDestination = destinationConnectionNode.ChildNodes[18].InnerText;
                         }
 
 
-                        globalClass.dsnNameDestination = destinationConnectinString.ChildNodes[19].InnerText;
-                        if (!string.IsNullOrEmpty(destinationConnectinString.ChildNodes[20].InnerText))
+                        globalClass.dsnNameDestination = destinationConnectionNode.ChildNodes[19].InnerText;
+                        if (!string.IsNullOrEmpty(destinationConnectionNode.ChildNodes[20].InnerText))
                         {
-                            globalClass.customConnectionStringDestination = Security.DecryptString(destinationConnectinString.ChildNodes[20].InnerText, "CustomString");
+                            globalClass.customConnectionStringDestination = Security.DecryptString(destinationConnectionNode.ChildNodes[20].InnerText, "CustomString");
                         }
                         else
                         {
-                            globalClass.customConnectionStringDestination = destinationConnectinString.ChildNodes[20].InnerText;
+                            globalClass.customConnectionStringDestination = destinationConnectionNode.ChildNodes[20].InnerText;
                         }
 
 
