@@ -409,12 +409,12 @@ namespace WellaRia.ImportExportWizard
 
             if(sourceConnectionInfo.dataSourceType==enumDataSource.FlatFileSource)
             {
-                currentSourceConnectionString=string.Format("{0}{1}{2}{3}{4}{5}", sourceConnectionInfo.FilePath, sourceConnectionInfo.fileType, sourceConnectionInfo.RowSeperator, sourceConnectionInfo.ColumnSeperator, sourceConnectionInfo.IsFirstRowColumnName, sourceConnectionInfo.RowsToSkip);
+                sourceConnectionString=string.Format("{0}{1}{2}{3}{4}{5}", sourceConnectionInfo.FilePath, sourceConnectionInfo.fileType, sourceConnectionInfo.RowSeperator, sourceConnectionInfo.ColumnSeperator, sourceConnectionInfo.IsFirstRowColumnName, sourceConnectionInfo.RowsToSkip);
             }
             else
             {
 
-                currentSourceConnectionString = string.Format("{0}{1}", sourceConnectionInfo.connectionObject.ConnectionString, sourceConnectionInfo.providerName);      
+                sourceConnectionString = string.Format("{0}{1}", sourceConnectionInfo.connectionObject.ConnectionString, sourceConnectionInfo.providerName);      
             }
 
             if (destinationConnectionInfo.dataSourceType == enumDataSource.FlatFileSource)
@@ -429,11 +429,11 @@ namespace WellaRia.ImportExportWizard
 
             if (globalClass.sourceConnectionInfo.dataSourceType == enumDataSource.FlatFileSource)
             {
-                sourceConnectionString = string.Format("{0}{1}{2}{3}{4}{5}", globalClass.sourceConnectionInfo.FilePath, globalClass.sourceConnectionInfo.fileType, globalClass.sourceConnectionInfo.RowSeperator, globalClass.sourceConnectionInfo.ColumnSeperator, globalClass.sourceConnectionInfo.IsFirstRowColumnName, globalClass.sourceConnectionInfo.RowsToSkip);
+                currentSourceConnectionString = string.Format("{0}{1}{2}{3}{4}{5}", globalClass.sourceConnectionInfo.FilePath, globalClass.sourceConnectionInfo.fileType, globalClass.sourceConnectionInfo.RowSeperator, globalClass.sourceConnectionInfo.ColumnSeperator, globalClass.sourceConnectionInfo.IsFirstRowColumnName, globalClass.sourceConnectionInfo.RowsToSkip);
             }
             else
             {
-                sourceConnectionString = string.Format("{0}{1}", globalClass.sourceConnectionInfo.connectionObject.ConnectionString, globalClass.sourceConnectionInfo.providerName);
+                currentSourceConnectionString = string.Format("{0}{1}", globalClass.sourceConnectionInfo.connectionObject.ConnectionString, globalClass.sourceConnectionInfo.providerName);
             }
 
 
@@ -446,7 +446,7 @@ namespace WellaRia.ImportExportWizard
                 currentDestinationConnectionString = string.Format("{0}{1}", globalClass.destinationConnectionInfo.connectionObject.ConnectionString, globalClass.destinationConnectionInfo.providerName);
             }
 
-            if (!sourceConnectionString.Equals(currentSourceConnectionString, StringComparison.OrdinalIgnoreCase) ||
+            if (!currentSourceConnectionString.Equals(sourceConnectionString, StringComparison.OrdinalIgnoreCase) ||
                 !currentDestinationConnectionString.Equals(destinationConnectionString, StringComparison.OrdinalIgnoreCase))
             {
                 return true;
