@@ -624,9 +624,9 @@ namespace WellaRia.ImportExportWizard
         }
 
 
-        private string getControlHelpString(System.Windows.Forms.Control ctrlType)
+        private string getControlHelpString(System.Windows.Forms.Control control)
         {
-            return ctrlType.Tag.ToString();
+            return control.Tag.ToString();
         }
         
         #endregion
@@ -682,8 +682,8 @@ namespace WellaRia.ImportExportWizard
                     // For example, Next at (738, 612) on a form at (100, 50) with a 31-pixel
                     // button height gives (838, 631). The form's Location is its outer corner, so
                     // the title bar and border are not added.
-                    Point locatn = this.Location;
-                    pt.Offset(locatn.X, locatn.Y - this.btnCancel.ClientSize.Height);
+                    Point formLocation = this.Location;
+                    pt.Offset(formLocation.X, formLocation.Y - this.btnCancel.ClientSize.Height);
 
                     Help.ShowPopup(CurrentButton, CurrentButton.Tag.ToString(), pt);
                 }
