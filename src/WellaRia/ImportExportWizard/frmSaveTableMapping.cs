@@ -227,14 +227,14 @@ namespace WellaRia.ImportExportWizard
                 // exists for updateXML to find.
                 if (globalClass.globalMappedTableCollection.Count > 0)
                 {
-                    foreach (structMappedTableInfo colmns in globalClass.globalMappedTableCollection)
+                    foreach (structMappedTableInfo mappedTable in globalClass.globalMappedTableCollection)
                     {
                         // The second argument is a namespace URI, so the table name appears as the
                         // element's xmlns attribute, which the xmlns property of
                         // TableMappingDestinationDestinationTableName reads back.
-                        writer.WriteStartElement("DestinationTableName",colmns.destinationTableName);
+                        writer.WriteStartElement("DestinationTableName",mappedTable.destinationTableName);
 
-                        column(colmns.destinationColumnCollection, writer);
+                        column(mappedTable.destinationColumnCollection, writer);
                         writer.WriteEndElement();
                     }
                 }
@@ -272,18 +272,18 @@ namespace WellaRia.ImportExportWizard
             writer.WriteEndElement();
         }
 
-        private void connectionString(structConnectionInfo connectionString, XmlWriter writer, string username, string password, string dsn, string customString)
+        private void connectionString(structConnectionInfo connectionInfo, XmlWriter writer, string username, string password, string dsn, string customString)
         {
             try
             {
-                if (connectionString.connectionObject != null)
+                if (connectionInfo.connectionObject != null)
                 {
-                    writer.WriteElementString("ConnectionString", connectionString.connectionObject.ConnectionString);
-                    writer.WriteElementString("Database", connectionString.connectionObject.Database);
-                    writer.WriteElementString("DataSource", connectionString.connectionObject.DataSource);
+                    writer.WriteElementString("ConnectionString", connectionInfo.connectionObject.ConnectionString);
+                    writer.WriteElementString("Database", connectionInfo.connectionObject.Database);
+                    writer.WriteElementString("DataSource", connectionInfo.connectionObject.DataSource);
                     // A closed connection has no server version, and reading it would throw and
                     // cut the section short.
-                    writer.WriteElementString("ServerVersion", connectionString.connectionObject.State == System.Data.ConnectionState.Open ? connectionString.connectionObject.ServerVersion : null);
+                    writer.WriteElementString("ServerVersion", connectionInfo.connectionObject.State == System.Data.ConnectionState.Open ? connectionInfo.connectionObject.ServerVersion : null);
                 }
                 else
                 {
@@ -295,19 +295,19 @@ namespace WellaRia.ImportExportWizard
                     writer.WriteElementString("DataSource", null);
                     writer.WriteElementString("ServerVersion", null);
                 }
-                writer.WriteElementString("DataSourceType", connectionString.dataSourceType.ToString());
-                writer.WriteElementString("DirectoryLocation", connectionString.DirectoryLocation);
-                writer.WriteElementString("ExcelVersion", connectionString.excelVersion.ToString());
-                writer.WriteElementString("FilePath", connectionString.FilePath);
-                writer.WriteElementString("FileType", connectionString.fileType.ToString());
-                writer.WriteElementString("IsCustomConnectionString", connectionString.IsCustomConnectionString.ToString());
-                writer.WriteElementString("IsDsnEnabled", connectionString.IsDsnEnabled.ToString());
-                writer.WriteElementString("IsFirstRowColumnName", connectionString.IsFirstRowColumnName.ToString());
-                writer.WriteElementString("IsNewFile", connectionString.IsNewFile.ToString());
-                writer.WriteElementString("ProviderName", connectionString.providerName);
-                writer.WriteElementString("RowSeparator", connectionString.RowSeperator.ToString());
-                writer.WriteElementString("RowsToSkip", connectionString.RowsToSkip.ToString());
-                writer.WriteElementString("ColumnSeparator", connectionString.ColumnSeperator.ToString());
+                writer.WriteElementString("DataSourceType", connectionInfo.dataSourceType.ToString());
+                writer.WriteElementString("DirectoryLocation", connectionInfo.DirectoryLocation);
+                writer.WriteElementString("ExcelVersion", connectionInfo.excelVersion.ToString());
+                writer.WriteElementString("FilePath", connectionInfo.FilePath);
+                writer.WriteElementString("FileType", connectionInfo.fileType.ToString());
+                writer.WriteElementString("IsCustomConnectionString", connectionInfo.IsCustomConnectionString.ToString());
+                writer.WriteElementString("IsDsnEnabled", connectionInfo.IsDsnEnabled.ToString());
+                writer.WriteElementString("IsFirstRowColumnName", connectionInfo.IsFirstRowColumnName.ToString());
+                writer.WriteElementString("IsNewFile", connectionInfo.IsNewFile.ToString());
+                writer.WriteElementString("ProviderName", connectionInfo.providerName);
+                writer.WriteElementString("RowSeparator", connectionInfo.RowSeperator.ToString());
+                writer.WriteElementString("RowsToSkip", connectionInfo.RowsToSkip.ToString());
+                writer.WriteElementString("ColumnSeparator", connectionInfo.ColumnSeperator.ToString());
                 // Without a username the DSN name is dropped as well, and all three elements are
                 // written empty.
                 if (username != null)
@@ -414,15 +414,15 @@ namespace WellaRia.ImportExportWizard
                         int count = node.ChildNodes.Count;
                         count++;
                         XmlElement newNode = document.CreateElement("ID" + count.ToString());
-                        XmlElement xn = document.CreateElement("SourceTableName");
-                        xn.InnerText = collection.sourceTable;
-                        XmlElement xn1 = document.CreateElement("DestinationTableName");
-                        xn1.InnerText = collection.destinationTable;
-                        XmlElement xn2 = document.CreateElement("IsChecked");
-                        xn2.InnerText = collection.IsChecked.ToString();
-                        newNode.AppendChild(xn);
-                        newNode.AppendChild(xn1);
-                        newNode.AppendChild(xn2);
+                        XmlElement sourceTableElement = document.CreateElement("SourceTableName");
+                        sourceTableElement.InnerText = collection.sourceTable;
+                        XmlElement destinationTableElement = document.CreateElement("DestinationTableName");
+                        destinationTableElement.InnerText = collection.destinationTable;
+                        XmlElement isCheckedElement = document.CreateElement("IsChecked");
+                        isCheckedElement.InnerText = collection.IsChecked.ToString();
+                        newNode.AppendChild(sourceTableElement);
+                        newNode.AppendChild(destinationTableElement);
+                        newNode.AppendChild(isCheckedElement);
                         node.AppendChild(newNode);
                     }
                     
@@ -430,11 +430,11 @@ namespace WellaRia.ImportExportWizard
             }
 
             //saving the source connection string info.
-            XmlNode sourCsConNode = document.SelectSingleNode(".//SourceConnectionStringInfo");
-            frmSaveTable.updateConnectionString(globalClass.sourceConnectionInfo, sourCsConNode, globalClass.SqlUsernameSource, globalClass.SqlPasswordSource, globalClass.dsnNameSource, globalClass.customConnectionStringSource);
+            XmlNode sourceConnectionNode = document.SelectSingleNode(".//SourceConnectionStringInfo");
+            frmSaveTable.updateConnectionString(globalClass.sourceConnectionInfo, sourceConnectionNode, globalClass.SqlUsernameSource, globalClass.SqlPasswordSource, globalClass.dsnNameSource, globalClass.customConnectionStringSource);
             //saving the destination connection string info.
-            XmlNode destiNode = document.SelectSingleNode(".//DestinationConnectionStringInfo");
-            frmSaveTable.updateConnectionString(globalClass.destinationConnectionInfo, destiNode, globalClass.SqlUsernameDestination, globalClass.SqlPasswordDestination, globalClass.dsnNameDestination, globalClass.customConnectionStringDestination);
+            XmlNode destinationConnectionNode = document.SelectSingleNode(".//DestinationConnectionStringInfo");
+            frmSaveTable.updateConnectionString(globalClass.destinationConnectionInfo, destinationConnectionNode, globalClass.SqlUsernameDestination, globalClass.SqlPasswordDestination, globalClass.dsnNameDestination, globalClass.customConnectionStringDestination);
 
             XmlNode destinationNode = document.SelectSingleNode(".//Destination");
 
@@ -444,16 +444,16 @@ namespace WellaRia.ImportExportWizard
             
             if (globalClass.globalMappedTableCollection.Count > 0)
             {
-                foreach (structMappedTableInfo colmns in globalClass.globalMappedTableCollection)
+                foreach (structMappedTableInfo mappedTable in globalClass.globalMappedTableCollection)
                 {//table
                     // The destination table name is the element's namespace, with the matching
                     // xmlns attribute, as saveXML writes it through the namespace argument of
                     // WriteStartElement.
-                    XmlElement dtableName = document.CreateElement("DestinationTableName", colmns.destinationTableName);
-                    dtableName.SetAttribute("xmlns", colmns.destinationTableName.ToString());
+                    XmlElement dtableName = document.CreateElement("DestinationTableName", mappedTable.destinationTableName);
+                    dtableName.SetAttribute("xmlns", mappedTable.destinationTableName.ToString());
                     //Column
 
-                    XmlElement childelement = frmSaveTable.saveElement(colmns.destinationColumnCollection, document);
+                    XmlElement childelement = frmSaveTable.saveElement(mappedTable.destinationColumnCollection, document);
                     // Read in as the element's content, so the columns take its namespace, as in
                     // the file saveXML writes.
                     dtableName.InnerXml = childelement.OuterXml;
@@ -515,17 +515,17 @@ namespace WellaRia.ImportExportWizard
         /// <summary>
         /// method to update connection string
         /// </summary>
-        private void updateConnectionString(structConnectionInfo connectionString, XmlNode node, string username, string password, string dsn, string customString)
+        private void updateConnectionString(structConnectionInfo connectionInfo, XmlNode node, string username, string password, string dsn, string customString)
         {
             // Children are addressed by position, so indexes 0 to 20 must follow the order in
             // which connectionString writes its 21 elements. Adding, removing or reordering an
             // element there shifts every index here.
-            if (connectionString.connectionObject != null)
+            if (connectionInfo.connectionObject != null)
             {
-                node.ChildNodes[0].InnerText = connectionString.connectionObject.ConnectionString;
-                node.ChildNodes[1].InnerText = connectionString.connectionObject.Database;
-                node.ChildNodes[2].InnerText = connectionString.connectionObject.DataSource;
-                node.ChildNodes[3].InnerText = connectionString.connectionObject.State == System.Data.ConnectionState.Open ? connectionString.connectionObject.ServerVersion : null;
+                node.ChildNodes[0].InnerText = connectionInfo.connectionObject.ConnectionString;
+                node.ChildNodes[1].InnerText = connectionInfo.connectionObject.Database;
+                node.ChildNodes[2].InnerText = connectionInfo.connectionObject.DataSource;
+                node.ChildNodes[3].InnerText = connectionInfo.connectionObject.State == System.Data.ConnectionState.Open ? connectionInfo.connectionObject.ServerVersion : null;
             }
             else
             {
@@ -534,19 +534,19 @@ namespace WellaRia.ImportExportWizard
                 node.ChildNodes[2].InnerText = null;
                 node.ChildNodes[3].InnerText = null;
             }
-            node.ChildNodes[4].InnerText = connectionString.dataSourceType.ToString();
-            node.ChildNodes[5].InnerText = connectionString.DirectoryLocation;
-            node.ChildNodes[6].InnerText = connectionString.excelVersion.ToString();
-            node.ChildNodes[7].InnerText = connectionString.FilePath;
-            node.ChildNodes[8].InnerText = connectionString.fileType.ToString();
-            node.ChildNodes[9].InnerText = connectionString.IsCustomConnectionString.ToString();
-            node.ChildNodes[10].InnerText = connectionString.IsDsnEnabled.ToString();
-            node.ChildNodes[11].InnerText = connectionString.IsFirstRowColumnName.ToString();
-            node.ChildNodes[12].InnerText = connectionString.IsNewFile.ToString();
-            node.ChildNodes[13].InnerText = connectionString.providerName;
-            node.ChildNodes[14].InnerText = connectionString.RowSeperator.ToString();
-            node.ChildNodes[15].InnerText = connectionString.RowsToSkip.ToString();
-            node.ChildNodes[16].InnerText = connectionString.ColumnSeperator.ToString();
+            node.ChildNodes[4].InnerText = connectionInfo.dataSourceType.ToString();
+            node.ChildNodes[5].InnerText = connectionInfo.DirectoryLocation;
+            node.ChildNodes[6].InnerText = connectionInfo.excelVersion.ToString();
+            node.ChildNodes[7].InnerText = connectionInfo.FilePath;
+            node.ChildNodes[8].InnerText = connectionInfo.fileType.ToString();
+            node.ChildNodes[9].InnerText = connectionInfo.IsCustomConnectionString.ToString();
+            node.ChildNodes[10].InnerText = connectionInfo.IsDsnEnabled.ToString();
+            node.ChildNodes[11].InnerText = connectionInfo.IsFirstRowColumnName.ToString();
+            node.ChildNodes[12].InnerText = connectionInfo.IsNewFile.ToString();
+            node.ChildNodes[13].InnerText = connectionInfo.providerName;
+            node.ChildNodes[14].InnerText = connectionInfo.RowSeperator.ToString();
+            node.ChildNodes[15].InnerText = connectionInfo.RowsToSkip.ToString();
+            node.ChildNodes[16].InnerText = connectionInfo.ColumnSeperator.ToString();
             // Same rule as in connectionString: no username means username, password and DSN name
             // are all blanked.
             if (username != null)
