@@ -159,9 +159,9 @@ namespace WellaRia.ImportExportWizard
 
             // Keeps one entry per source table, compared case-insensitively. The replaced entry
             // moves to the end of the list.
-            structMappedTableInfo tmp = globalClass.globalMappedTableCollection.Find(m => m.sourceTableName.Equals(currentMappedTable.sourceTableName, StringComparison.OrdinalIgnoreCase));
+            structMappedTableInfo existingTable = globalClass.globalMappedTableCollection.Find(m => m.sourceTableName.Equals(currentMappedTable.sourceTableName, StringComparison.OrdinalIgnoreCase));
 
-            if (!string.IsNullOrEmpty(tmp.sourceTableName)) globalClass.globalMappedTableCollection.Remove(tmp);
+            if (!string.IsNullOrEmpty(existingTable.sourceTableName)) globalClass.globalMappedTableCollection.Remove(existingTable);
 
             globalClass.globalMappedTableCollection.Add(currentMappedTable);
         }
@@ -251,13 +251,13 @@ namespace WellaRia.ImportExportWizard
 
             for (int i = 0; i < globalClass.lstSourceColumnCollection.Count; i++)
             {
-                UltraGridRow rows = band.AddNew();
+                UltraGridRow row = band.AddNew();
                 // Uses the new row's index as the list position, which equals i only while the
                 // grid starts empty; Apply Default clears the grid before reloading for this
                 // reason.
-                sourceColumn = globalClass.lstSourceColumnCollection[rows.Index];
+                sourceColumn = globalClass.lstSourceColumnCollection[row.Index];
 
-                rows.Cells["SourceColumn"].Value = sourceColumn.columnName;
+                row.Cells["SourceColumn"].Value = sourceColumn.columnName;
                 IsExists = false;
 
                 for (int j = 0; j < currentMappedTable.sourceColumnCollection.Count; j++)
@@ -269,7 +269,7 @@ namespace WellaRia.ImportExportWizard
                         // Records each destination already taken so other rows' drop-downs leave
                         // it out.
                         globalClass.UsedColumnListCollection.Add(destinationColumn.columnName);
-                        rows.Cells["DestinationColumn"].Value = destinationColumn.columnName;
+                        row.Cells["DestinationColumn"].Value = destinationColumn.columnName;
                         IsExists = true;
                         break;
                     }
@@ -278,7 +278,7 @@ namespace WellaRia.ImportExportWizard
                 if (!IsExists)
                 {
                     // Source columns with no saved mapping are shown as "Ignore".
-                    rows.Cells["DestinationColumn"].Value = "Ignore";
+                    row.Cells["DestinationColumn"].Value = "Ignore";
                 }
             }
         }
@@ -404,9 +404,9 @@ namespace WellaRia.ImportExportWizard
                     // previousValue holds the cell text from before this change. Changing a row
                     // from "Name" to "Title" removes "Name" from the used list and adds "Title",
                     // so "Name" is offered to other rows again. "Ignore" is never stored.
-                    int count = globalClass.UsedColumnListCollection.IndexOf(previousValue);
+                    int index = globalClass.UsedColumnListCollection.IndexOf(previousValue);
 
-                    if (count != -1)
+                    if (index != -1)
                     {
                         globalClass.UsedColumnListCollection.Remove(previousValue);
                     }
